@@ -1,0 +1,98 @@
+using ZennoFen.TPL;
+using ZennoFen.TwitchAPIs.ChannelInformation;
+using ZennoFen.TwitchAPIs.UserInfo;
+using System;
+using System.Threading.Tasks;
+
+namespace ZennoFen
+{
+    public class TwitchChannelInfo
+    {
+
+        readonly IntegratedTwitchAPI tapi;
+
+        string usernumid;
+
+        readonly string userlogin;
+
+        string gametitle;
+
+        string streamtitle;
+
+        string usericonurl;
+
+        string createdat;
+
+        int daybefore;
+
+
+
+        public string UserLogin => userlogin;
+
+        public string GameTitle => gametitle;
+
+        public string StreamTitle => streamtitle;
+
+        public string UserIconURL => usericonurl;
+
+        public string CreatedAt => createdat;
+
+        public int DayBefore => daybefore;
+
+        public TwitchChannelInfo(IntegratedTwitchAPI _tapi, string loginid)
+        {
+            tapi = _tapi;
+            userlogin = loginid;
+        }
+
+        /// <summary>
+        /// Returns false only when a lookup yields null; an exception is written to the console and
+        /// still returns true, leaving fields partly filled.
+        /// </summary>
+        public async Task<bool> GetChannelInfo()
+        {
+            try
+            {
+                var ans = await tapi.TwitchApi.GetSingleUserInfo(userlogin).ConfigureAwait(false);
+                if (ans is null) return false;
+                usernumid = ans.Id;
+                usericonurl = ans.Profile_image_url;
+                createdat = ans.Created_at;
+                // The channel lookup needs the numeric id from the user lookup, so the two calls
+                // must stay in this order.
+                var ans2 = await tapi.TwitchApi.GetSingleChannelInfo(usernumid).ConfigureAwait(false);
+                if (ans2 is null) return false;
+                gametitle = ans2.GameName;
+                streamtitle = ans2.Title;
+                // A parse failure is ignored, so DayBefore keeps its previous value, zero on a
+                // fresh instance.
+                Text2Date();
+            }
+            catch(Exception e)
+            {
+                Console.WriteLine(e.ToString());
+            }
+            return true;
+        }
+
+        bool Text2Date()
+        {
+            if (DateTime.TryParse(createdat, out var time))
+            {
+                // Local time minus a parsed timestamp; 3.9 days truncates to 3.
+                TimeSpan sp = DateTime.Now - time;
+                daybefore = (int)sp.TotalDays;
+                return true;
+            }
+
+            return false;
+        }
+
+        public override string ToString()
+        {
+            return $"UserLogin: {UserLogin}\r\nGameTitle: {GameTitle}\r\nStreamTitle: {StreamTitle}\r\nUserIconURL: {UserIconURL}\r\nCreatedAt: {CreatedAt}\r\nDayBefore: {DayBefore}";
+        }
+
+
+    }
+}
