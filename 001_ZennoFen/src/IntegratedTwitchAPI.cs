@@ -33,9 +33,9 @@ namespace ZennoFen
         public EventSub.Client EventSubClientSub { get; set; }
         public TwitchAPIs.TwitchAPI TwitchApi { get; set; }
         public TwitchAuthServer.Server TAServer { get; set; }
-        private readonly string TwitchIRCServerAddr = "wss://irc-ws.chat.twitch.tv:443";
-        private readonly string TwitchPUBSUBServerAddr = "wss://pubsub-edge.twitch.tv";
-        private string TwitchEventSubServerAddr = "wss://eventsub.wss.twitch.tv/ws";
+        private readonly string TwitchIRCServerAddr = TwitchAPIs.APIURLSettings.TwitchIRCURL;
+        private readonly string TwitchPUBSUBServerAddr = TwitchAPIs.APIURLSettings.TwitchPUBSUBURL;
+        private string TwitchEventSubServerAddr = TwitchAPIs.APIURLSettings.TwitchEventSubURL;
 
         private bool _MainTokenValid = false;
         public bool MainTokenValid { get { return _MainTokenValid; } }

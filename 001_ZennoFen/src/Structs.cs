@@ -4,7 +4,6 @@ using ZennoFen.TwitchAPIs.BitsLeaderBoard;
 using ZennoFen.TwitchAPIs.Clips;
 using ZennoFen.TwitchAPIs.UserInfo;
 using ZennoFen.TwitchAPIs.ChannelInformation;
-using ZennoFen.TwitchAPIs.Follow;
 
 namespace ZennoFen
 {

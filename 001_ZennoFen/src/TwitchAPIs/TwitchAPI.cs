@@ -334,7 +334,7 @@ namespace ZennoFen.TwitchAPIs {
         public async Task<string> GetOfficialCID() {
             // The public page is scraped for the value of its clientId="..." attribute. The result
             // is "" when the marker is not found.
-            string html = await URLGet("https://www.twitch.tv/").ConfigureAwait(false);
+            string html = await URLGet(APIURLSettings.TwitchWWWURL).ConfigureAwait(false);
 
             var keyword = "clientId=\"";
             var startIndex = html.IndexOf(keyword);
@@ -358,7 +358,7 @@ namespace ZennoFen.TwitchAPIs {
         public async Task<string> GPLPost(string query, string officialClientId) {
             HttpRequestMessage req = null;
             try {
-                req = new HttpRequestMessage(HttpMethod.Post, "https://gql.twitch.tv/gql");
+                req = new HttpRequestMessage(HttpMethod.Post, APIURLSettings.TwitchGQLURL);
                  req.Headers.TryAddWithoutValidation("Client-Id", officialClientId);
                 req.Method = HttpMethod.Post;
                 req.Content = new StringContent(query, Encoding.UTF8, "text/plain");
@@ -1148,10 +1148,9 @@ namespace ZennoFen.TwitchAPIs {
                     req?.Dispose();
                 }
 
-                // The next batch is requested only while fewer channels have come back than ids
-                // were asked for. An empty batch returns early at the Data check above, which ends
-                // the loop.
-                if (channels.Count < targetnumids.Count) { loop = true; }
+                // The next batch is requested only while ids are left to ask for. An empty batch
+                // returns early at the Data check above, which ends the loop.
+                if (i < targetnumids.Count) { loop = true; }
             }
             return channels;
         }
@@ -1211,10 +1210,9 @@ namespace ZennoFen.TwitchAPIs {
                     req?.Dispose();
                 }
 
-                // The next window is fetched only while fewer streams than logins have been
-                // collected. Offline logins keep the count below targets.Count, so the later
-                // windows are still fetched.
-                if (streams.Count < targets.Count) { loop = true; }
+                // The next window is fetched only while logins are left to ask for. Offline logins
+                // are just missing from the result.
+                if (i < targets.Count) { loop = true; }
             }
             return streams;
         }
@@ -1277,9 +1275,9 @@ namespace ZennoFen.TwitchAPIs {
                     req?.Dispose();
                 }
 
-                // Unknown logins are left out of the response, so users can stay below
-                // targets.Count. Further windows are then requested until one comes back empty.
-                if (users.Count < targets.Count) { loop = true; }
+                // Unknown logins are left out of the response. The next window is requested only
+                // while logins are left to ask for.
+                if (i < targets.Count) { loop = true; }
             }
             return users;
         }

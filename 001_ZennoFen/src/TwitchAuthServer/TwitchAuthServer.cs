@@ -101,7 +101,7 @@ namespace ZennoFen.TwitchAuthServer
 		{
 			StringBuilder authurl = new StringBuilder();
 			authurl.Clear();
-			authurl.Append("https://id.twitch.tv/oauth2/authorize");
+			authurl.Append(TwitchAPIs.APIURLSettings.TwitchAuthorizeURL);
 			authurl.Append("?response_type=token");
 			authurl.Append("&client_id=");
 			authurl.Append(clientID);
@@ -122,11 +122,11 @@ namespace ZennoFen.TwitchAuthServer
 		{
 			StringBuilder authurl = new StringBuilder();
 			authurl.Clear();
-			authurl.Append("https://id.twitch.tv/oauth2/authorize");
+			authurl.Append(TwitchAPIs.APIURLSettings.TwitchAuthorizeURL);
 			authurl.Append("?response_type=token");
 			authurl.Append("&client_id=");
 			authurl.Append(clientID);
-			authurl.Append("&redirect_uri=https://twitchapps.com/tokengen/");
+			authurl.Append("&redirect_uri=" + TwitchAPIs.APIURLSettings.TwitchAlternativeTokenURL);
 			authurl.Append("&scope=");
 			authurl.Append(Uri.EscapeDataString(scope));
 

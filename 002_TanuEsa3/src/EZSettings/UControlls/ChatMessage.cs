@@ -13,7 +13,7 @@ namespace TanuEsa3.EZSettings.UControlls
 
         private readonly ToolTip toolTip;
 
-        private readonly TanuEsa3.EZSettings.UControlls.Part.Gacha gacha = new Part.Gacha() { Dock = DockStyle.Fill };
+        private readonly Part.Gacha gacha = new Part.Gacha() { Dock = DockStyle.Fill };
 
         public ChatMessage()
         {

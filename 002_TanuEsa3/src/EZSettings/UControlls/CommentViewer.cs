@@ -11,6 +11,7 @@ using TE3BaseLibraries.Enums.Pos;
 using TE3BaseLibraries.Enums.Trigger;
 using TE3BaseLibraries.I18n;
 using Type = TE3BaseLibraries.Enums.Trigger.Type;
+using Bools = TE3BaseLibraries.Enums.Pos.Bools;
 
 namespace TanuEsa3.EZSettings.UControlls
 {

@@ -32,7 +32,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
         /// <summary>
         /// Singleのコンポーネント
         /// </summary>
-        public EZSettings.DataClasses.SingleFileSetting SingleFile
+        public SingleFileSetting SingleFile
         {
             get
             {
@@ -43,18 +43,18 @@ namespace TanuEsa3.EZSettings.UControlls.Part
         /// <summary>
         /// Gacha用のコンポーネント
         /// </summary>
-        public List<EZSettings.DataClasses.FileGroupWithWeight> GachaFiles
+        public List<FileGroupWithWeight> GachaFiles
         {
             get
             {
-                List<EZSettings.DataClasses.FileGroupWithWeight> result =
-                    new List<EZSettings.DataClasses.FileGroupWithWeight>();
+                List<FileGroupWithWeight> result =
+                    new List<FileGroupWithWeight>();
 
                 // Only ButtonAddGroup_Click adds items to this list, so every item is a
                 // FileGroupWithWeight. Anything else added there would make the cast throw.
                 foreach (object lbg in ListBoxGachaFileGroupList.Items)
                 {
-                    result.Add((EZSettings.DataClasses.FileGroupWithWeight)lbg);
+                    result.Add((FileGroupWithWeight)lbg);
                 }
 
                 return result;
@@ -140,14 +140,14 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             if (this.ListBoxGachaFileGroupList.SelectedIndex > -1
                     &&
                 this.ListBoxGachaFileGroupList.Items[ListBoxGachaFileGroupList.SelectedIndex]
-                is EZSettings.DataClasses.FileGroupWithWeight
+                is FileGroupWithWeight
                     &&
                 this.ListBoxFileList.SelectedIndex > -1)
             {
                 // The file list index equals the index in gfg.Files, because both places that fill
                 // ListBoxFileList add the files in list order.
                 if (this.ListBoxFileList.Items[ListBoxFileList.SelectedIndex]
-                    is EZSettings.DataClasses.SingleFileSetting ss)
+                    is SingleFileSetting ss)
                 {
                     // This writes into the existing item in place, so the Items collection does
                     // not change. Refresh is needed to repaint its ToString text.
@@ -174,11 +174,11 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             {
                 // 読み込んだデータがガチャリストクラスであれば
                 if (ListBoxGachaFileGroupList.Items[ListBoxGachaFileGroupList.SelectedIndex]
-                        is EZSettings.DataClasses.FileGroupWithWeight gfg)
+                        is FileGroupWithWeight gfg)
                 {
                     // A new file starts with an empty FileName and these fixed defaults until it
                     // is edited through gachaSF.
-                    gfg.Files.Add(new EZSettings.DataClasses.SingleFileSetting
+                    gfg.Files.Add(new SingleFileSetting
                     {
                         FileName = string.Empty,
                         PosInt = 4,
@@ -201,7 +201,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             {
                 // 読み込んだデータがガチャリストクラスであれば
                 if (ListBoxGachaFileGroupList.Items[ListBoxGachaFileGroupList.SelectedIndex]
-                        is EZSettings.DataClasses.FileGroupWithWeight gfg
+                        is FileGroupWithWeight gfg
                         &&
                     ListBoxFileList.SelectedIndex > -1)
                 {
@@ -226,7 +226,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             {
                 // 読み込んだデータがガチャリストクラスであれば
                 if (ListBoxGachaFileGroupList.Items[ListBoxGachaFileGroupList.SelectedIndex]
-                        is EZSettings.DataClasses.FileGroupWithWeight gfg)
+                        is FileGroupWithWeight gfg)
                 {
                     // Suspending layout while the list is refilled avoids a relayout for every
                     // Add.
@@ -262,7 +262,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
                 {
                     // string == is an ordinal, case-sensitive comparison, so "group 1" and "Group
                     // 1" can coexist. A duplicate name returns without any message.
-                    if (fgo is EZSettings.DataClasses.FileGroupWithWeight fgs
+                    if (fgo is FileGroupWithWeight fgs
                             &&
                         fgs.DisplayName == displayName)
                     {
@@ -273,12 +273,12 @@ namespace TanuEsa3.EZSettings.UControlls.Part
 
                 // Floor drops any fraction, e.g. 12.7 becomes 12. The spinner range is 0 to 10000,
                 // so a weight of 0 is accepted.
-                EZSettings.DataClasses.FileGroupWithWeight fg
-                    = new EZSettings.DataClasses.FileGroupWithWeight
+                FileGroupWithWeight fg
+                    = new FileGroupWithWeight
                     {
                         DisplayName = displayName,
                         Weight = decimal.Floor(NumericUpDownWeight.Value),
-                        Files = new List<EZSettings.DataClasses.SingleFileSetting>()
+                        Files = new List<SingleFileSetting>()
                     };
 
                 ListBoxGachaFileGroupList.Items
@@ -324,7 +324,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             {
                 // 読み込んだデータがガチャリストクラスであれば
                 if (ListBoxGachaFileGroupList.Items[ListBoxGachaFileGroupList.SelectedIndex]
-                        is EZSettings.DataClasses.FileGroupWithWeight gfg)
+                        is FileGroupWithWeight gfg)
                 {
                     // 数少ない、必要な値を取りにに行くやつ
                     LabelFileGroupTitle.Text
@@ -369,7 +369,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             if (ListBoxFileList.SelectedIndex > -1)
             {
                 if (ListBoxFileList.Items[ListBoxFileList.SelectedIndex]
-                    is EZSettings.DataClasses.SingleFileSetting ss)
+                    is SingleFileSetting ss)
                 {
                     // Loads the chosen file into the editor. Later edits come back through
                     // GachaSF_FileSelected.
@@ -396,7 +396,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             {
                 // 読み込んだデータがガチャリストクラスであれば
                 if (ListBoxGachaFileGroupList.Items[ListBoxGachaFileGroupList.SelectedIndex]
-                        is EZSettings.DataClasses.FileGroupWithWeight gfg)
+                        is FileGroupWithWeight gfg)
                 {
                     gfg.Weight = decimal.Floor(NumericUpDownWeight.Value);
 
