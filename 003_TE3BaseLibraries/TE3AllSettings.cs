@@ -25,6 +25,14 @@ namespace TE3BaseLibraries
         public List<TE3KeyValue<bool>> BoolValues { get; set; } = new List<TE3KeyValue<bool>>();
         public List<TE3KeyValue<decimal>> DecimalValues { get; set; } = new List<TE3KeyValue<decimal>>();
         public List<TE3KeyValue<string>> StringValues { get; set; } = new List<TE3KeyValue<string>>();
+        /// <summary>
+        /// Nicknames by user login (Key is the login), used by %nick%.
+        /// </summary>
+        public List<TE3KeyValue<string>> NickNames { get; set; } = new List<TE3KeyValue<string>>();
+        /// <summary>
+        /// Named groups of user logins, used by the allowed and denied lists of operations.
+        /// </summary>
+        public List<TE3UserGroup> CustomUserGroups { get; set; } = new List<TE3UserGroup>();
 
         public bool GetSettings(Bools key)
         {
@@ -58,5 +66,14 @@ namespace TE3BaseLibraries
         {
             TE3KeyValue<string>.Set(StringValues, key, value);
         }
+    }
+
+    /// <summary>
+    /// A named group of user logins.
+    /// </summary>
+    public class TE3UserGroup
+    {
+        public string Name { get; set; } = "";
+        public List<string> Users { get; set; } = new List<string>();
     }
 }

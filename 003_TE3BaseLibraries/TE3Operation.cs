@@ -18,6 +18,10 @@ namespace TE3BaseLibraries
         public TE3OperationProperty Prop { get; set; } = new TE3OperationProperty();
 
         public TE3DeniedList DeniedList { get; set; } = new TE3DeniedList();
+        /// <summary>
+        /// Who may invoke the operation; when nothing is set in it, everyone may.
+        /// </summary>
+        public TE3DeniedList AllowedList { get; set; } = new TE3DeniedList();
 
         public void SetOption(Enums.Ope.Strings key, string value)
         {
@@ -91,13 +95,18 @@ namespace TE3BaseLibraries
     }
 
     /// <summary>
-    /// Who may not invoke the operation: roles and user logins.
+    /// Roles, user logins and custom user groups of an operation's allowed or denied list.
     /// </summary>
     public class TE3DeniedList
     {
         public TE3TwitchRoleParent Roles { get; set; } = new TE3TwitchRoleParent();
 
         public List<string> Users { get; set; } = new List<string>();
+
+        /// <summary>
+        /// Names of TE3UserGroup entries in the settings.
+        /// </summary>
+        public List<string> CustomGroups { get; set; } = new List<string>();
     }
 
     /// <summary>
@@ -106,5 +115,8 @@ namespace TE3BaseLibraries
     public class TE3TwitchRoleParent
     {
         public bool Broadcaster { get; set; }
+        public bool Moderator { get; set; }
+        public bool VIP { get; set; }
+        public bool Subscriber { get; set; }
     }
 }

@@ -90,6 +90,8 @@ namespace TE3BaseLibraries
                 Settings.BoolValues = loaded.BoolValues;
                 Settings.DecimalValues = loaded.DecimalValues;
                 Settings.StringValues = loaded.StringValues;
+                Settings.NickNames = loaded.NickNames;
+                Settings.CustomUserGroups = loaded.CustomUserGroups;
             }
             mainTwitchAccount = LoadAccount(MainAccountFile) ?? mainTwitchAccount;
             subTwitchAccount = LoadAccount(SubAccountFile) ?? subTwitchAccount;

@@ -95,12 +95,40 @@ namespace TE3BaseLibraries.Butler
 
         public void BootService(Service service)
         {
-            throw new NotImplementedException();
+            switch (service)
+            {
+                case Service.TE3WebSocket:
+                case Service.TimeKeeper:
+                    BootEngine(service);
+                    break;
+                case Service.OBSWebSocket5:
+                case Service.StreamLabsOBSLite:
+                case Service.VTubeStudio:
+                    BootTools(service);
+                    break;
+                default:
+                    BootTwitch(service);
+                    break;
+            }
         }
 
         public void HaltService(Service service)
         {
-            throw new NotImplementedException();
+            switch (service)
+            {
+                case Service.TE3WebSocket:
+                case Service.TimeKeeper:
+                    HaltEngine(service);
+                    break;
+                case Service.OBSWebSocket5:
+                case Service.StreamLabsOBSLite:
+                case Service.VTubeStudio:
+                    HaltTools(service);
+                    break;
+                default:
+                    HaltTwitch(service);
+                    break;
+            }
         }
 
         /// <summary>
