@@ -23,6 +23,17 @@ namespace TE3BaseLibraries
         /// </summary>
         public TE3DeniedList AllowedList { get; set; } = new TE3DeniedList();
 
+        /// <summary>
+        /// Order among the trigger's operations (0 to 100); a low number runs first.
+        /// </summary>
+        public int Priority { get; set; }
+
+        /// <summary>
+        /// Combo value and formula for %number% (numerical branch), as the name dialog sets them.
+        /// </summary>
+        public int ComboValue { get; set; } = 1;
+        public string Formula { get; set; } = "";
+
         public void SetOption(Enums.Ope.Strings key, string value)
         {
             TE3KeyValue<string>.Set(StringOptions, key, value);

@@ -1,18 +1,72 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using TE3BaseLibraries;
 using TE3BaseLibraries.Butler;
+using TanuEsa3.EZSettings.UControlls.Part;
 
 namespace TanuEsa3
 {
     /// <summary>
-    /// Edits the template operation that every new operation is copied from. Its behaviour comes
-    /// with the default settings issue.
+    /// Edits the template operation that every new operation is copied from: volume, delay,
+    /// position base, size (Poss[0]) and duration (Poss[1]).
     /// </summary>
     public partial class DefaultEventSettingsForm : Form
     {
+        private readonly Butler butler;
+
         public DefaultEventSettingsForm(Butler _butler)
         {
-            throw new NotImplementedException();
+            butler = _butler;
+            InitializeComponent();
+            HonnyakuKonnyaku();
+
+            TE3Operation ope = butler.root.DefaultOperation;
+            NumericUpDownVolume.Value = ope.Prop.Volume;
+            NumericUpDownDelay.Value = ope.Prop.Delay;
+            ComboBoxPosition.SelectedIndex = (int)ope.Prop.Poss[0].PosBase;
+            NumericUpDownWidth.Value = Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Width, 100);
+            NumericUpDownHeight.Value = Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Height, 100);
+            NumericUpDownDuration.Value = Get(ope.Prop.Poss[1].DecimalValues, Pos.Decimals.DurationMSec, 5000);
+        }
+
+        public void HonnyakuKonnyaku()
+        {
+            this.Text = L13n.Tp("Default Event Settings Form", "Edit Default Settings");
+            LabelVolume.Text = L13n.Tp("Default Event Settings Form", "Volume");
+            LabelDelay.Text = L13n.Tp("Default Event Settings Form", "Delay (ms)");
+            LabelPosition.Text = L13n.Tp("Default Event Settings Form", "Position");
+            LabelWidth.Text = L13n.Tp("Default Event Settings Form", "Width");
+            LabelHeight.Text = L13n.Tp("Default Event Settings Form", "Height");
+            LabelDuration.Text = L13n.Tp("Default Event Settings Form", "Duration (ms)");
+            ButtonSave.Text = L13n.Tp("Default Event Settings Form", "Save");
+            ComboBoxPosition.Items.AddRange(PList.Poss);
+        }
+
+        /// <summary>
+        /// The stored value of the key (aliases reach the same entry), or def when unset.
+        /// </summary>
+        private static decimal Get(List<TE3KeyValue<decimal>> list, Pos.Decimals key, decimal def)
+        {
+            TE3KeyValue<decimal> found = list.Find(x => Enum.TryParse(x.Key, out Pos.Decimals k) && k == key);
+            return found == null ? def : found.Value;
+        }
+
+        /// <summary>
+        /// Saved with the main settings (the default operation has its own file there).
+        /// </summary>
+        private void ButtonSave_Click(object sender, EventArgs e)
+        {
+            TE3Operation ope = butler.root.DefaultOperation;
+            ope.Prop.Volume = TwitchEventSettingForm.Typed(NumericUpDownVolume);
+            ope.Prop.Delay = (int)TwitchEventSettingForm.Typed(NumericUpDownDelay);
+            ope.Prop.Poss[0].PosBase = (Pos.Base)ComboBoxPosition.SelectedIndex;
+            ope.Prop.Poss[0].SetSettings(Pos.Decimals.Width, TwitchEventSettingForm.Typed(NumericUpDownWidth));
+            ope.Prop.Poss[0].SetSettings(Pos.Decimals.Height, TwitchEventSettingForm.Typed(NumericUpDownHeight));
+            ope.Prop.Poss[1].SetSettings(Pos.Decimals.DurationMSec, TwitchEventSettingForm.Typed(NumericUpDownDuration));
+            butler.root.SaveMainSettings();
+            Close();
         }
     }
 }

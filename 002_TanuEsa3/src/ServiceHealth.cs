@@ -35,7 +35,7 @@ namespace TanuEsa3
                     StateImage = DrawLamp(Color.LimeGreen);
                     break;
                 case ServiceHealthState.Error:
-                    StateImage = DrawLamp(Color.Gray);
+                    StateImage = DrawLamp(Color.Red);
                     break;
                 case ServiceHealthState.NotAuth:
                     StateImage = DrawLamp(Color.Gold);

@@ -118,6 +118,9 @@ namespace TanuEsa3
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemTwitchAccountMainStart;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemTwitchAccountMainStop;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemTwitchGetChannelPointList;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemReceiveTestMessage;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemReceiveTestEventSub;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemForceReconnectEventSub;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemTwitchAccountSub;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemTwitchSubAccountStart;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemTwitchSubAccountStop;
@@ -307,6 +310,9 @@ namespace TanuEsa3
             ToolStripMenuItemTwitchAccountMainStart = new System.Windows.Forms.ToolStripMenuItem();
             ToolStripMenuItemTwitchAccountMainStop = new System.Windows.Forms.ToolStripMenuItem();
             ToolStripMenuItemTwitchGetChannelPointList = new System.Windows.Forms.ToolStripMenuItem();
+            ToolStripMenuItemReceiveTestMessage = new System.Windows.Forms.ToolStripMenuItem();
+            ToolStripMenuItemReceiveTestEventSub = new System.Windows.Forms.ToolStripMenuItem();
+            ToolStripMenuItemForceReconnectEventSub = new System.Windows.Forms.ToolStripMenuItem();
             ToolStripMenuItemTwitchAccountSub = new System.Windows.Forms.ToolStripMenuItem();
             ToolStripMenuItemTwitchSubAccountStart = new System.Windows.Forms.ToolStripMenuItem();
             ToolStripMenuItemTwitchSubAccountStop = new System.Windows.Forms.ToolStripMenuItem();
@@ -1149,7 +1155,7 @@ namespace TanuEsa3
             // 
             // ToolStripMenuItemTwitchAccountMain
             // 
-            ToolStripMenuItemTwitchAccountMain.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { ToolStripMenuItemTwitchAccountMainStart, ToolStripMenuItemTwitchAccountMainStop, ToolStripMenuItemTwitchGetChannelPointList });
+            ToolStripMenuItemTwitchAccountMain.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { ToolStripMenuItemTwitchAccountMainStart, ToolStripMenuItemTwitchAccountMainStop, ToolStripMenuItemTwitchGetChannelPointList, ToolStripMenuItemReceiveTestMessage, ToolStripMenuItemReceiveTestEventSub, ToolStripMenuItemForceReconnectEventSub });
             ToolStripMenuItemTwitchAccountMain.Name = "ToolStripMenuItemTwitchAccountMain";
             ToolStripMenuItemTwitchAccountMain.Size = new System.Drawing.Size(205, 22);
             ToolStripMenuItemTwitchAccountMain.Text = "Twitch Account Main";
@@ -1174,6 +1180,27 @@ namespace TanuEsa3
             ToolStripMenuItemTwitchGetChannelPointList.Size = new System.Drawing.Size(190, 22);
             ToolStripMenuItemTwitchGetChannelPointList.Text = "Get Channel Point List";
             ToolStripMenuItemTwitchGetChannelPointList.Click += ToolStripMenuItemGetChannelPointList_Click;
+            // 
+            // ToolStripMenuItemReceiveTestMessage
+            // 
+            ToolStripMenuItemReceiveTestMessage.Name = "ToolStripMenuItemReceiveTestMessage";
+            ToolStripMenuItemReceiveTestMessage.Size = new System.Drawing.Size(190, 22);
+            ToolStripMenuItemReceiveTestMessage.Text = "Receive Test Message";
+            ToolStripMenuItemReceiveTestMessage.Click += ToolStripMenuItemReceiveTestMessage_Click;
+            // 
+            // ToolStripMenuItemReceiveTestEventSub
+            // 
+            ToolStripMenuItemReceiveTestEventSub.Name = "ToolStripMenuItemReceiveTestEventSub";
+            ToolStripMenuItemReceiveTestEventSub.Size = new System.Drawing.Size(190, 22);
+            ToolStripMenuItemReceiveTestEventSub.Text = "Receive Test EventSub";
+            ToolStripMenuItemReceiveTestEventSub.Click += ToolStripMenuItemReceiveTestEventSub_Click;
+            // 
+            // ToolStripMenuItemForceReconnectEventSub
+            // 
+            ToolStripMenuItemForceReconnectEventSub.Name = "ToolStripMenuItemForceReconnectEventSub";
+            ToolStripMenuItemForceReconnectEventSub.Size = new System.Drawing.Size(190, 22);
+            ToolStripMenuItemForceReconnectEventSub.Text = "Force Reconnect EventSub";
+            ToolStripMenuItemForceReconnectEventSub.Click += ToolStripMenuItemForceReconnectEventSub_Click;
             // 
             // ToolStripMenuItemTwitchAccountSub
             // 

@@ -54,7 +54,8 @@ namespace TanuEsa3
         private ToolStripMenuItem ToolStripMenuItemCPSwitchResume = new ToolStripMenuItem() { Text = L13n.Tp("Main Form", "CP Resume") };
         private ToolStripMenuItem ToolStripMenuItemCPEdit = new ToolStripMenuItem() { Text = L13n.Tp("Main Form", "CP Edit") };
         private ToolStripMenuItem ToolStripMenuItemCPDelete = new ToolStripMenuItem() { Text = L13n.Tp("Main Form", "CP Delete") };
-        private string TanuNotifierURL = "https://notifier.example/test/Notifier.txt";
+        // The environment variable TANUESA3_NOTIFIER_URL (e.g. stubs/NoticeStandIn) replaces the address.
+        private string TanuNotifierURL = Environment.GetEnvironmentVariable("TANUESA3_NOTIFIER_URL") ?? "https://notifier.example/test/Notifier.txt";
         /// <summary>
         /// One HttpClient is kept for the life of the form and reused for every request.
         /// TanuNotifierCheck reads it from a background task.
@@ -176,6 +177,7 @@ namespace TanuEsa3
 
             // Do!
             StartAllServices();
+            TimerStart();
 
             // 初回ユーザーにチュートリアルを表示するかどうか
             if (!root.Settings.GetSettings(Root.Bools.HasTwitchAnAccount))

@@ -2,9 +2,13 @@ using OinaryEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
+using System.Text.Json;
 using System.Threading.Tasks;
+using TE3BaseLibraries.Enums;
 using TE3BaseLibraries.Enums.Root;
 using ZennoFen;
+using ZennoFen.TwitchAPIs;
 using ZennoFen.TwitchAPIs.ChannelPointRewards;
 using ZennoFen.TwitchAPIs.CustomPowerUp;
 
@@ -18,6 +22,8 @@ namespace TE3BaseLibraries.Butler
     /// </summary>
     public partial class Butler
     {
+        private static readonly HttpClient http = new HttpClient();
+
         public event EventHandler<ServiceNotifier> OnServiceStatusUpdated;
         public event EventHandler<ChatLogNotifier> OnChatLogUpdate;
         public event EventHandler<OCErrorArg> OnOCError;
@@ -38,10 +44,22 @@ namespace TE3BaseLibraries.Butler
         /// </summary>
         public TE3Triggers Triggers { get { return root.Triggers; } }
 
+        private IntegratedTwitchAPI _tanuki;
         /// <summary>
-        /// Twitch: API, chat, EventSub and PubSub of the main and sub accounts.
+        /// Twitch: API, chat, EventSub and PubSub of the main and sub accounts. The app may put a
+        /// new one here; its errors and states are taken in as soon as it is set.
         /// </summary>
-        public IntegratedTwitchAPI tanuki { get; set; }
+        public IntegratedTwitchAPI tanuki
+        {
+            get { return _tanuki; }
+            set
+            {
+                _tanuki = value;
+                _tanuki.OnError += Tanuki_OnError;
+                _tanuki.OnServiceStatusUpdated += Tanuki_OnServiceStatusUpdated;
+                _tanuki.OnESReconnectRequired += Tanuki_OnESReconnectRequired;
+            }
+        }
 
         /// <summary>
         /// The app's WebSocket server, the OBS client and the VTube Studio client.
@@ -135,9 +153,19 @@ namespace TE3BaseLibraries.Butler
         /// Validates the tokens of the main account and, when set, the sub account; fills
         /// MainAccountValidated, SubAccountValidated and MainAccountExpiresIn.
         /// </summary>
-        public Task CheckValidations()
+        public async Task CheckValidations()
         {
-            throw new NotImplementedException();
+            // The one-argument IntegratedTwitchAPI leaves TwitchApi null.
+            if (tanuki.TwitchApi == null) tanuki.TwitchApi = new TwitchAPI(tanuki.Tuat);
+            MainAccountExpiresIn = await tanuki.IsTokenValid().ConfigureAwait(false);
+            MainAccountValidated = tanuki.MainTokenValid;
+            if (!MainAccountValidated) ServiceStatus(Service.MainAccount, Status.NotAuthenticated);
+            if (tanuki.SubTuat != null)
+            {
+                await tanuki.IsSubTokenValid().ConfigureAwait(false);
+                SubAccountValidated = tanuki.SubTokenValid;
+                if (!SubAccountValidated) ServiceStatus(Service.SubAccount, Status.NotAuthenticated);
+            }
         }
 
         /// <summary>
@@ -161,94 +189,109 @@ namespace TE3BaseLibraries.Butler
         /// </summary>
         public void TE3ManuallyInvoke(CommandNotifier command)
         {
-            throw new NotImplementedException();
+            TE3SingleTriggerLine line = ButtonTrigger(command.CommandName);
+            if (line != null) RunTrigger(line, OwnValues());
         }
 
         /// <summary>
         /// Fetches every reward into ChannelPoints and the app's own into ChannelPointEditables;
         /// returns the number of rewards.
         /// </summary>
-        public Task<int> GetChannelPointList()
+        public async Task<int> GetChannelPointList()
         {
-            throw new NotImplementedException();
+            List<RewardLine> all = await tanuki.GetRewardList(false).ConfigureAwait(false);
+            lock (ChannelPoints.SyncRoot)
+            {
+                ChannelPoints.Clear();
+                foreach (RewardLine r in all) ChannelPoints.Add(r);
+            }
+            await GetManagableChannelPointList().ConfigureAwait(false);
+            return all.Count;
         }
 
-        public Task GetCustomPowerUpList()
+        /// <summary>
+        /// Fetches the channel's custom power-ups into CustomPowerUps (Helix bits/custom_power_ups;
+        /// ZennoFen has no call for it). A failure goes to the system log and keeps the old list.
+        /// </summary>
+        public async Task GetCustomPowerUpList()
         {
-            throw new NotImplementedException();
+            try
+            {
+                using (HttpRequestMessage req = new HttpRequestMessage(HttpMethod.Get, APIURLSettings.TwitchAPIURLBase + "bits/custom_power_ups?broadcaster_id=" + tanuki.Tuat.TwitchInternalID))
+                {
+                    req.Headers.TryAddWithoutValidation("Authorization", "Bearer " + tanuki.Tuat.OAuthToken);
+                    req.Headers.TryAddWithoutValidation("Client-Id", tanuki.Tuat.ClientID);
+                    HttpResponseMessage res = await http.SendAsync(req).ConfigureAwait(false);
+                    string body = await res.Content.ReadAsStringAsync().ConfigureAwait(false);
+                    if (!res.IsSuccessStatusCode) throw new HttpRequestException("custom power-ups: " + (int)res.StatusCode + " " + res.ReasonPhrase);
+                    List<PowerUpLine> list = JsonSerializer.Deserialize<List<PowerUpLine>>(JsonDocument.Parse(body).RootElement.GetProperty("data").GetRawText());
+                    lock (CustomPowerUps.SyncRoot)
+                    {
+                        CustomPowerUps.Clear();
+                        foreach (PowerUpLine p in list) CustomPowerUps.Add(p);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                OnOCError?.Invoke(this, new OCErrorArg { Code = OCErrorCode.SystemOperation, Message = ex.Message, StackTrace = ex.StackTrace });
+            }
         }
 
-        public Task GetManagableChannelPointList()
+        /// <summary>
+        /// Refills ChannelPointEditables, locking the collection itself as the main window does.
+        /// </summary>
+        public async Task GetManagableChannelPointList()
         {
-            throw new NotImplementedException();
+            List<RewardLine> mine = await tanuki.GetRewardList(true).ConfigureAwait(false);
+            lock (ChannelPointEditables)
+            {
+                ChannelPointEditables.Clear();
+                foreach (RewardLine r in mine) ChannelPointEditables.Add(r);
+            }
         }
 
-        public Task ChannelPointSwitchOn(RewardLine reward)
+        public async Task ChannelPointSwitchOn(RewardLine reward)
         {
-            throw new NotImplementedException();
+            Updated(await tanuki.SwitchOnChannelPointReward(reward).ConfigureAwait(false));
         }
 
-        public Task ChannelPointSwitchOff(RewardLine reward)
+        public async Task ChannelPointSwitchOff(RewardLine reward)
         {
-            throw new NotImplementedException();
+            Updated(await tanuki.SwitchOffChannelPointReward(reward).ConfigureAwait(false));
         }
 
-        public Task ChannelPointPause(RewardLine reward)
+        public async Task ChannelPointPause(RewardLine reward)
         {
-            throw new NotImplementedException();
+            Updated(await tanuki.PauseRedemptionChannelPointReward(reward).ConfigureAwait(false));
         }
 
-        public Task ChannelPointResume(RewardLine reward)
+        public async Task ChannelPointResume(RewardLine reward)
         {
-            throw new NotImplementedException();
+            Updated(await tanuki.ResumeRedemptionChannelPointReward(reward).ConfigureAwait(false));
         }
 
         /// <summary>
         /// Returns the updated reward, or null when the update failed.
         /// </summary>
-        public Task<RewardLine> ChannelPointUpdate(RewardLineForUpdate reward)
+        public async Task<RewardLine> ChannelPointUpdate(RewardLineForUpdate reward)
         {
-            throw new NotImplementedException();
+            return Updated(await tanuki.UpdateChannelPointReward(reward).ConfigureAwait(false));
         }
 
-        public Task ChannelPointDelete(RewardLine reward)
+        public async Task ChannelPointDelete(RewardLine reward)
         {
-            throw new NotImplementedException();
+            await tanuki.DeleteChannelPointReward(reward).ConfigureAwait(false);
         }
 
-        public string GetActivityChatUser()
+        /// <summary>
+        /// Raises CPUpdateEvent for a reward Twitch sent back; a failed call (null, already in the
+        /// system log through tanuki) raises nothing.
+        /// </summary>
+        private RewardLine Updated(RewardLine reward)
         {
-            throw new NotImplementedException();
-        }
-
-        public string GetActivityTextCPR()
-        {
-            throw new NotImplementedException();
-        }
-
-        public string GetActivityTextSubSCV2()
-        {
-            throw new NotImplementedException();
-        }
-
-        public string GetActivityTextCheer()
-        {
-            throw new NotImplementedException();
-        }
-
-        public string GetActivityTextRaid()
-        {
-            throw new NotImplementedException();
-        }
-
-        public string GetActivityTextFollow()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void ResetActivities()
-        {
-            throw new NotImplementedException();
+            if (reward != null) CPUpdateEvent?.Invoke(this, reward);
+            return reward;
         }
     }
 }

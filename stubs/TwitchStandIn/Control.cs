@@ -116,6 +116,14 @@ namespace TwitchStandIn
                 body.Remove("client_id");
                 rewards.Add(Helix.NewReward(Chan(s["login"]), body, S(s["client_id"])).DeepClone());
             }
+            foreach (var s in Items(b, "power_ups"))
+            {
+                var c = Chan(s["login"]);
+                var p = (JsonObject)s.DeepClone();
+                p.Remove("login");
+                p["id"] = S(p["id"]) ?? NewId();
+                c.PowerUps.Add(p);
+            }
             foreach (var s in Items(b, "emotes"))
             {
                 Emotes.RemoveAll(x => S(x["id"]) == S(s["id"]));

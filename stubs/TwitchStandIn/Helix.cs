@@ -97,6 +97,7 @@ namespace TwitchStandIn
             ["POST eventsub/subscriptions"] = Subscribe, ["GET chat/emotes/global"] = r => Emotes(null),
             ["GET chat/emotes"] = r => Emotes(r.Chan("broadcaster_id").Id), ["GET search/categories"] = SearchCategories,
             ["PATCH chat/settings"] = ChatSettings,
+            ["GET bits/custom_power_ups"] = r => Data(r.Chan("broadcaster_id").PowerUps),
         };
 
         public static Resp Handle(string method, string path, string rawQuery, NameValueCollection q, NameValueCollection h, string body)
@@ -170,16 +171,12 @@ namespace TwitchStandIn
             r.Self("broadcaster_id");
             var b = r.Obj;
             var c = r.MyChannel;
-            string title = S(b["title"]), game = S(b["game_id"]), lang = S(b["broadcaster_language"]);
-            var tags = b["tags"] as JsonArray;
-            if (title == null && game == null && lang == null && tags == null) { throw new Fail(400, "The request must update at least one field."); }
+            string title = S(b["title"]), game = S(b["game_id"]);
+            if (title == null && game == null) { throw new Fail(400, "The request must update at least one field."); }
             if (title != null && (title.Trim() == "" || title.Length > 140)) { throw new Fail(400, "The title field may not be empty or longer than 140 characters."); }
             if (game != null && game != "" && game != "0" && !Games.ContainsKey(game)) { throw new Fail(400, "The game_id is not valid."); }
-            if (tags != null && tags.Count > 10) { throw new Fail(400, "A channel may have at most 10 tags."); }
             c.Title = title ?? c.Title;
             c.GameId = game == "0" ? "" : game ?? c.GameId;
-            c.Language = lang ?? c.Language;
-            c.Tags = (JsonArray)tags?.DeepClone() ?? c.Tags;
             return NoContent();
         }
 
@@ -187,8 +184,7 @@ namespace TwitchStandIn
         {
             var logins = r.Many("user_login", 100);
             var ids = r.Many("user_id", 100 - logins.Length);
-            var chans = ids.Length + logins.Length == 0 ? Channels.Values
-                : logins.Select(l => S(UserByLogin(l)?["id"])).Concat(ids).Where(id => id != null && Channels.ContainsKey(id)).Distinct().Select(id => Channels[id]);
+            var chans = logins.Select(l => S(UserByLogin(l)?["id"])).Concat(ids).Where(id => id != null && Channels.ContainsKey(id)).Distinct().Select(id => Channels[id]);
             return Page(chans.Where(c => c.Live != null).OrderByDescending(c => c.Viewers).Select(StreamJson), r, r.First(20, 100));
         }
 
@@ -203,11 +199,7 @@ namespace TwitchStandIn
                 if (to < from) { throw new Fail(400, "ended_at must be later than started_at."); }
                 list = list.Where(c => Date(S(c["created_at"])) >= from && Date(S(c["created_at"])) <= to);
             }
-            if (r.Opt("is_featured") != null)
-            {
-                bool featured = r.Opt("is_featured") == "true";
-                list = list.Where(c => B(c["is_featured"]) == featured);
-            }
+            if (r.Opt("is_featured") != null) { list = list.Where(c => B(c["is_featured"]) == (r.Opt("is_featured") == "true")); }
             return Page(list.OrderByDescending(c => I(c["view_count"])), r, r.First(20, 100));
         }
 

@@ -138,46 +138,34 @@ namespace TwitchStandIn
         {
             if (h["Client-Id"] != WebClientId) { return Helix.Error(400, "The \"Client-ID\" header is invalid."); }
             JsonArray ops;
-            try { var n = JsonNode.Parse(body); ops = n as JsonArray ?? new JsonArray(n.DeepClone()); }
-            catch (Exception) { return Helix.Error(400, "The request body is not valid JSON."); }
-            var answers = new JsonArray();
-            foreach (var op in ops.OfType<JsonObject>())
+            try { ops = JsonNode.Parse(body) as JsonArray ?? throw new FormatException(); }
+            catch (Exception) { return Helix.Error(400, "The request body must be a JSON array of operations."); }
+            return Helix.Json(Arr(ops.OfType<JsonObject>().Select(op =>
             {
-                if (S(op["operationName"]) != "VideoAccessToken_Clip")
-                {
-                    answers.Add(new JsonObject { ["errors"] = new JsonArray(new JsonObject { ["message"] = "PersistedQueryNotFound" }) });
-                    continue;
-                }
                 var slug = S(op["variables"]?["slug"]);
-                var clip = Store.Clips.FirstOrDefault(c => S(c["id"]) == slug);
                 JsonObject node = null;
-                if (clip != null)
+                if (S(op["operationName"]) == "VideoAccessToken_Clip" && Store.Clips.Any(c => S(c["id"]) == slug))
                 {
-                    var value = new JsonObject
+                    var value = "{\"authorization\":{\"forbidden\":false,\"reason\":\"\"},\"clip_slug\":\"" + slug + "\",\"expires\":" + DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds() + "}";
+                    using (var mac = new HMACSHA1(Encoding.UTF8.GetBytes(WebClientId)))
                     {
-                        ["authorization"] = new JsonObject { ["forbidden"] = false, ["reason"] = "" }, ["clip_uri"] = "", ["clip_slug"] = slug,
-                        ["device_id"] = null, ["expires"] = DateTimeOffset.UtcNow.AddDays(1).ToUnixTimeSeconds(), ["user_id"] = "", ["version"] = 2,
-                    }.ToJsonString();
-                    string sig;
-                    using (var mac = new HMACSHA1(Encoding.UTF8.GetBytes(WebClientId))) { sig = string.Concat(mac.ComputeHash(Encoding.UTF8.GetBytes(value)).Select(x => x.ToString("x2"))); }
-                    node = new JsonObject
-                    {
-                        ["id"] = slug,
-                        ["playbackAccessToken"] = new JsonObject { ["signature"] = sig, ["value"] = value, ["__typename"] = "PlaybackAccessToken" },
-                        ["videoQualities"] = Arr(new[] { "1080", "720", "480" }.Select(p => (JsonNode)new JsonObject
+                        node = new JsonObject
                         {
-                            ["frameRate"] = p == "1080" ? 60 : 30, ["quality"] = p, ["sourceURL"] = Base + "/clip-media/" + slug + "-" + p + ".mp4", ["__typename"] = "ClipVideoQuality",
-                        })),
-                        ["__typename"] = "Clip",
-                    };
+                            ["id"] = slug, ["__typename"] = "Clip",
+                            ["playbackAccessToken"] = new JsonObject { ["signature"] = string.Concat(mac.ComputeHash(Encoding.UTF8.GetBytes(value)).Select(x => x.ToString("x2"))), ["value"] = value },
+                            ["videoQualities"] = Arr(new[] { "1080", "720", "480" }.Select(p => (JsonNode)new JsonObject
+                            {
+                                ["frameRate"] = p == "1080" ? 60 : 30, ["quality"] = p, ["sourceURL"] = Base + "/clip-media/" + slug + "-" + p + ".mp4",
+                            })),
+                        };
+                    }
                 }
-                answers.Add(new JsonObject
+                return (JsonNode)new JsonObject
                 {
                     ["data"] = new JsonObject { ["clip"] = node },
-                    ["extensions"] = new JsonObject { ["durationMilliseconds"] = 1, ["operationName"] = "VideoAccessToken_Clip", ["requestID"] = Guid.NewGuid().ToString() },
-                });
-            }
-            return Helix.Json(answers);
+                    ["extensions"] = new JsonObject { ["operationName"] = S(op["operationName"]), ["requestID"] = Guid.NewGuid().ToString() },
+                };
+            })));
         }
 
         /// <summary>

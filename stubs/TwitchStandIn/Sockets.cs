@@ -315,8 +315,6 @@ namespace TwitchStandIn
     public class PubSub : WebSocketBehavior
     {
         static readonly string[] topics = { "channel-points-channel-v1", "channel-subscribe-events-v1", "channel-bits-events-v2", "whispers" };
-        readonly HashSet<string> listening = new HashSet<string>();
-
         protected override void OnMessage(MessageEventArgs e) => Run(() =>
         {
             Record("pubsub", null, e.Data);
@@ -327,8 +325,6 @@ namespace TwitchStandIn
             var data = m?["data"] as JsonObject;
             var wanted = (data?["topics"] as JsonArray)?.Select(S).ToList();
             string err = type == "PING" ? null : type != "LISTEN" && type != "UNLISTEN" || wanted == null || wanted.Count == 0 ? "ERR_BADMESSAGE" : Check(wanted, S(data["auth_token"]));
-            if (err == "" && type == "LISTEN") { listening.UnionWith(wanted); }
-            if (err == "" && type == "UNLISTEN") { listening.ExceptWith(wanted); }
             var answer = err == null ? "{\"type\":\"PONG\"}" : new JsonObject { ["type"] = "RESPONSE", ["error"] = err, ["nonce"] = S(m?["nonce"]) ?? "" }.ToJsonString();
             Later(() => Send(answer));
         });

@@ -21,9 +21,7 @@ namespace TwitchStandIn
     public class Resp
     {
         public int Status = 200;
-        public string Body = "";
-        public string ContentType = "application/json";
-        public string Location;
+        public string Body = "", ContentType = "application/json", Location;
     }
 
     public class Token
@@ -37,18 +35,17 @@ namespace TwitchStandIn
     /// <summary>Everything Twitch keeps about one channel besides the user record itself.</summary>
     public class Channel
     {
-        public string Id, Title = "", GameId = "", Language = "en";
+        public string Id, Title = "", GameId = "", Language = "en", StreamId;
         public JsonArray Tags = new JsonArray();
         public HashSet<string> Mods = new HashSet<string>(), Vips = new HashSet<string>(), Chatted = new HashSet<string>();
         public List<string> Subscribers = new List<string>();
-        public List<JsonObject> Followers = new List<JsonObject>(), Rewards = new List<JsonObject>(), Redemptions = new List<JsonObject>(), Markers = new List<JsonObject>();
+        public List<JsonObject> Followers = new List<JsonObject>(), Rewards = new List<JsonObject>(), PowerUps = new List<JsonObject>(), Redemptions = new List<JsonObject>(), Markers = new List<JsonObject>();
         /// <summary>user id → end of the timeout, or null for a permanent ban.</summary>
         public Dictionary<string, DateTime?> Bans = new Dictionary<string, DateTime?>();
         public JsonObject Chat;
         /// <summary>Start of the live stream, or null while offline.</summary>
         public DateTime? Live;
         public int Viewers;
-        public string StreamId;
         public DateTime LastAd = DateTime.MinValue, LastShoutout = DateTime.MinValue;
         public Dictionary<string, DateTime> ShoutoutTo = new Dictionary<string, DateTime>();
 
@@ -120,11 +117,7 @@ namespace TwitchStandIn
         public static string Time(DateTime t) => t.ToUniversalTime().ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", CultureInfo.InvariantCulture);
         public static string Now() => Time(DateTime.UtcNow);
 
-        public static DateTime Date(string s)
-        {
-            if (!DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out var d)) { throw new Fail(400, "Invalid RFC3339 date: " + s); }
-            return d;
-        }
+        public static DateTime Date(string s) => DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out var d) ? d : throw new Fail(400, "Invalid RFC3339 date: " + s);
 
         public static string S(JsonNode n) => n == null ? null : n.GetValueKind() == JsonValueKind.String ? n.GetValue<string>() : n.ToJsonString();
         public static int I(JsonNode n) => n == null ? 0 : (int)decimal.Parse(S(n), CultureInfo.InvariantCulture);

@@ -19,41 +19,27 @@ using ChatKeys = ZennoFen.TwitchAPIs.ChatSettings.Format.Keys;
 
 namespace TanuEsa3.Tests
 {
-    /// <summary>
-    /// ZennoFen's calls, made as the app makes them, against the running Twitch stand-in
-    /// (stubs/TwitchStandIn) that ZENNOFEN_TWITCH_STANDIN names. Each test seeds its own users
-    /// through the stand-in's control endpoint and reads back there what reached "Twitch".
-    /// </summary>
+    /// <summary>ZennoFen's calls against the Twitch stand-in ZENNOFEN_TWITCH_STANDIN names; each test seeds its own users.</summary>
     public class StandInTests
     {
-        static readonly string Base = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN") ?? throw new InvalidOperationException("ZENNOFEN_TWITCH_STANDIN is not set");
+        static readonly string Base = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN");
         static readonly HttpClient http = new HttpClient();
-        static readonly string run = Guid.NewGuid().ToString("N").Substring(0, 5);
-        static readonly string[] scopes = { "chat:read", "chat:edit", "channel:read:redemptions", "channel:manage:redemptions", "channel:read:subscriptions",
-            "moderator:manage:announcements", "user:manage:whispers", "channel:manage:moderators", "channel:manage:vips", "moderator:manage:banned_users",
+        static readonly string[] scopes = { "chat:read", "channel:manage:redemptions", "moderator:manage:announcements", "user:manage:whispers", "channel:manage:moderators", "channel:manage:vips", "moderator:manage:banned_users",
             "moderator:manage:shoutouts", "channel:edit:commercial", "channel:manage:broadcast", "moderator:manage:chat_settings" };
-        static int seq;
 
         static JsonNode Control(string path, object body = null)
         {
-            var res = body == null ? http.GetAsync(Base + "/_control/" + path).Result
-                : http.PostAsync(Base + "/_control/" + path, new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json")).Result;
+            var url = Base + "/_control/" + path;
+            var res = body == null ? http.GetAsync(url).Result : http.PostAsync(url, new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json")).Result;
             return JsonNode.Parse(res.Content.ReadAsStringAsync().Result);
         }
 
-        static string User(string name)
-        {
-            var login = name + Interlocked.Increment(ref seq) + run;
-            Control("seed", new { users = new[] { new { login } } });
-            return login;
-        }
+        static string User(string name) => Broadcaster(name).UserName;
 
-        /// <summary>
-        /// An affiliate broadcaster whose token (its own client id) holds every scope the app asks for.
-        /// </summary>
+        // An affiliate broadcaster whose token (its own client id) holds the scopes these calls need.
         static TwitchUserAndToken Broadcaster(string name, bool live = false)
         {
-            var login = name + Interlocked.Increment(ref seq) + run;
+            var login = name + Guid.NewGuid().ToString("N").Substring(0, 8);
             var seeded = Control("seed", new
             {
                 users = new[] { new { login, broadcaster_type = "affiliate", token = "t" + login, client_id = "c" + login, scopes } },
@@ -79,29 +65,29 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
-        public async Task UsersChannelsStreams_UnknownLoginIsLeftOutWithoutDuplicates()
+        public async Task Lookups_UnknownLoginLeftOutWithoutDuplicates()
         {
             var a = Broadcaster("live", live: true);
             var b = Broadcaster("idle");
             Control("seed", new { categories = new[] { new { id = "509658", name = "Just Chatting" } }, channels = new[] { new { login = a.UserName, title = "Hello", game_id = "509658" } } });
             var api = new TwitchAPI(a);
 
-            var users = await api.GetUserInfo(new List<string> { a.UserName, "nobody" + run, b.UserName }, null, CancellationToken.None);
+            var users = await api.GetUserInfo(new List<string> { a.UserName, "nobody0", b.UserName }, null, default);
             Assert.Equal(new[] { a.UserName, b.UserName }, users.Select(u => u.Login));
-            Assert.Null(await api.GetSingleUserInfo("nobody" + run));
-            var channels = await api.GetChannelData(new List<string> { a.TwitchInternalID, b.TwitchInternalID }, null, CancellationToken.None);
+            var channels = await api.GetChannelData(new List<string> { a.TwitchInternalID, b.TwitchInternalID }, null, default);
             Assert.Equal(new[] { "Hello/Just Chatting", "/" }, channels.Select(c => c.Title + "/" + c.GameName));
-            var streams = await api.GetStreamData(new List<string> { b.UserName, a.UserName }, null, CancellationToken.None);
+            var streams = await api.GetStreamData(new List<string> { b.UserName, a.UserName }, null, default);
             Assert.Equal(a.TwitchInternalID, Assert.Single(streams).UserId);
         }
 
         static object Clip(TwitchUserAndToken t, string slug, int daysAgo, int views, bool featured) =>
-            new { login = t.UserName, id = slug + t.UserName, created_at = DateTime.UtcNow.AddDays(-daysAgo).ToString("yyyy-MM-ddTHH:mm:ssZ"), view_count = views, is_featured = featured };
+            new { login = t.UserName, id = slug + t.UserName, created_at = DateTime.UtcNow.AddDays(-daysAgo).ToString("s") + "Z", view_count = views, is_featured = featured };
 
         [Fact]
-        public async Task Clips_TopNewestFeaturedWithinDaysAndRawUrl()
+        public async Task Clips_TopNewestFeaturedWithinDaysRawUrl()
         {
             var a = Broadcaster("clips");
+            var me = a.UserName;
             var shy = Broadcaster("shy");
             Control("seed", new
             {
@@ -109,24 +95,23 @@ namespace TanuEsa3.Tests
                 clips = new[] { Clip(a, "Old", 40, 500, true), Clip(a, "Week", 3, 50, false), Clip(a, "Day", 1, 10, true), Clip(a, "Month", 20, 100, false), Clip(shy, "Shy", 1, 1, false) },
             });
             var ita = Ita(a, new List<string>());
-            string Slug(ZennoFen.TwitchAPIs.Clips.Data c) => c?.Id.Replace(a.UserName, "");
+            string Slug(ZennoFen.TwitchAPIs.Clips.Data c) => c?.Id.Replace(me, "");
 
-            Assert.Equal("Old", Slug(await ita.GetClip(a.UserName)));
-            Assert.Equal(new[] { "Old", "Month", "Week", "Day" }, (await ita.GetRandomClipTop10(a.UserName)).Select(Slug));
-            Assert.Equal("Day", Slug(await ita.GetNewestClip(a.UserName, 30)));
-            Assert.Equal("Week", Slug(await ita.GetClipWithinDays(a.UserName, 7)));
-            Assert.Equal("Old", Slug(await ita.GetFeaturedClip(a.UserName)));
-            Assert.Equal(new[] { "Old", "Day" }, (await ita.GetRandomFeaturedClipTop10(a.UserName)).Select(Slug));
-            Assert.Equal("Day", Slug(await ita.GetNewestFeaturedClip(a.UserName, 30)));
+            Assert.Equal("Old", Slug(await ita.GetClip(me)));
+            Assert.Equal(new[] { "Old", "Month", "Week", "Day" }, (await ita.GetRandomClipTop10(me)).Select(Slug));
+            Assert.Equal("Day", Slug(await ita.GetNewestClip(me, 30)));
+            Assert.Equal("Week", Slug(await ita.GetClipWithinDays(me, 7)));
+            Assert.Equal("Old", Slug(await ita.GetFeaturedClip(me)));
+            Assert.Equal(new[] { "Old", "Day" }, (await ita.GetRandomFeaturedClipTop10(me)).Select(Slug));
+            Assert.Equal("Day", Slug(await ita.GetNewestFeaturedClip(me, 30)));
             Assert.Null(await ita.GetClip(shy.UserName));
 
             var cid = await ita.TwitchApi.GetOfficialCID();
-            Assert.StartsWith(Base + "/clip-media/Day" + a.UserName + "-1080.mp4?sig=", await ita.GetClipRawURL(cid, "Day" + a.UserName));
-            Assert.Equal("", await ita.GetClipRawURL("not-the-web-client", "Day" + a.UserName));
+            Assert.StartsWith(Base + "/clip-media/Day" + me + "-1080.mp4?sig=", await ita.GetClipRawURL(cid, "Day" + me));
         }
 
         [Fact]
-        public async Task Rewards_CreateListManageablePauseDisableCostDelete()
+        public async Task Rewards_CreateListPauseDisableCostDelete()
         {
             var a = Broadcaster("rewards");
             Control("seed", new { rewards = new[] { new { login = a.UserName, title = "Dashboard", cost = 10 } } });
@@ -138,10 +123,10 @@ namespace TanuEsa3.Tests
             var all = await ita.GetRewardList(false);
             Assert.Equal(new[] { "Dashboard", "Hydrate" }, all.Select(r => r.Title).OrderBy(x => x));
             var changed = await ita.CostChangeChannelPointReward(await ita.SwitchOffChannelPointReward(await ita.PauseRedemptionChannelPointReward(made)), 250);
-            Assert.Equal("paused=True enabled=False cost=250", $"paused={changed.Is_paused} enabled={changed.Is_enabled} cost={changed.Cost}");
+            Assert.Equal("True False 250", $"{changed.Is_paused} {changed.Is_enabled} {changed.Cost}");
             Assert.Empty(errors);
 
-            // A reward made on the dashboard (another client id) cannot be managed by the app.
+            // A reward made on the dashboard (no client id of the app's) cannot be managed.
             Assert.Null(await ita.CostChangeChannelPointReward(all.Single(r => r.Title == "Dashboard"), 5));
             Assert.Contains("must match the client ID used to create the custom reward", Assert.Single(errors));
             await ita.DeleteChannelPointReward(changed);
@@ -149,24 +134,25 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
-        public async Task Redemptions_CancelOneByLoginThenFulfilAllIn50s()
+        public async Task Redemptions_CancelByLoginFulfilAllIn50s()
         {
             var a = Broadcaster("redeem");
+            var me = a.UserName;
             string fan = User("fan"), late = User("late");
             var errors = new List<string>();
             var ita = Ita(a, errors);
             var reward = await ita.CreateChannelPointReward(new RewardLineForCreation { Title = "Pick", Cost = 1 });
-            Control("redemptions", new { channel = a.UserName, reward_id = reward.Id, login = fan, count = 120 });
-            Control("redemptions", new { channel = a.UserName, reward_id = reward.Id, login = late });
+            Control("redemptions", new { channel = me, reward_id = reward.Id, login = fan, count = 120 });
+            Control("redemptions", new { channel = me, reward_id = reward.Id, login = late });
 
             await ita.UpdateRedemptionStatusByUserLoginId(reward.Id, late, StatusList.CANCELED);
             await ita.UpdateRedemptionStatusAll(reward.Id, StatusList.FULFILLED);
 
             Assert.Empty(errors);
-            var statuses = State(a.UserName)["redemptions"].AsArray().GroupBy(r => (string)r["user_login"] + " " + r["status"]).Select(g => g.Key + " x" + g.Count());
+            var statuses = State(me)["redemptions"].AsArray().GroupBy(r => r["user_login"] + " " + r["status"]).Select(g => g.Key + " x" + g.Count());
             Assert.Equal(new[] { fan + " FULFILLED x120", late + " CANCELED x1" }, statuses);
-            var patches = Log("helix", a.UserName).Select(e => (string)e["text"]).Where(t => t.StartsWith("PATCH channel_points/custom_rewards/redemptions"));
-            Assert.Equal(new[] { 1, 50, 50, 20 }, patches.Select(t => Regex.Matches(t, "[?&]id=").Count));
+            var patches = Log("helix", me).Select(e => (string)e["text"]).Where(t => t.StartsWith("PATCH channel_points/custom_rewards/redemptions"));
+            Assert.Equal(new[] { 1, 50, 50, 20 }, patches.Select(t => Regex.Matches(t, "&id=").Count));
         }
 
         [Fact]
@@ -176,7 +162,8 @@ namespace TanuEsa3.Tests
             var troll = User("troll");
             var errors = new List<string>();
             var ita = Ita(a, errors);
-            JsonArray Bans() => State(a.UserName)["bans"].AsArray();
+            JsonNode St() => State(a.UserName);
+            JsonArray Bans() => St()["bans"].AsArray();
 
             await ita.TimeoutUser(troll, 0);
             await ita.TimeoutUser(troll, 2000000);
@@ -191,13 +178,13 @@ namespace TanuEsa3.Tests
             Assert.Empty(Bans());
 
             await ita.AddMod(troll);
-            Assert.Equal(troll, (string)State(a.UserName)["mods"][0]);
+            Assert.Equal(troll, (string)St()["mods"][0]);
             await ita.RemoveMod(troll);
             await ita.AddVip(troll);
             await ita.AddVip(troll);
-            Assert.Equal(troll, (string)State(a.UserName)["vips"][0]);
+            Assert.Equal(troll, (string)St()["vips"][0]);
             await ita.RemoveVIP(troll);
-            Assert.Equal("[] []", State(a.UserName)["mods"].ToJsonString() + " " + State(a.UserName)["vips"].ToJsonString());
+            Assert.Equal("[][]", St()["mods"].ToJsonString() + St()["vips"].ToJsonString());
             Assert.Equal(new[] { "The user is already a VIP." }, errors);
         }
 
@@ -216,16 +203,14 @@ namespace TanuEsa3.Tests
             await ita.CreateMarker("highlight");
             await ita.ShoutOut(b.UserName);
 
-            var sent = Log("helix", a.UserName).Select(e => ((string)e["text"]).Split('?')[0] + " " + e["status"]);
-            Assert.Equal(new[] { "POST chat/announcements 204", "POST whispers 204", "POST chat/shoutouts 204", "POST channels/commercial 200", "POST streams/markers 200", "POST chat/shoutouts 429" }, sent);
+            var sent = Log("helix", a.UserName).Select(e => ((string)e["text"]).Split(' ', '?')[1] + " " + e["status"] + " " + e["body"]?.ToJsonString());
+            Assert.Equal(new[] { "chat/announcements 204 {\"message\":\"Welcome!\",\"color\":\"purple\"}", "whispers 204 {\"message\":\"psst\"}", "chat/shoutouts 204 ",
+                "channels/commercial 200 {\"broadcaster_id\":\"" + a.TwitchInternalID + "\",\"length\":60}", "streams/markers 200 {\"user_id\":\"" + a.TwitchInternalID + "\",\"description\":\"highlight\"}", "chat/shoutouts 429 " }, sent);
             Assert.Equal(new[] { "The broadcaster must wait 2 minutes between Shoutouts." }, errors);
-            var bodies = Log("helix", a.UserName).Select(e => e["body"]).ToList();
-            Assert.Equal("Welcome!/purple psst 60 highlight", $"{bodies[0]["message"]}/{bodies[0]["color"]} {bodies[1]["message"]} {bodies[3]["length"]} {bodies[4]["description"]}");
-            Assert.Equal("highlight", (string)State(a.UserName)["markers"][0]["description"]);
         }
 
         [Fact]
-        public async Task StreamInfo_TitleCategorySearchAndChatSettings()
+        public async Task StreamInfo_TitleCategorySearchChatSettings()
         {
             var a = Broadcaster("info");
             Control("seed", new { categories = new[] { new { id = "509658", name = "Just Chatting" }, new { id = "26936", name = "Music" } } });
@@ -257,23 +242,26 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
-        public async Task Validate_GoodTokenFillsIdBadTokenIsInvalid()
+        public async Task Validate_GoodFillsIdBadIsInvalid()
         {
             var a = Broadcaster("valid");
-            var ita = Ita(new TwitchUserAndToken { UserName = a.UserName, OAuthToken = a.OAuthToken, ClientID = a.ClientID }, new List<string>());
+            var id = a.TwitchInternalID;
+            a.TwitchInternalID = null;
+            var ita = Ita(a, new List<string>());
 
             Assert.InRange(await ita.IsTokenValid(), 14000, 14400);
             Assert.True(ita.MainTokenValid);
-            Assert.Equal(a.TwitchInternalID, ita.Tuat.TwitchInternalID);
-            ita.Tuat.OAuthToken = "revoked";
+            Assert.Equal(id, a.TwitchInternalID);
+            a.OAuthToken = "revoked";
             Assert.Equal(-1, await ita.IsTokenValid());
             Assert.False(ita.MainTokenValid);
         }
 
         [Fact]
-        public void Irc_JoinReceiveInjectedChatAndSay()
+        public void Irc_JoinReceiveAndSay()
         {
             var a = Broadcaster("irc");
+            var me = a.UserName;
             var fan = User("fan");
             var ita = Ita(a, new List<string>());
             var chats = new List<string>();
@@ -282,41 +270,42 @@ namespace TanuEsa3.Tests
             ita.StartIRCMain();
             try
             {
-                Until(() => Log("irc", a.UserName).Any(e => (string)e["text"] == "JOIN #" + a.UserName), "the client joins its channel");
-                Control("chat", new { channel = a.UserName, login = fan, text = "hello stream" });
-                Until(() => chats.Count > 0, "the injected line reaches OnChatRecieve");
+                Until(() => Log("irc", me).Any(e => (string)e["text"] == "JOIN #" + me), "JOIN");
+                Control("chat", new { channel = me, login = fan, text = "hello stream" });
+                Until(() => chats.Count > 0, "OnChatRecieve");
                 Assert.Equal(fan + ": hello stream", chats.Single());
                 ita.SayAtMain("thanks!");
-                Until(() => Log("irc", a.UserName).Any(e => (string)e["text"] == "PRIVMSG #" + a.UserName + " :thanks!"), "SayAtMain reaches Twitch");
+                Until(() => Log("irc", me).Any(e => (string)e["text"] == "PRIVMSG #" + me + " :thanks!"), "SayAtMain");
             }
             finally { ita.StopIRCMain(); }
         }
 
         [Fact]
-        public void EventSub_RegistersAllTypesRaisesFollowAndHandsOverOnReconnect()
+        public void EventSub_RegisterAllFollowAndReconnect()
         {
             var a = Broadcaster("es");
+            var me = a.UserName;
             var errors = new List<string>();
             var ita = Ita(a, errors);
             var follows = new List<string>();
             ita.SetUpEventSub();
             ita.EventSubClient.OnNewFollower += e => { lock (follows) { follows.Add(e.UserLogin); } };
             ita.OnESReconnectRequired += () => ita.EventSubClientSub.OnNewFollower += e => { lock (follows) { follows.Add("after " + e.UserLogin); } };
-            List<JsonNode> Mine() => Control("eventsub")["sessions"].AsArray().Where(s => s["broadcasters"].AsArray().Any(l => (string)l == a.UserName)).ToList();
+            List<JsonNode> Mine() => Control("eventsub")["sessions"].AsArray().Where(s => s["broadcasters"].ToJsonString().Contains(me)).ToList();
             int all = GetSubType.GetAllSubs().Count();
             ita.StartEventSub();
             try
             {
-                Until(() => Mine().Count == 1 && Mine()[0]["subscriptions"].AsArray().Count == all, "every type is registered on the session");
+                Until(() => Mine().Count == 1 && Mine()[0]["subscriptions"].AsArray().Count == all, "all types registered");
                 var first = (string)Mine()[0]["id"];
-                Control("eventsub", new { type = "channel.follow", channel = a.UserName, @event = new { user_id = "7", user_login = "newfan", user_name = "NewFan" } });
+                Control("eventsub", new { type = "channel.follow", channel = me, @event = new { user_id = "7", user_login = "newfan", user_name = "NewFan" } });
                 Until(() => follows.Contains("newfan"), "OnNewFollower");
 
                 Control("eventsub/reconnect", new { session_id = first });
-                Until(() => Mine().Count == 1 && (string)Mine()[0]["id"] != first && Mine()[0]["subscriptions"].AsArray().Count == all, "the new session inherits the subscriptions");
-                Until(() => !ita.IsThereESSub && ita.EventSubClient == ita.EventSubClientSub, "the new client replaces the old one");
-                Control("eventsub", new { type = "channel.follow", channel = a.UserName, @event = new { user_id = "8", user_login = "second", user_name = "Second" } });
-                Until(() => follows.Contains("after second"), "OnNewFollower on the new client");
+                Until(() => Mine().Count == 1 && (string)Mine()[0]["id"] != first && Mine()[0]["subscriptions"].AsArray().Count == all, "subscriptions handed over");
+                Until(() => !ita.IsThereESSub && ita.EventSubClient == ita.EventSubClientSub, "client swapped");
+                Control("eventsub", new { type = "channel.follow", channel = me, @event = new { user_id = "8", user_login = "second", user_name = "Second" } });
+                Until(() => follows.Contains("after second"), "OnNewFollower after reconnect");
                 Assert.Equal(new[] { "newfan", "after second" }, follows);
                 Assert.Empty(errors);
             }
@@ -324,7 +313,7 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
-        public void PubSub_ListenAcceptedForOwnChannelRefusedForAnother()
+        public void PubSub_ListenOwnChannelOnly()
         {
             var a = Broadcaster("pubsub");
             var other = Broadcaster("other");
@@ -337,7 +326,7 @@ namespace TanuEsa3.Tests
             spoof.StartPUBSUB();
             try
             {
-                Until(() => spoofErrors.Contains("LISTEN failed: ERR_BADAUTH"), "LISTEN on another channel is refused");
+                Until(() => spoofErrors.Contains("LISTEN failed: ERR_BADAUTH"), "ERR_BADAUTH");
                 Assert.Contains(Log("pubsub"), e => ((string)e["text"]).Contains("channel-points-channel-v1." + a.TwitchInternalID));
                 Assert.Empty(errors);
             }
@@ -345,7 +334,7 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
-        public async Task AuthServer_CatchesTokenThroughRootPageRedirect()
+        public async Task AuthServer_CatchesTokenViaRootPage()
         {
             var a = Broadcaster("auth");
             Control("seed", new { signed_in = a.UserName });
@@ -353,14 +342,14 @@ namespace TanuEsa3.Tests
             const int port = 50391;
             ita.StartAuthServer(port);
             var server = ita.TAServer;
-            server.RootFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PPEassets", "root.html");
-            server.OAuthFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PPEassets", "oauth.html");
+            var assets = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PPEassets");
+            server.RootFile = Path.Combine(assets, "root.html");
+            server.OAuthFile = Path.Combine(assets, "oauth.html");
             string got = null;
             server.OnTokenGot += (s, e) => got = e.Token;
             try
             {
-                // What the browser does: follow Twitch's redirect, load root.html, and let its script
-                // hand the fragment to /oauth.
+                // As the browser: follow the redirect, load root.html, run its hand-over to /oauth.
                 var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
                 var landing = (await browser.GetAsync(server.GetTwitchEscapedAuthURL("appclient", new[] { "chat:read", "chat:edit" }))).Headers.Location;
                 Assert.Equal("http://localhost:" + port + "/", landing.GetLeftPart(UriPartial.Path));

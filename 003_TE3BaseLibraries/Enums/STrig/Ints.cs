@@ -9,5 +9,7 @@ namespace TE3BaseLibraries.Enums.STrig
         HypeLvLessThan,
         RAID_Max_Rate,
         RAID_Min_Rate,
+        /// <summary>Seconds between two runs of a timer trigger.</summary>
+        TimerIntervalSec,
     }
 }

@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TE3BaseLibraries;
+using TE3BaseLibraries.Butler;
+using TE3BaseLibraries.Enums;
+using WebSocketSharp;
+using Xunit;
+using Match = TE3BaseLibraries.Enums.Trigger.MatchingPatterns;
+using OpeStrings = TE3BaseLibraries.Enums.Ope.Strings;
+using PosBase = TE3BaseLibraries.Enums.Pos.Base;
+using PosDecimals = TE3BaseLibraries.Enums.Pos.Decimals;
+using RootBools = TE3BaseLibraries.Enums.Root.Bools;
+using RootDecimals = TE3BaseLibraries.Enums.Root.Decimals;
+using Service = TE3BaseLibraries.Enums.Root.Service;
+using TType = TE3BaseLibraries.Enums.Trigger.Type;
+
+namespace TanuEsa3.Tests
+{
+    /// <summary>
+    /// The event editor and its companions, opened from the main window's menu and driven through
+    /// their controls; a timer in the modal loop answers each dialog.
+    /// </summary>
+    [Collection("working folder")]
+    public class EditorFormsTests : IDisposable
+    {
+        readonly string previousDir = Directory.GetCurrentDirectory();
+        readonly string dir = Path.Combine(Path.GetTempPath(), "te3ed_" + Guid.NewGuid().ToString("N"));
+        readonly int port;
+        readonly TanuEsa3 form;
+        readonly Butler butler;
+
+        public EditorFormsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "locale", "en"));
+            Program.Prepare(dir);
+            // As after General Settings and the Twitch auth: menus on, no tutorial.
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var root = new TE3RootSettings();
+            root.Settings.SetSettings(RootBools.IsUseAPI, true);
+            root.Settings.SetSettings(RootBools.HasTwitchAnAccount, true);
+            root.Settings.SetSettings(RootDecimals.TE3WebSocketPort, port);
+            root.SaveMainSettings();
+            form = new TanuEsa3();
+            form.Show();
+            Application.DoEvents();
+            butler = F<Butler>(form, "butler");
+        }
+
+        public void Dispose()
+        {
+            butler.HaltService(Service.TE3WebSocket);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            Directory.SetCurrentDirectory(previousDir);
+            Directory.Delete(dir, true);
+        }
+
+        static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        // Keys are stored by name, and an alias may stand for the key.
+        static T Value<TKey, T>(List<TE3KeyValue<T>> list, TKey key) where TKey : struct
+        {
+            return list.Single(x => Enum.TryParse(x.Key, out TKey k) && k.Equals(key)).Value;
+        }
+
+        static NumericUpDown N(object f, string name) => F<NumericUpDown>(f, "NumericUpDown" + name);
+
+        static void Click(object f, string button) => F<Button>(f, button).PerformClick();
+
+        void Menu(string item)
+        {
+            F<ToolStripMenuItem>(form, item).PerformClick();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+
+        // Runs act on the first open form of type T once there is one (a modal dialog opened next).
+        static void OnDialog<T>(Action<T> act, Func<T, bool> which = null) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T d = Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (x => true));
+                if (d == null) return;
+                timer.Dispose();
+                act(d);
+            };
+            timer.Start();
+        }
+
+        static void AnswerName(string name) => OnDialog<EditBoxOrTagName>(d => { F<TextBox>(d, "TextBoxName").Text = name; Click(d, "ButtonSetName"); });
+
+        static TwitchEventSettingForm Editor(TType type) => Application.OpenForms.OfType<TwitchEventSettingForm>().Single(e => F<TType>(e, "type") == type);
+
+        static IEnumerable<ToolStripMenuItem> Leaves(ToolStripMenuItem item)
+        {
+            var subs = item.DropDownItems.OfType<ToolStripMenuItem>().ToList();
+            return subs.Count == 0 ? new[] { item } : subs.SelectMany(Leaves);
+        }
+
+        [Fact]
+        public void EventMenu_OpensOneEditorPerType_ListingAliasTriggers()
+        {
+            // The door-bell page installs under FirstChat, the menu opens ChatFirstInThisSession.
+            var bell = new TE3SingleTriggerLine { TriggerLabel = "bell" };
+            butler.Triggers.GetTriggersByType(TType.FirstChat).Add(bell);
+            var items = Leaves(F<ToolStripMenuItem>(form, "ToolStripMenuItemEventSettings"))
+                .Where(i => i.Name != "ToolStripMenuItemEditDefaultSettings").ToList();
+            Assert.Equal(51, items.Count);
+
+            foreach (var i in items) i.PerformClick();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+
+            var types = Application.OpenForms.OfType<TwitchEventSettingForm>().Select(e => F<TType>(e, "type")).ToList();
+            Assert.Equal(51, types.Distinct().Count());
+            Assert.Equal(new object[] { bell }, Editor(TType.ChatFirstInThisSession).ListBoxTriggerList.Items.Cast<object>());
+        }
+
+        [Fact]
+        public void Editor_SavesTriggerWithKeywordAndMediaOperation_AndRegistersItsButton()
+        {
+            Menu("ToolStripMenuItemChatText");
+            var ed = Editor(TType.ChatText);
+            AnswerName("greeting");
+            Click(ed, "ButtonTriggerAdd");
+            F<CheckBox>(ed, "CheckBoxListedAsButton").Checked = true;
+            F<TextBox>(ed, "TextBoxKeywords").Text = "hello\r\nworld";
+            F<ComboBox>(ed, "ComboBoxMatchingPattern").SelectedIndex = 1;
+            AnswerName("sound");
+            Click(ed, "ButtonOperationAdd");
+            F<TextBox>(ed, "TextBoxOption1").Text = "/media/hello.mp3";
+            N(ed, "Volume").Value = 40;
+            Click(ed, "ButtonSaveAndClose");
+
+            var saved = new TE3RootSettings();
+            saved.LoadAllSettings();
+            var line = saved.Triggers.GetTriggersByType(TType.ChatText).Single();
+            Assert.Equal(("greeting", true), (line.TriggerLabel, line.IsListedAsButton));
+            var panel = line.Trigger.KeywordsIncludings.Single();
+            Assert.Equal(new[] { "hello", "world" }, panel.Keywords);
+            Assert.Equal(new[] { Match.regex, Match.regex }, panel.MatchingPatterns);
+            var ope = line.TOps.Single();
+            Assert.Equal((TargetType.MediaFile, 40m), (ope.TType, ope.Prop.Volume));
+            Assert.Equal(("sound", "/media/hello.mp3"), (Value(ope.StringOptions, OpeStrings.Title), Value(ope.StringOptions, OpeStrings.FileName)));
+            Assert.Contains("greeting", butler.RegisteredButtonList);
+        }
+
+        [Fact]
+        public void DefaultSettings_AreSaved_AndANewOperationStartsFromThem()
+        {
+            OnDialog<DefaultEventSettingsForm>(d =>
+            {
+                N(d, "Volume").Value = 30;
+                N(d, "Delay").Value = 500;
+                F<ComboBox>(d, "ComboBoxPosition").SelectedIndex = (int)PosBase.TopRight;
+                N(d, "Duration").Value = 3000;
+                Click(d, "ButtonSave");
+            });
+            Menu("ToolStripMenuItemEditDefaultSettings");
+
+            var saved = new TE3RootSettings();
+            saved.LoadAllSettings();
+            var prop = saved.DefaultOperation.Prop;
+            Assert.Equal((30m, 500, PosBase.TopRight), (prop.Volume, prop.Delay, prop.Poss[0].PosBase));
+            Assert.Equal(3000m, Value(prop.Poss[1].DecimalValues, PosDecimals.DurationMSec));
+
+            Menu("ToolStripMenuItemChatCommand");
+            var ed = Editor(TType.ChatCommand);
+            AnswerName("kuji");
+            Click(ed, "ButtonTriggerAdd");
+            AnswerName("first");
+            Click(ed, "ButtonOperationAdd");
+            Assert.Equal(30m, N(ed, "Volume").Value);
+            Assert.Equal(500m, N(ed, "Delay").Value);
+        }
+
+        [Fact]
+        public void Restore_BringsBackTheChosenBackup_IntoTheLiveTriggers()
+        {
+            var follow = butler.Triggers.GetTriggersByType(TType.ET_Follow);
+            follow.Add(new TE3SingleTriggerLine { TriggerLabel = "old" });
+            butler.Triggers.Save();
+            Thread.Sleep(50);
+            follow[0] = new TE3SingleTriggerLine { TriggerLabel = "new" };
+            butler.Triggers.Save();
+
+            OnDialog<RestoreFromBackup>(d =>
+            {
+                // Newest first, so the earlier save is second.
+                F<ListBox>(d, "ListBoxBackups").SelectedIndex = 1;
+                OnDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(), f => f.GetType().Name == "MessageBoxForm");
+                Click(d, "ButtonRestore");
+            });
+            Menu("ToolStripMenuItemRestoreFromBackup");
+
+            Assert.Equal("old", butler.Triggers.GetTriggersByType(TType.ET_Follow).Single().TriggerLabel);
+        }
+
+        [Fact]
+        public void TestSend_RunsTheTriggersOperations_OnTheOverlay()
+        {
+            var line = new TE3SingleTriggerLine { TriggerLabel = "ping" };
+            var ope = new TE3Operation();
+            ope.SetOption(OpeStrings.FileName, "/media/ping.mp3");
+            line.TOps.Add(ope);
+            butler.Triggers.GetTriggersByType(TType.ChatCommand).Add(line);
+            var got = new BlockingCollection<string>();
+            using (var ws = new WebSocket("ws://127.0.0.1:" + port + "/"))
+            {
+                ws.OnMessage += (s, e) => got.Add(e.Data);
+                ws.Connect();
+                OnDialog<TestOperationsForm>(d =>
+                {
+                    F<ComboBox>(d, "ComboBoxTriggerType").SelectedIndex = Array.IndexOf(F<TType[]>(d, "types"), TType.ChatCommand);
+                    F<ListBox>(d, "ListBoxTriggers").SelectedIndex = 0;
+                    Click(d, "ButtonSend");
+                    d.Close();
+                });
+                Menu("ToolStripMenuItemSendTestOperations");
+
+                Assert.True(got.TryTake(out _, 5000));   // the registered button list on connection
+                Assert.True(got.TryTake(out string msg, 5000));
+                Assert.Contains("\"FileName\":\"/media/ping.mp3\"", msg);
+            }
+        }
+
+        [Fact]
+        public void CopyPaste_CarriesTriggersAndTags_BetweenEditors()
+        {
+            var line = new TE3SingleTriggerLine { TriggerLabel = "src" };
+            foreach (var (box, tag) in new[] { ("b", "t1"), ("b", "t2"), ("", "") })
+            {
+                var o = new TE3Operation();
+                o.Te3Gacha.GachaBoxName = box;
+                o.Te3Gacha.GachaTagName = tag;
+                line.TOps.Add(o);
+            }
+            butler.Triggers.GetTriggersByType(TType.ET_Cheer).Add(line);
+            Menu("ToolStripMenuItemESCheer");
+            var cheer = Editor(TType.ET_Cheer);
+            cheer.ListBoxTriggerList.SelectedIndex = 0;
+            Click(cheer, "ButtonTriggerCopy");
+            F<ListBox>(cheer, "ListBoxBoxList").SelectedIndex = 1;
+            F<ListBox>(cheer, "ListBoxTagList").SelectedIndex = 2;
+            Click(cheer, "ButtonTagCopy");
+            Menu("ToolStripMenuItemFollow");
+            var follow = Editor(TType.ET_Follow);
+            Click(follow, "ButtonTriggerPaste");
+            Click(follow, "ButtonTagPaste");
+            TE3SingleTriggerLine pasted = butler.Triggers.GetTriggersByType(TType.ET_Follow).Single();
+            Assert.Equal(("src", TType.ET_Follow), (pasted.TriggerLabel, pasted.Trigger.TType));
+            Assert.Equal(new[] { "b/t1", "b/t2", "/", "/t2" }, pasted.TOps.Select(o => o.Te3Gacha.GachaBoxName + "/" + o.Te3Gacha.GachaTagName));
+        }
+    }
+}

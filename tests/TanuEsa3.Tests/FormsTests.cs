@@ -1,0 +1,303 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using TanuEsa3.EZSettings;
+using TanuEsa3.EZSettings.UControlls;
+using TE3BaseLibraries;
+using Xunit;
+using ZennoFen;
+using ZennoFen.TwitchAPIs.ChannelPointRewards;
+using Butler = TE3BaseLibraries.Butler.Butler;
+using RootBools = TE3BaseLibraries.Enums.Root.Bools;
+using TriggerType = TE3BaseLibraries.Enums.Trigger.Type;
+using Timer = System.Windows.Forms.Timer;
+
+namespace TanuEsa3.Tests
+{
+    /// <summary>The dialogs through their own controls under Xvfb, with the Twitch stand-in.</summary>
+    [Collection("working folder")]
+    public class FormsTests : IDisposable
+    {
+        readonly string previousDir = Directory.GetCurrentDirectory();
+        readonly string dir = Path.Combine(Path.GetTempPath(), "te3forms_" + Guid.NewGuid().ToString("N"));
+        static readonly string Base = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN");
+        static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        static readonly string run = Guid.NewGuid().ToString("N").Substring(0, 5);
+
+        public FormsTests()
+        {
+            // The pages read ./HTML, the auth server ./PPEassets.
+            Directory.CreateDirectory(Path.Combine(dir, "locale", "en"));
+            foreach (string sub in new[] { "HTML", "PPEassets" })
+            {
+                Directory.CreateDirectory(Path.Combine(dir, sub));
+                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, sub)))
+                    File.Copy(f, Path.Combine(dir, sub, Path.GetFileName(f)));
+            }
+            Program.Prepare(dir);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            Directory.SetCurrentDirectory(previousDir);
+            Directory.Delete(dir, true);
+        }
+
+        static T C<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        static void Click(object form, string button) => C<Button>(form, button).PerformClick();
+        static void Type(object form, string box, string text) => C<TextBox>(form, box).Text = text;
+
+        /// <summary>Runs the UI loop until done holds, so async handlers and Invoke calls get through.</summary>
+        static void Pump(Func<bool> done)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < 15000) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(done(), "timed out");
+        }
+
+        static void Settle() { DateTime until = DateTime.Now.AddMilliseconds(500); Pump(() => DateTime.Now > until); }
+        static T Run<T>(Func<Task<T>> call) { Task<T> t = Task.Run(call); Pump(() => t.IsCompleted); return t.Result; }
+
+        /// <summary>Calls act on each tick of the UI loop (modal loops too) until it returns true.</summary>
+        static Timer OnTick(Func<bool> act)
+        {
+            var timer = new Timer { Interval = 100, Enabled = true };
+            timer.Tick += (s, e) => { if (act()) timer.Stop(); };
+            return timer;
+        }
+
+        /// <summary>Presses Yes, else OK, on an open message box (a form of Mono's own).</summary>
+        static bool Answer()
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            Button b = box?.Controls.OfType<Button>().Where(x => x.Text == "Yes" || x.Text == "OK").OrderBy(x => x.Text).LastOrDefault();
+            b?.PerformClick();
+            return b != null;
+        }
+
+        static T Shown<T>() => Application.OpenForms.OfType<T>().FirstOrDefault();
+        static Timer AnswerAll() => OnTick(() => { Answer(); return false; });
+
+        static JsonNode Control(string path, object body = null)
+        {
+            var res = body == null ? http.GetAsync(Base + "/_control/" + path).Result
+                : http.PostAsync(Base + "/_control/" + path, new StringContent(JsonSerializer.Serialize(body))).Result;
+            return JsonNode.Parse(res.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>A broadcaster signed in on the authorize page, its token holding the app's scopes.</summary>
+        static TwitchUserAndToken Streamer(string name)
+        {
+            string login = name + run;
+            Control("seed", new { users = new[] { new { login, broadcaster_type = "affiliate", token = "t" + login, client_id = "c" + login, scopes = AuthTwitch.Scopes } }, signed_in = login });
+            return new TwitchUserAndToken { UserName = login, OAuthToken = "t" + login, ClientID = "c" + login };
+        }
+
+        /// <summary>The main window (no tutorial, services off); its butler validated on a given account.</summary>
+        static (TanuEsa3, Butler) Started(TwitchUserAndToken main = null)
+        {
+            TE3RootSettings r = Saved();
+            r.Settings.SetSettings(RootBools.HasTwitchAnAccount, true);
+            r.mainTwitchAccount = main ?? r.mainTwitchAccount;
+            r.SaveMainSettings();
+            var form = new TanuEsa3();
+            form.Show();
+            Application.DoEvents();
+            Butler butler = C<Butler>(form, "butler");
+            if (main != null) Run(async () => { await butler.CheckValidations(); return 0; });
+            return (form, butler);
+        }
+
+        static TE3RootSettings Saved() { var r = new TE3RootSettings(); r.LoadAllSettings(); return r; }
+
+        [Fact]
+        public void AuthMainAutomatic_AndSubManual_WriteTheAccounts_BadTokenRefused()
+        {
+            string streamer = Streamer("auth").UserName;
+            var (form, butler) = Started();
+            TE3RootSettings root = butler.root;
+            root.Settings.SetSettings(TE3BaseLibraries.Enums.Root.Decimals.AuthServerPortNumber, 50394);
+            TwitchUserAndToken main = root.mainTwitchAccount;
+            using (var auth = new AuthTwitch(butler, true))
+            {
+                auth.Show();
+                Type(auth, "TextBoxClientID", "appclient");
+                Click(auth, "ButtonAutoAuth");
+                string url = C<TextBox>(auth, "TextBoxURL").Text;
+                // As a browser: authorize page, root.html, whose script passes the token to /oauth.
+                Task.Run(async () =>
+                {
+                    Uri landing = (await http.GetAsync(url)).Headers.Location;
+                    string server = landing.GetLeftPart(UriPartial.Path);
+                    if ((await http.GetStringAsync(server)).Contains("/oauth?")) await http.GetStringAsync(server + "oauth?" + landing.Fragment.TrimStart('#'));
+                });
+                Pump(() => auth.DialogResult == DialogResult.OK);
+            }
+            Assert.Same(main, root.mainTwitchAccount);
+            TE3RootSettings saved = Saved();
+            TwitchUserAndToken s = saved.mainTwitchAccount;
+            Assert.Equal(streamer + " appclient " + main.OAuthToken, s.UserName + " " + s.ClientID + " " + s.OAuthToken);
+            Assert.True(saved.Settings.GetSettings(RootBools.HasTwitchAnAccount));
+
+            using (var auth = new AuthTwitch(butler, false))
+            {
+                auth.Show();
+                Type(auth, "TextBoxClientID", "appclient");
+                Type(auth, "TextBoxToken", "bogus");
+                bool refused = false;
+                using (OnTick(() => refused = Answer())) { Click(auth, "ButtonSetToken"); Pump(() => refused); }
+                Assert.Null(root.subTwitchAccount.OAuthToken);
+
+                Click(auth, "ButtonManualAuth");
+                string alternative = C<TextBox>(auth, "TextBoxURL").Text;
+                Uri shown = Run(() => http.GetAsync(alternative)).Headers.Location;
+                Type(auth, "TextBoxToken", Regex.Match(shown.Fragment, "access_token=([^&]+)").Groups[1].Value);
+                Click(auth, "ButtonSetToken");
+                Pump(() => auth.DialogResult == DialogResult.OK);
+            }
+            Assert.Equal(streamer, Saved().subTwitchAccount.UserName);
+        }
+
+        [Fact]
+        public void CPAssignCreatesRewardAndInstalls_EditReachesTwitch_EmoteListGivesKeyword()
+        {
+            TwitchUserAndToken streamer = Streamer("rewards");
+            Control("seed", new { emotes = new object[] { new { id = "c" + run, name = "tanuHi" + run, login = streamer.UserName }, new { id = "g" + run, name = "Kappa" + run } } });
+            var (form, butler) = Started(streamer);
+            RewardLine made;
+            using (var ez = new EZMainForm(form, butler, SettingType.CPAssign))
+            {
+                ez.Show();
+                CPAssign page = ez.Controls.OfType<CPAssign>().Single();
+                ComboBox list = C<ComboBox>(page, "ComboBoxCPList");
+                using (OnTick(() =>
+                {
+                    var f = Shown<EditChannelPointRewardForm>();
+                    if (f == null) return false;
+                    Type(f, "TextBoxTitle", "Hydrate");
+                    C<NumericUpDown>(f, "NumericUpDownCost").Value = 300;
+                    C<CheckBox>(f, "CheckBoxGlobalCooldown").Checked = true;
+                    C<NumericUpDown>(f, "NumericUpDownGlobalCooldown").Value = 60;
+                    Click(f, "ButtonOK");
+                    return true;
+                })) Click(page, "ButtonCreateNewCP");
+                Pump(() => list.SelectedItem != null);
+                made = (RewardLine)list.SelectedItem;
+                using (AnswerAll()) Click(page, "ButtonInstall");
+            }
+            Assert.Equal(made.Id, Saved().Triggers.GetTriggersByType(TriggerType.TriggerChannelPointReward).Single().Trigger.RewardID);
+
+            using (var f = new EditChannelPointRewardForm(butler, false))
+            {
+                f.SetCP(made);
+                f.Show();
+                Type(f, "TextBoxTitle", "Hydrate now");
+                C<CheckBox>(f, "CheckBoxPaused").Checked = true;
+                Click(f, "ButtonOK");
+                Assert.NotNull(Run(() => butler.ChannelPointUpdate(f.CPUpdate)));
+            }
+            // Cost and cooldown come back from SetCP into the update.
+            JsonNode reward = Control("channel?login=" + streamer.UserName)["rewards"].AsArray().Single();
+            Assert.Equal("Hydrate now/300/60/true", $"{reward["title"]}/{reward["cost"]}/{reward["global_cooldown_setting"]["global_cooldown_seconds"]}/{reward["is_paused"]}");
+
+            using (var ez = new EZMainForm(form, butler, SettingType.ChatMessage))
+            {
+                ez.Show();
+                ChatMessage page = ez.Controls.OfType<ChatMessage>().Single();
+                string[] listed = null;
+                using (OnTick(() =>
+                {
+                    var f = Shown<EmoteList>();
+                    ListBox box = f == null ? null : C<ListBox>(f, "ListBoxEmotes");
+                    if (box == null || box.Items.Count == 0) return false;
+                    listed = box.Items.Cast<string>().ToArray();
+                    box.SelectedItem = "tanuHi" + run;
+                    Click(f, "ButtonOK");
+                    return true;
+                })) Click(page, "ButtonSelectEmote");
+                Assert.Equal("tanuHi" + run, C<TextBox>(page, "TextBoxKeyword").Text);
+                Assert.Contains("Kappa" + run, listed);
+            }
+        }
+
+        [Theory]
+        [InlineData(SettingType.DoorBell, "ButtonInstallDoorBell", TriggerType.FirstChat)]
+        [InlineData(SettingType.RaidAutoShout, "ButtonInstallAutoShoutout", TriggerType.RAID)]
+        [InlineData(SettingType.ChatMessage, "ButtonInstall", TriggerType.private_bit_with_chat_message)]
+        [InlineData(SettingType.HypeTrain, "ButtonInstallHT", TriggerType.HypeTrain)]
+        [InlineData(SettingType.CommentViewer, "ButtonInstallCommentViewer", TriggerType.TriggerChatMessage)]
+        public void EasySettingsPage_InstallWritesItsTrigger(SettingType type, string install, TriggerType expected)
+        {
+            var (form, butler) = Started();
+            using (var ez = new EZMainForm(form, butler, type))
+            using (AnswerAll())
+            {
+                ez.Show();
+                Click(ez.Controls.OfType<UserControl>().Single(), install);
+            }
+            Assert.Single(Saved().Triggers.GetTriggersByType(expected));
+        }
+
+        [Fact]
+        public void NickNamesAndUserGroups_SavedWithTheSettings()
+        {
+            TE3RootSettings root = Saved();
+            using (var f = new NickNameEditor(root))
+            {
+                f.Show();
+                DataGridView grid = C<DataGridView>(f, "DataGridViewNickNames");
+                grid.Rows.Add(" Alice_Fan ", "Alice-chan");
+                grid.Rows.Add("", "no login");
+                Click(f, "ButtonSave");
+            }
+            using (var f = new CustomUserGroupEditor(root))
+            {
+                f.Show();
+                Type(f, "TextBoxGroupName", "Regulars");
+                Click(f, "ButtonAdd");
+                Type(f, "TextBoxMembers", "Alice_Fan\r\n\r\nbob");
+                // A second group of the same name is refused with a message.
+                using (OnTick(Answer)) Click(f, "ButtonAdd");
+                Type(f, "TextBoxGroupName", "Friends");
+                Click(f, "ButtonRename");
+                Click(f, "ButtonSave");
+            }
+            TE3RootSettings saved = Saved();
+            Assert.Equal("alice_fan=Alice-chan", string.Join(",", saved.Settings.NickNames.Select(n => n.Key + "=" + n.Value)));
+            TE3UserGroup group = Assert.Single(saved.Settings.CustomUserGroups);
+            Assert.Equal("Friends: alice_fan,bob", group.Name + ": " + string.Join(",", group.Users));
+        }
+
+        [Fact]
+        public void QRCode_ReadBackFromTheScreen_OnlyAnOBSAddressIsTaken()
+        {
+            using (var maker = new QRCodeMaker { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) })
+            using (var detector = new OBSQrCodeDetector { StartPosition = FormStartPosition.Manual, Location = new Point(700, 0) })
+            {
+                maker.SetQRCodeText("http://dock.example/?tanuAddr=127.0.0.1&tanuPort=56543");
+                maker.Show();
+                detector.Show();
+                Settle();
+                Click(detector, "ButtonCaptureScreen");
+                Assert.Equal(0, detector.port);
+
+                maker.SetQRCodeText("obsws://192.168.1.20:4460/s3cr3t/Pass");
+                Settle();
+                Click(detector, "ButtonCaptureScreen");
+                Assert.Equal("4460 s3cr3t/Pass " + DialogResult.OK, detector.port + " " + detector.password + " " + detector.DialogResult);
+            }
+        }
+    }
+}
