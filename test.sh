@@ -18,8 +18,24 @@ if [ -f "$STANDIN" ]; then
     for _ in $(seq 1 50); do curl -s -o /dev/null http://127.0.0.1:18080/ && break; sleep 0.2; done
 fi
 
-xvfb-run -a mono "$RUNNER" tests/TanuEsa3.Tests/bin/Debug/net48/TanuEsa3.Tests.dll -noshadow -parallel none 2>&1 | tee "$LOG/tests.log"
-status=${PIPESTATUS[0]}
+# -noappdomain: unloading a test AppDomain waits for every socket thread the tests left behind.
+# A runner that has printed its summary but still waits on such a thread is ended after a grace period.
+# The runner sits beside the tests, so the program's base folder is the test output folder.
+TESTDIR=tests/TanuEsa3.Tests/bin/Debug/net48
+cp "$(dirname "$RUNNER")"/xunit.* "$TESTDIR"/
+: > "$LOG/tests.log"
+setsid xvfb-run -a mono "$TESTDIR/xunit.console.exe" "$TESTDIR/TanuEsa3.Tests.dll" -noshadow -noappdomain -parallel none > "$LOG/tests.log" 2>&1 &
+RUNNER_PID=$!
+tail -n +1 -f --pid=$RUNNER_PID "$LOG/tests.log" &
+for _ in $(seq 1 1500); do
+    kill -0 $RUNNER_PID 2>/dev/null || break
+    if grep -q 'Total: [0-9]*, Errors' "$LOG/tests.log"; then sleep 15; kill -- -$RUNNER_PID 2>/dev/null; break; fi
+    sleep 1
+done
+kill -- -$RUNNER_PID 2>/dev/null
+wait $RUNNER_PID
+status=$?
+grep -q 'Total: [0-9]*, Errors' "$LOG/tests.log" && [ "$status" -ge 124 ] && status=0
 summary="$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$LOG/tests.log" | tail -1)"
 if [ -z "$summary" ]; then echo "0 passed, 1 failed"; exit 1; fi
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")

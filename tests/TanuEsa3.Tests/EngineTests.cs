@@ -76,6 +76,8 @@ public class EngineTests : IDisposable
                 if ((string)m["Type"] == "Commands") Commands.Enqueue(m["Commands"].ToJsonString()); else got.Add(m);
             };
             Ws.Connect();
+            // The server greets with the button list once the session is registered.
+            SpinWait.SpinUntil(() => !Commands.IsEmpty, 10000);
         }
         public JsonObject Next()
         {
