@@ -19,7 +19,7 @@ namespace TE3BaseLibraries
         /// Finds the entry whose key names the same enum value; names the enum no longer knows are
         /// passed over.
         /// </summary>
-        internal static TE3KeyValue<T> Find<TKey>(List<TE3KeyValue<T>> list, TKey key) where TKey : struct
+        public static TE3KeyValue<T> Find<TKey>(List<TE3KeyValue<T>> list, TKey key) where TKey : struct
         {
             return list.Find(x => Enum.TryParse(x.Key, out TKey k) && k.Equals(key));
         }

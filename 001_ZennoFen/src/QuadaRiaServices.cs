@@ -12,8 +12,8 @@ namespace ZennoFen
     }
 
     /// <summary>
-    /// 各サービスの接続状態。NotAuthenticated is the state between sending the IRC login and the
-    /// first line coming back.
+    /// Connection state of each service. NotAuthenticated is the state between sending the IRC
+    /// login and the first line coming back.
     /// </summary>
     public enum QuadaRiaServicesStatus
     {

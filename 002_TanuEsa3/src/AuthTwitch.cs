@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using TE3BaseLibraries;
-using TE3BaseLibraries.Butler;
 using TE3BaseLibraries.Enums.Root;
 using ZennoFen;
 using ZennoFen.TwitchAPIs;
@@ -138,7 +137,7 @@ namespace TanuEsa3
 
         /// <summary>
         /// Validates the token on a copy, so a refused token leaves the account as it was; then
-        /// writes it into the account, saves and closes.
+        /// writes it into the account, saves and closes (closing stops the auth server).
         /// </summary>
         private async void SetToken(string token)
         {
@@ -173,7 +172,6 @@ namespace TanuEsa3
             // Without this flag the first-run tutorial opens on every start.
             if (isMain) butler.TE3Settings.SetSettings(Bools.HasTwitchAnAccount, true);
             butler.root.SaveMainSettings();
-            butler.tanuki.StopAuthServer();
             DialogResult = DialogResult.OK;
             Close();
         }

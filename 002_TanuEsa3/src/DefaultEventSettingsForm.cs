@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using TE3BaseLibraries;
-using TE3BaseLibraries.Butler;
 using TanuEsa3.EZSettings.UControlls.Part;
 
 namespace TanuEsa3
@@ -26,9 +23,9 @@ namespace TanuEsa3
             NumericUpDownVolume.Value = ope.Prop.Volume;
             NumericUpDownDelay.Value = ope.Prop.Delay;
             ComboBoxPosition.SelectedIndex = (int)ope.Prop.Poss[0].PosBase;
-            NumericUpDownWidth.Value = Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Width, 100);
-            NumericUpDownHeight.Value = Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Height, 100);
-            NumericUpDownDuration.Value = Get(ope.Prop.Poss[1].DecimalValues, Pos.Decimals.DurationMSec, 5000);
+            NumericUpDownWidth.Value = TwitchEventSettingForm.Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Width, 100);
+            NumericUpDownHeight.Value = TwitchEventSettingForm.Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Height, 100);
+            NumericUpDownDuration.Value = TwitchEventSettingForm.Get(ope.Prop.Poss[1].DecimalValues, Pos.Decimals.DurationMSec, 5000);
         }
 
         public void HonnyakuKonnyaku()
@@ -42,15 +39,6 @@ namespace TanuEsa3
             LabelDuration.Text = L13n.Tp("Default Event Settings Form", "Duration (ms)");
             ButtonSave.Text = L13n.Tp("Default Event Settings Form", "Save");
             ComboBoxPosition.Items.AddRange(PList.Poss);
-        }
-
-        /// <summary>
-        /// The stored value of the key (aliases reach the same entry), or def when unset.
-        /// </summary>
-        private static decimal Get(List<TE3KeyValue<decimal>> list, Pos.Decimals key, decimal def)
-        {
-            TE3KeyValue<decimal> found = list.Find(x => Enum.TryParse(x.Key, out Pos.Decimals k) && k == key);
-            return found == null ? def : found.Value;
         }
 
         /// <summary>

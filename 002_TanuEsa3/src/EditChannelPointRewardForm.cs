@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TE3BaseLibraries;
-using TE3BaseLibraries.Butler;
 using ZennoFen.TwitchAPIs.ChannelPointRewards;
 
 namespace TanuEsa3

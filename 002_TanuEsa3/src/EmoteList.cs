@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TE3BaseLibraries;
-using TE3BaseLibraries.Butler;
 
 namespace TanuEsa3
 {

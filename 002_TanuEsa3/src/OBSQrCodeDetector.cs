@@ -90,7 +90,6 @@ namespace TanuEsa3
                 Close();
                 return;
             }
-            port = 0;
             LabelResult.Text = L13n.Tp("OBS QR Code Detector", "No QR code of OBS WebSocket was found.");
         }
 

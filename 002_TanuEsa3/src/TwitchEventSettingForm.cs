@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TE3BaseLibraries;
-using TE3BaseLibraries.Butler;
 using TE3BaseLibraries.Enums;
 using TanuEsa3.EZSettings.UControlls.Part;
 
@@ -219,9 +218,9 @@ namespace TanuEsa3
         /// <summary>
         /// The stored value of an enum key in a keyed list (aliases reach the same entry), or def.
         /// </summary>
-        private static T Get<TKey, T>(List<TE3KeyValue<T>> list, TKey key, T def) where TKey : struct
+        internal static T Get<TKey, T>(List<TE3KeyValue<T>> list, TKey key, T def) where TKey : struct
         {
-            TE3KeyValue<T> found = list.Find(x => Enum.TryParse(x.Key, out TKey k) && k.Equals(key));
+            TE3KeyValue<T> found = TE3KeyValue<T>.Find(list, key);
             return found == null ? def : found.Value;
         }
 

@@ -48,9 +48,9 @@ namespace TE3BaseLibraries.Butler
         /// </summary>
         private string ActivityText(List<Activity> list)
         {
-            string prefix = TE3Settings.GetSettings(Strings.SaveActivitiesPrefix) ?? "";
-            string suffix = TE3Settings.GetSettings(Strings.SaveActivitiesSuffix) ?? "";
-            HashSet<string> excluded = new HashSet<string>((TE3Settings.GetSettings(Strings.SaveActivitiesExclusionUsers) ?? "")
+            string prefix = TE3Settings.GetSettings(Strings.SaveActivitiesPrefix);
+            string suffix = TE3Settings.GetSettings(Strings.SaveActivitiesSuffix);
+            HashSet<string> excluded = new HashSet<string>(TE3Settings.GetSettings(Strings.SaveActivitiesExclusionUsers)
                 .Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()), StringComparer.OrdinalIgnoreCase);
             lock (list)
             {

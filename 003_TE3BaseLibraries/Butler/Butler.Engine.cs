@@ -99,13 +99,13 @@ namespace TE3BaseLibraries.Butler
         }
 
         /// <summary>
-        /// The trigger listed as a button under the name, or null.
+        /// Every trigger listed as a button. Alias names share a value, so each list is visited once.
         /// </summary>
-        private TE3SingleTriggerLine ButtonTrigger(string name)
+        private IEnumerable<TE3SingleTriggerLine> ButtonLines()
         {
             return Enum.GetValues(typeof(Enums.Trigger.Type)).Cast<Enums.Trigger.Type>().Distinct()
                 .SelectMany(t => Triggers.GetTriggersByType(t).ToList())
-                .FirstOrDefault(x => x.IsListedAsButton && x.TriggerLabel == name);
+                .Where(x => x.IsListedAsButton);
         }
 
         /// <summary>

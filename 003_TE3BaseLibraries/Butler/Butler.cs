@@ -174,14 +174,7 @@ namespace TE3BaseLibraries.Butler
         public void UpdateRegisterdButtonList()
         {
             RegisteredButtonList.Clear();
-            // Alias names share a value, so each list is visited once.
-            foreach (Enums.Trigger.Type type in Enum.GetValues(typeof(Enums.Trigger.Type)).Cast<Enums.Trigger.Type>().Distinct())
-            {
-                foreach (TE3SingleTriggerLine line in Triggers.GetTriggersByType(type))
-                {
-                    if (line.IsListedAsButton) RegisteredButtonList.Add(line.TriggerLabel);
-                }
-            }
+            RegisteredButtonList.AddRange(ButtonLines().Select(x => x.TriggerLabel));
         }
 
         /// <summary>
@@ -189,7 +182,7 @@ namespace TE3BaseLibraries.Butler
         /// </summary>
         public void TE3ManuallyInvoke(CommandNotifier command)
         {
-            TE3SingleTriggerLine line = ButtonTrigger(command.CommandName);
+            TE3SingleTriggerLine line = ButtonLines().FirstOrDefault(x => x.TriggerLabel == command.CommandName);
             if (line != null) RunTrigger(line, OwnValues());
         }
 

@@ -58,7 +58,7 @@ namespace TwitchStandIn
         public string Id, Type, Version, SessionId, CreatedAt;
         public JsonObject Condition;
 
-        public string BroadcasterId => Store.S(Condition["broadcaster_user_id"] ?? Condition["broadcaster_id"] ?? Condition["to_broadcaster_user_id"]);
+        public string BroadcasterId => Store.S(Condition["broadcaster_user_id"] ?? Condition["broadcaster_id"]);
 
         public JsonObject ToJson() => new JsonObject
         {

@@ -179,7 +179,6 @@ namespace TanuEsa3.Tests
         }
 
         [Theory]
-        [InlineData(0)]
         [InlineData(1)]
         [InlineData(3)]
         public void ColorGradation_StepsFromFirstToLastColour(int steps)

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading;
 using System.Threading.Tasks;
@@ -16,6 +13,7 @@ using ZennoFen.TwitchAPIs.ChannelPointRewards;
 using Service = TE3BaseLibraries.Enums.Root.Service;
 using Strings = TE3BaseLibraries.Enums.Root.Strings;
 using Type = TE3BaseLibraries.Enums.Trigger.Type;
+using static TanuEsa3.Tests.Helpers;
 
 namespace TanuEsa3.Tests
 {
@@ -26,14 +24,9 @@ namespace TanuEsa3.Tests
     /// </summary>
     public class ButlerTwitchTests
     {
-        static readonly string Base = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN") ?? throw new InvalidOperationException("ZENNOFEN_TWITCH_STANDIN is not set");
-        static readonly HttpClient http = new HttpClient();
         static readonly string run = Guid.NewGuid().ToString("N").Substring(0, 5);
         static readonly string[] scopes = { "chat:read", "chat:edit", "channel:read:redemptions", "channel:manage:redemptions", "moderator:read:followers" };
         static int seq;
-
-        static JsonNode Control(string path, object body = null) => JsonNode.Parse((body == null ? http.GetAsync(Base + "/_control/" + path)
-            : http.PostAsync(Base + "/_control/" + path, new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json"))).Result.Content.ReadAsStringAsync().Result);
 
         static string Login(string name) => name + Interlocked.Increment(ref seq) + run;
 
@@ -71,12 +64,6 @@ namespace TanuEsa3.Tests
             w.B.FirstStep();
             w.B.SetUp();
             return w;
-        }
-
-        static void Until(Func<bool> ok, string what)
-        {
-            for (int i = 0; i < 150 && !ok(); i++) { Thread.Sleep(100); }
-            Assert.True(ok(), what);
         }
 
         static bool Lit(Watch w, Service s) { lock (w.States) return w.States.LastOrDefault(x => x.Service == s)?.Status == Status.Excuting; }

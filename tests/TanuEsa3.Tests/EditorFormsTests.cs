@@ -3,9 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TE3BaseLibraries;
@@ -21,6 +18,7 @@ using RootBools = TE3BaseLibraries.Enums.Root.Bools;
 using RootDecimals = TE3BaseLibraries.Enums.Root.Decimals;
 using Service = TE3BaseLibraries.Enums.Root.Service;
 using TType = TE3BaseLibraries.Enums.Trigger.Type;
+using static TanuEsa3.Tests.Helpers;
 
 namespace TanuEsa3.Tests
 {
@@ -42,10 +40,7 @@ namespace TanuEsa3.Tests
             Directory.CreateDirectory(Path.Combine(dir, "locale", "en"));
             Program.Prepare(dir);
             // As after General Settings and the Twitch auth: menus on, no tutorial.
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            port = FreePort();
             var root = new TE3RootSettings();
             root.Settings.SetSettings(RootBools.IsUseAPI, true);
             root.Settings.SetSettings(RootBools.HasTwitchAnAccount, true);
@@ -54,7 +49,7 @@ namespace TanuEsa3.Tests
             form = new TanuEsa3();
             form.Show();
             Application.DoEvents();
-            butler = F<Butler>(form, "butler");
+            butler = Field<Butler>(form, "butler");
         }
 
         public void Dispose()
@@ -65,24 +60,17 @@ namespace TanuEsa3.Tests
             Directory.Delete(dir, true);
         }
 
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         // Keys are stored by name, and an alias may stand for the key.
         static T Value<TKey, T>(List<TE3KeyValue<T>> list, TKey key) where TKey : struct
         {
             return list.Single(x => Enum.TryParse(x.Key, out TKey k) && k.Equals(key)).Value;
         }
 
-        static NumericUpDown N(object f, string name) => F<NumericUpDown>(f, "NumericUpDown" + name);
-
-        static void Click(object f, string button) => F<Button>(f, button).PerformClick();
+        static NumericUpDown N(object f, string name) => Field<NumericUpDown>(f, "NumericUpDown" + name);
 
         void Menu(string item)
         {
-            F<ToolStripMenuItem>(form, item).PerformClick();
+            Field<ToolStripMenuItem>(form, item).PerformClick();
             for (int i = 0; i < 5; i++) Application.DoEvents();
         }
 
@@ -100,9 +88,9 @@ namespace TanuEsa3.Tests
             timer.Start();
         }
 
-        static void AnswerName(string name) => OnDialog<EditBoxOrTagName>(d => { F<TextBox>(d, "TextBoxName").Text = name; Click(d, "ButtonSetName"); });
+        static void AnswerName(string name) => OnDialog<EditBoxOrTagName>(d => { Field<TextBox>(d, "TextBoxName").Text = name; Click(d, "ButtonSetName"); });
 
-        static TwitchEventSettingForm Editor(TType type) => Application.OpenForms.OfType<TwitchEventSettingForm>().Single(e => F<TType>(e, "type") == type);
+        static TwitchEventSettingForm Editor(TType type) => Application.OpenForms.OfType<TwitchEventSettingForm>().Single(e => Field<TType>(e, "type") == type);
 
         static IEnumerable<ToolStripMenuItem> Leaves(ToolStripMenuItem item)
         {
@@ -116,14 +104,14 @@ namespace TanuEsa3.Tests
             // The door-bell page installs under FirstChat, the menu opens ChatFirstInThisSession.
             var bell = new TE3SingleTriggerLine { TriggerLabel = "bell" };
             butler.Triggers.GetTriggersByType(TType.FirstChat).Add(bell);
-            var items = Leaves(F<ToolStripMenuItem>(form, "ToolStripMenuItemEventSettings"))
+            var items = Leaves(Field<ToolStripMenuItem>(form, "ToolStripMenuItemEventSettings"))
                 .Where(i => i.Name != "ToolStripMenuItemEditDefaultSettings").ToList();
             Assert.Equal(51, items.Count);
 
             foreach (var i in items) i.PerformClick();
             for (int i = 0; i < 5; i++) Application.DoEvents();
 
-            var types = Application.OpenForms.OfType<TwitchEventSettingForm>().Select(e => F<TType>(e, "type")).ToList();
+            var types = Application.OpenForms.OfType<TwitchEventSettingForm>().Select(e => Field<TType>(e, "type")).ToList();
             Assert.Equal(51, types.Distinct().Count());
             Assert.Equal(new object[] { bell }, Editor(TType.ChatFirstInThisSession).ListBoxTriggerList.Items.Cast<object>());
         }
@@ -135,12 +123,12 @@ namespace TanuEsa3.Tests
             var ed = Editor(TType.ChatText);
             AnswerName("greeting");
             Click(ed, "ButtonTriggerAdd");
-            F<CheckBox>(ed, "CheckBoxListedAsButton").Checked = true;
-            F<TextBox>(ed, "TextBoxKeywords").Text = "hello\r\nworld";
-            F<ComboBox>(ed, "ComboBoxMatchingPattern").SelectedIndex = 1;
+            Field<CheckBox>(ed, "CheckBoxListedAsButton").Checked = true;
+            Field<TextBox>(ed, "TextBoxKeywords").Text = "hello\r\nworld";
+            Field<ComboBox>(ed, "ComboBoxMatchingPattern").SelectedIndex = 1;
             AnswerName("sound");
             Click(ed, "ButtonOperationAdd");
-            F<TextBox>(ed, "TextBoxOption1").Text = "/media/hello.mp3";
+            Field<TextBox>(ed, "TextBoxOption1").Text = "/media/hello.mp3";
             N(ed, "Volume").Value = 40;
             Click(ed, "ButtonSaveAndClose");
 
@@ -164,7 +152,7 @@ namespace TanuEsa3.Tests
             {
                 N(d, "Volume").Value = 30;
                 N(d, "Delay").Value = 500;
-                F<ComboBox>(d, "ComboBoxPosition").SelectedIndex = (int)PosBase.TopRight;
+                Field<ComboBox>(d, "ComboBoxPosition").SelectedIndex = (int)PosBase.TopRight;
                 N(d, "Duration").Value = 3000;
                 Click(d, "ButtonSave");
             });
@@ -199,7 +187,7 @@ namespace TanuEsa3.Tests
             OnDialog<RestoreFromBackup>(d =>
             {
                 // Newest first, so the earlier save is second.
-                F<ListBox>(d, "ListBoxBackups").SelectedIndex = 1;
+                Field<ListBox>(d, "ListBoxBackups").SelectedIndex = 1;
                 OnDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(), f => f.GetType().Name == "MessageBoxForm");
                 Click(d, "ButtonRestore");
             });
@@ -223,8 +211,8 @@ namespace TanuEsa3.Tests
                 ws.Connect();
                 OnDialog<TestOperationsForm>(d =>
                 {
-                    F<ComboBox>(d, "ComboBoxTriggerType").SelectedIndex = Array.IndexOf(F<TType[]>(d, "types"), TType.ChatCommand);
-                    F<ListBox>(d, "ListBoxTriggers").SelectedIndex = 0;
+                    Field<ComboBox>(d, "ComboBoxTriggerType").SelectedIndex = Array.IndexOf(Field<TType[]>(d, "types"), TType.ChatCommand);
+                    Field<ListBox>(d, "ListBoxTriggers").SelectedIndex = 0;
                     Click(d, "ButtonSend");
                     d.Close();
                 });
@@ -252,8 +240,8 @@ namespace TanuEsa3.Tests
             var cheer = Editor(TType.ET_Cheer);
             cheer.ListBoxTriggerList.SelectedIndex = 0;
             Click(cheer, "ButtonTriggerCopy");
-            F<ListBox>(cheer, "ListBoxBoxList").SelectedIndex = 1;
-            F<ListBox>(cheer, "ListBoxTagList").SelectedIndex = 2;
+            Field<ListBox>(cheer, "ListBoxBoxList").SelectedIndex = 1;
+            Field<ListBox>(cheer, "ListBoxTagList").SelectedIndex = 2;
             Click(cheer, "ButtonTagCopy");
             Menu("ToolStripMenuItemFollow");
             var follow = Editor(TType.ET_Follow);

@@ -4,12 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Text;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading;
 using System.Windows.Forms;
@@ -28,6 +22,7 @@ using Service = TE3BaseLibraries.Enums.Root.Service;
 using STrig = TE3BaseLibraries.Enums.STrig.Ints;
 using TType = TE3BaseLibraries.Enums.Trigger.Type;
 using static TE3BaseLibraries.Enums.TargetType;
+using static TanuEsa3.Tests.Helpers;
 
 namespace TanuEsa3.Tests;
 
@@ -35,8 +30,6 @@ namespace TanuEsa3.Tests;
 [Collection("working folder")]
 public class EngineTests : IDisposable
 {
-    static readonly string Base = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN");
-    static readonly HttpClient http = new HttpClient();
     readonly TE3RootSettings root = new TE3RootSettings();
     readonly Butler butler;
     readonly Overlay overlay;
@@ -53,13 +46,6 @@ public class EngineTests : IDisposable
     }
 
     public void Dispose() => butler.HaltService(Service.TE3WebSocket);
-
-    static int FreePort()
-    {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        try { return ((IPEndPoint)l.LocalEndpoint).Port; } finally { l.Stop(); }
-    }
 
     // A client as the overlay page connects.
     class Overlay
@@ -196,13 +182,7 @@ public class EngineTests : IDisposable
     }
 
     static List<string> Log(string kind, string who) =>
-        JsonNode.Parse(http.GetStringAsync(Base + "/_control/log?kind=" + kind + "&who=" + who).Result)["log"].AsArray().Select(e => (string)e["text"]).ToList();
-
-    static void Until(Func<bool> ok, string what)
-    {
-        for (int i = 0; i < 150 && !ok(); i++) Thread.Sleep(100);
-        Assert.True(ok(), what);
-    }
+        Control("log?kind=" + kind + "&who=" + who)["log"].AsArray().Select(e => (string)e["text"]).ToList();
 
     [Fact]
     public void TwitchOperations_ChatShoutOutClipAndCard_ViaStandIn()
@@ -216,7 +196,7 @@ public class EngineTests : IDisposable
             streams = new[] { new { login = me, viewer_count = 3 } },
             clips = new[] { new { login = raider, id = "Top" + run } },
         };
-        var seeded = JsonNode.Parse(http.PostAsync(Base + "/_control/seed", new StringContent(JsonSerializer.Serialize(seed), Encoding.UTF8)).Result.Content.ReadAsStringAsync().Result);
+        var seeded = Control("seed", seed);
         root.mainTwitchAccount = new TwitchUserAndToken { UserName = me, OAuthToken = "t" + me, ClientID = "c" + me, TwitchInternalID = (string)seeded["users"][0]["id"] };
         butler.tanuki = new IntegratedTwitchAPI(root.mainTwitchAccount) { TwitchApi = new TwitchAPI(root.mainTwitchAccount) };
         butler.tanuki.SetUpIRCMain();
@@ -242,8 +222,6 @@ public class EngineTests : IDisposable
         }
         finally { butler.tanuki.StopIRCMain(); }
     }
-
-    static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
     [Fact]
     public void MainWindow_WebSocketRowButtonsAndTimer()
@@ -271,18 +249,18 @@ public class EngineTests : IDisposable
             client.Ws.Send("{\"CommandName\":\"Wave\"}");
             client.Await("waved");
             // A button takes clicks while its tab shows.
-            F<TabControl>(form, "TabControlLogs").SelectedTab = F<TabPage>(form, "TabPageRegisteredButtons");
+            Field<TabControl>(form, "TabControlLogs").SelectedTab = Field<TabPage>(form, "TabPageRegisteredButtons");
             Application.DoEvents();
-            F<List<Button>>(form, "RegisteredButtonsList").Single().PerformClick();
+            Field<List<Button>>(form, "RegisteredButtonsList").Single().PerformClick();
             client.Await("waved");
             client.Await("tick");
 
-            F<ToolStripMenuItem>(form, "ToolStripMenuItemTE3WSStop").PerformClick();
+            Field<ToolStripMenuItem>(form, "ToolStripMenuItemTE3WSStop").PerformClick();
             Assert.Equal(Color.Gray.ToArgb(), Lamp());
         }
         finally
         {
-            F<Butler>(form, "butler").HaltService(Service.TimeKeeper);
+            Field<Butler>(form, "butler").HaltService(Service.TimeKeeper);
             form.Dispose();
             Directory.SetCurrentDirectory(previous);
             Directory.Delete(dir, true);

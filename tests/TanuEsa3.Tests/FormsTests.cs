@@ -4,8 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Reflection;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -21,6 +19,7 @@ using Butler = TE3BaseLibraries.Butler.Butler;
 using RootBools = TE3BaseLibraries.Enums.Root.Bools;
 using TriggerType = TE3BaseLibraries.Enums.Trigger.Type;
 using Timer = System.Windows.Forms.Timer;
+using static TanuEsa3.Tests.Helpers;
 
 namespace TanuEsa3.Tests
 {
@@ -30,7 +29,6 @@ namespace TanuEsa3.Tests
     {
         readonly string previousDir = Directory.GetCurrentDirectory();
         readonly string dir = Path.Combine(Path.GetTempPath(), "te3forms_" + Guid.NewGuid().ToString("N"));
-        static readonly string Base = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN");
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
         static readonly string run = Guid.NewGuid().ToString("N").Substring(0, 5);
 
@@ -54,10 +52,7 @@ namespace TanuEsa3.Tests
             Directory.Delete(dir, true);
         }
 
-        static T C<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        static void Click(object form, string button) => C<Button>(form, button).PerformClick();
-        static void Type(object form, string box, string text) => C<TextBox>(form, box).Text = text;
+        static void Type(object form, string box, string text) => Field<TextBox>(form, box).Text = text;
 
         /// <summary>Runs the UI loop until done holds, so async handlers and Invoke calls get through.</summary>
         static void Pump(Func<bool> done)
@@ -90,13 +85,6 @@ namespace TanuEsa3.Tests
         static T Shown<T>() => Application.OpenForms.OfType<T>().FirstOrDefault();
         static Timer AnswerAll() => OnTick(() => { Answer(); return false; });
 
-        static JsonNode Control(string path, object body = null)
-        {
-            var res = body == null ? http.GetAsync(Base + "/_control/" + path).Result
-                : http.PostAsync(Base + "/_control/" + path, new StringContent(JsonSerializer.Serialize(body))).Result;
-            return JsonNode.Parse(res.Content.ReadAsStringAsync().Result);
-        }
-
         /// <summary>A broadcaster signed in on the authorize page, its token holding the app's scopes.</summary>
         static TwitchUserAndToken Streamer(string name)
         {
@@ -115,7 +103,7 @@ namespace TanuEsa3.Tests
             var form = new TanuEsa3();
             form.Show();
             Application.DoEvents();
-            Butler butler = C<Butler>(form, "butler");
+            Butler butler = Field<Butler>(form, "butler");
             if (main != null) Run(async () => { await butler.CheckValidations(); return 0; });
             return (form, butler);
         }
@@ -135,7 +123,7 @@ namespace TanuEsa3.Tests
                 auth.Show();
                 Type(auth, "TextBoxClientID", "appclient");
                 Click(auth, "ButtonAutoAuth");
-                string url = C<TextBox>(auth, "TextBoxURL").Text;
+                string url = Field<TextBox>(auth, "TextBoxURL").Text;
                 // As a browser: authorize page, root.html, whose script passes the token to /oauth.
                 Task.Run(async () =>
                 {
@@ -161,7 +149,7 @@ namespace TanuEsa3.Tests
                 Assert.Null(root.subTwitchAccount.OAuthToken);
 
                 Click(auth, "ButtonManualAuth");
-                string alternative = C<TextBox>(auth, "TextBoxURL").Text;
+                string alternative = Field<TextBox>(auth, "TextBoxURL").Text;
                 Uri shown = Run(() => http.GetAsync(alternative)).Headers.Location;
                 Type(auth, "TextBoxToken", Regex.Match(shown.Fragment, "access_token=([^&]+)").Groups[1].Value);
                 Click(auth, "ButtonSetToken");
@@ -181,15 +169,15 @@ namespace TanuEsa3.Tests
             {
                 ez.Show();
                 CPAssign page = ez.Controls.OfType<CPAssign>().Single();
-                ComboBox list = C<ComboBox>(page, "ComboBoxCPList");
+                ComboBox list = Field<ComboBox>(page, "ComboBoxCPList");
                 using (OnTick(() =>
                 {
                     var f = Shown<EditChannelPointRewardForm>();
                     if (f == null) return false;
                     Type(f, "TextBoxTitle", "Hydrate");
-                    C<NumericUpDown>(f, "NumericUpDownCost").Value = 300;
-                    C<CheckBox>(f, "CheckBoxGlobalCooldown").Checked = true;
-                    C<NumericUpDown>(f, "NumericUpDownGlobalCooldown").Value = 60;
+                    Field<NumericUpDown>(f, "NumericUpDownCost").Value = 300;
+                    Field<CheckBox>(f, "CheckBoxGlobalCooldown").Checked = true;
+                    Field<NumericUpDown>(f, "NumericUpDownGlobalCooldown").Value = 60;
                     Click(f, "ButtonOK");
                     return true;
                 })) Click(page, "ButtonCreateNewCP");
@@ -204,7 +192,7 @@ namespace TanuEsa3.Tests
                 f.SetCP(made);
                 f.Show();
                 Type(f, "TextBoxTitle", "Hydrate now");
-                C<CheckBox>(f, "CheckBoxPaused").Checked = true;
+                Field<CheckBox>(f, "CheckBoxPaused").Checked = true;
                 Click(f, "ButtonOK");
                 Assert.NotNull(Run(() => butler.ChannelPointUpdate(f.CPUpdate)));
             }
@@ -220,14 +208,14 @@ namespace TanuEsa3.Tests
                 using (OnTick(() =>
                 {
                     var f = Shown<EmoteList>();
-                    ListBox box = f == null ? null : C<ListBox>(f, "ListBoxEmotes");
+                    ListBox box = f == null ? null : Field<ListBox>(f, "ListBoxEmotes");
                     if (box == null || box.Items.Count == 0) return false;
                     listed = box.Items.Cast<string>().ToArray();
                     box.SelectedItem = "tanuHi" + run;
                     Click(f, "ButtonOK");
                     return true;
                 })) Click(page, "ButtonSelectEmote");
-                Assert.Equal("tanuHi" + run, C<TextBox>(page, "TextBoxKeyword").Text);
+                Assert.Equal("tanuHi" + run, Field<TextBox>(page, "TextBoxKeyword").Text);
                 Assert.Contains("Kappa" + run, listed);
             }
         }
@@ -257,7 +245,7 @@ namespace TanuEsa3.Tests
             using (var f = new NickNameEditor(root))
             {
                 f.Show();
-                DataGridView grid = C<DataGridView>(f, "DataGridViewNickNames");
+                DataGridView grid = Field<DataGridView>(f, "DataGridViewNickNames");
                 grid.Rows.Add(" Alice_Fan ", "Alice-chan");
                 grid.Rows.Add("", "no login");
                 Click(f, "ButtonSave");

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Text;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 using ZennoFen;
@@ -16,23 +13,15 @@ using ZennoFen.TwitchAPIs.ChannelPointRewards;
 using ZennoFen.TwitchAPIs.CustomRewardRedemption;
 using ZennoFen.TwitchAPIs.EventSub;
 using ChatKeys = ZennoFen.TwitchAPIs.ChatSettings.Format.Keys;
+using static TanuEsa3.Tests.Helpers;
 
 namespace TanuEsa3.Tests
 {
     /// <summary>ZennoFen's calls against the Twitch stand-in ZENNOFEN_TWITCH_STANDIN names; each test seeds its own users.</summary>
     public class StandInTests
     {
-        static readonly string Base = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN");
-        static readonly HttpClient http = new HttpClient();
         static readonly string[] scopes = { "chat:read", "channel:manage:redemptions", "moderator:manage:announcements", "user:manage:whispers", "channel:manage:moderators", "channel:manage:vips", "moderator:manage:banned_users",
             "moderator:manage:shoutouts", "channel:edit:commercial", "channel:manage:broadcast", "moderator:manage:chat_settings" };
-
-        static JsonNode Control(string path, object body = null)
-        {
-            var url = Base + "/_control/" + path;
-            var res = body == null ? http.GetAsync(url).Result : http.PostAsync(url, new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json")).Result;
-            return JsonNode.Parse(res.Content.ReadAsStringAsync().Result);
-        }
 
         static string User(string name) => Broadcaster(name).UserName;
 
@@ -57,12 +46,6 @@ namespace TanuEsa3.Tests
 
         static JsonNode State(string login) => Control("channel?login=" + login);
         static List<JsonNode> Log(string kind, string who = null) => Control("log?kind=" + kind + (who == null ? "" : "&who=" + who))["log"].AsArray().ToList();
-
-        static void Until(Func<bool> ok, string what)
-        {
-            for (int i = 0; i < 150 && !ok(); i++) { Thread.Sleep(100); }
-            Assert.True(ok(), what);
-        }
 
         [Fact]
         public async Task Lookups_UnknownLoginLeftOutWithoutDuplicates()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TE3BaseLibraries;
 using Xunit;
@@ -11,6 +10,7 @@ using RootBools = TE3BaseLibraries.Enums.Root.Bools;
 using RootDecimals = TE3BaseLibraries.Enums.Root.Decimals;
 using RootStrings = TE3BaseLibraries.Enums.Root.Strings;
 using Service = TE3BaseLibraries.Enums.Root.Service;
+using static TanuEsa3.Tests.Helpers;
 
 namespace TanuEsa3.Tests
 {
@@ -45,11 +45,6 @@ namespace TanuEsa3.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Directory.SetCurrentDirectory(previousDir);
             Directory.Delete(dir, true);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         static TanuEsa3 Started()

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using TE3BaseLibraries;
 using TE3BaseLibraries.Butler;
 using TE3BaseLibraries.Enums;
@@ -12,6 +11,7 @@ using Xunit;
 using RootDecimals = TE3BaseLibraries.Enums.Root.Decimals;
 using RootStrings = TE3BaseLibraries.Enums.Root.Strings;
 using Service = TE3BaseLibraries.Enums.Root.Service;
+using static TanuEsa3.Tests.Helpers;
 
 namespace TanuEsa3.Tests
 {
@@ -66,12 +66,6 @@ namespace TanuEsa3.Tests
             Directory.Delete(dir, true);
         }
 
-        static void WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(50);
-            Assert.True(condition());
-        }
-
         string[] Shown(string prefix) => lines.Where(l => l.Code == OCErrorCode.PushXL && l.Message.StartsWith(prefix)).Select(l => l.Message).ToArray();
 
         bool Lamp(Service row, Status status) => states.Any(s => s.Service.ToString() == row.ToString() && s.Status == status);
@@ -88,7 +82,7 @@ namespace TanuEsa3.Tests
             Assert.Equal(new[] { "OBS Scene: Main [Camera, Mic]", "OBS Scene: BRB [Image]" }, Shown("OBS"));
 
             butler.HaltService(Service.OBSWS5C);
-            WaitFor(() => Lamp(Service.OBSWebSocket5, Status.Excuted));
+            Until(() => Lamp(Service.OBSWebSocket5, Status.Excuted), "lamp off");
             Assert.False(butler.kitsune.OBSWS5C.Booted);
         }
 
@@ -99,7 +93,7 @@ namespace TanuEsa3.Tests
             butler.BootService(Service.OBSStudio);
             Assert.False(butler.kitsune.OBSWS5C.Booted);
             Assert.Contains(lines, l => l.Code == OCErrorCode.WrongCredential);
-            WaitFor(() => Lamp(Service.OBSWebSocket5, Status.Error));
+            Until(() => Lamp(Service.OBSWebSocket5, Status.Error), "error lamp");
         }
 
         [Fact]
@@ -128,7 +122,7 @@ namespace TanuEsa3.Tests
             // A second boot authenticates with the saved token without asking for another.
             int issued = standIn.Tools.VtsTokens.Count;
             butler.HaltService(Service.VTSC);
-            WaitFor(() => Lamp(Service.VTubeStudio, Status.Excuted) && !butler.kitsune.VTSC.Booted);
+            Until(() => Lamp(Service.VTubeStudio, Status.Excuted) && !butler.kitsune.VTSC.Booted, "halted");
             butler.BootService(Service.VTSC);
             Assert.True(butler.kitsune.VTSC.Booted);
             Assert.Equal(issued, standIn.Tools.VtsTokens.Count);

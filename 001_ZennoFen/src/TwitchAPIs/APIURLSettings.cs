@@ -16,12 +16,12 @@ namespace ZennoFen.TwitchAPIs
         public static string TwitchAPIURLBase { get; set; } = "https://api.twitch.tv/helix/";
 
         /// <summary>
-        /// トークン検証 URL。Used alone, with the token in the Authorization header.
+        /// Token validation URL, used alone with the token in the Authorization header.
         /// </summary>
         public static string TwitchAuthURLBase { get; set; } = "https://id.twitch.tv/oauth2/validate";
 
         /// <summary>
-        /// OAuth 認可ページ。The query is appended by the auth server.
+        /// OAuth authorize page; the auth server appends the query.
         /// </summary>
         public static string TwitchAuthorizeURL { get; set; } = "https://id.twitch.tv/oauth2/authorize";
 

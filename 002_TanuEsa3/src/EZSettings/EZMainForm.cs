@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using TanuEsa3.EZSettings.UControlls;
 using TE3BaseLibraries;
-using TE3BaseLibraries.Butler;
 
 namespace TanuEsa3.EZSettings
 {

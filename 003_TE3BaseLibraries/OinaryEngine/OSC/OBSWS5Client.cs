@@ -43,7 +43,7 @@ namespace OinaryEngine.OSC
         public void Boot(int port, string password)
         {
             if (Booted) return;
-            this.password = password ?? "";
+            this.password = password;
             halting = refused = false;
             identified = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
             ws = new WebSocket("ws://127.0.0.1:" + port);

@@ -39,7 +39,7 @@ namespace OinaryEngine.TE3WS
             get { return commands; }
             set
             {
-                commands = value ?? new List<string>();
+                commands = value;
                 Send(CommandsMessage());
             }
         }

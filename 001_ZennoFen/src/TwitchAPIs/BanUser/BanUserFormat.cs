@@ -24,7 +24,7 @@ namespace ZennoFen.TwitchAPIs.BanUser
         public string? UserId { set; get; }
 
         /// <summary>
-        /// タイムアウト秒数。0 is not written.
+        /// Timeout in seconds; 0 is not written.
         /// </summary>
         [JsonPropertyName("duration")]
         [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingDefault)]
