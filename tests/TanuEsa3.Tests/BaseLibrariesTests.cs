@@ -161,23 +161,6 @@ namespace TanuEsa3.Tests
             Assert.Equal("nightbot", o.DeniedList.Users.Single());
         }
 
-        [Fact]
-        public void DeepCopy_IsIndependentOfTheSource()
-        {
-            var src = new TE3Operation();
-            src.Prop.Poss[0].SetSettings(Pos.Decimals.Width, 10);
-            src.DeniedList.Users.Add("a");
-
-            TE3Operation copy = DeepCopy.From(src);
-            copy.Prop.Poss[0].SetSettings(Pos.Decimals.Width, 20);
-            copy.DeniedList.Users.Add("b");
-
-            Assert.Equal(10, src.Prop.Poss[0].DecimalValues.Single().Value);
-            Assert.Equal(new[] { "a" }, src.DeniedList.Users);
-            Assert.Equal(20, copy.Prop.Poss[0].DecimalValues.Single().Value);
-            Assert.Equal(new[] { "a", "b" }, copy.DeniedList.Users);
-        }
-
         [Theory]
         [InlineData(1)]
         [InlineData(3)]

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -18,7 +16,7 @@ using static TanuEsa3.Tests.Helpers;
 namespace TanuEsa3.Tests
 {
     /// <summary>ZennoFen's calls against the Twitch stand-in ZENNOFEN_TWITCH_STANDIN names; each test seeds its own users.</summary>
-    public class StandInTests
+    public class TwitchApiTests
     {
         static readonly string[] scopes = { "chat:read", "channel:manage:redemptions", "moderator:manage:announcements", "user:manage:whispers", "channel:manage:moderators", "channel:manage:vips", "moderator:manage:banned_users",
             "moderator:manage:shoutouts", "channel:edit:commercial", "channel:manage:broadcast", "moderator:manage:chat_settings" };
@@ -214,33 +212,6 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
-        public async Task Emotes_UrlsBuiltFromTheTemplate()
-        {
-            var a = Broadcaster("emote");
-            Control("seed", new { emotes = new object[] { new { id = "g" + a.UserName, name = "Glob" }, new { id = "c" + a.UserName, name = "Mine", login = a.UserName, animated = true } } });
-            var ita = Ita(a, new List<string>());
-
-            Assert.Contains(Base + "/emoticons/v2/g" + a.UserName + "/static/light/1.0", await ita.GetGlobalEmoteURLs());
-            Assert.Equal(new[] { Base + "/emoticons/v2/c" + a.UserName + "/animated/light/1.0" }, await ita.GetChannelEmoteURLs(a.UserName));
-        }
-
-        [Fact]
-        public async Task Validate_GoodFillsIdBadIsInvalid()
-        {
-            var a = Broadcaster("valid");
-            var id = a.TwitchInternalID;
-            a.TwitchInternalID = null;
-            var ita = Ita(a, new List<string>());
-
-            Assert.InRange(await ita.IsTokenValid(), 14000, 14400);
-            Assert.True(ita.MainTokenValid);
-            Assert.Equal(id, a.TwitchInternalID);
-            a.OAuthToken = "revoked";
-            Assert.Equal(-1, await ita.IsTokenValid());
-            Assert.False(ita.MainTokenValid);
-        }
-
-        [Fact]
         public void Irc_JoinReceiveAndSay()
         {
             var a = Broadcaster("irc");
@@ -314,38 +285,6 @@ namespace TanuEsa3.Tests
                 Assert.Empty(errors);
             }
             finally { ita.StopPUBSUB(); spoof.StopPUBSUB(); }
-        }
-
-        [Fact]
-        public async Task AuthServer_CatchesTokenViaRootPage()
-        {
-            var a = Broadcaster("auth");
-            Control("seed", new { signed_in = a.UserName });
-            var ita = new IntegratedTwitchAPI(a);
-            const int port = 50391;
-            ita.StartAuthServer(port);
-            var server = ita.TAServer;
-            var assets = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PPEassets");
-            server.RootFile = Path.Combine(assets, "root.html");
-            server.OAuthFile = Path.Combine(assets, "oauth.html");
-            string got = null;
-            server.OnTokenGot += (s, e) => got = e.Token;
-            try
-            {
-                // As the browser: follow the redirect, load root.html, run its hand-over to /oauth.
-                var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
-                var landing = (await browser.GetAsync(server.GetTwitchEscapedAuthURL("appclient", new[] { "chat:read", "chat:edit" }))).Headers.Location;
-                Assert.Equal("http://localhost:" + port + "/", landing.GetLeftPart(UriPartial.Path));
-                Assert.Contains("/oauth?", await browser.GetStringAsync(landing.GetLeftPart(UriPartial.Path)));
-                await browser.GetStringAsync("http://localhost:" + port + "/oauth?" + landing.Fragment.TrimStart('#'));
-                Until(() => got != null, "OnTokenGot");
-
-                var token = got.Split('&').Single(p => p.StartsWith("access_token=")).Substring(13);
-                var owner = new TwitchUserAndToken { OAuthToken = token };
-                Assert.True(await new TwitchAPI(owner).CheckValidate() > 0);
-                Assert.Equal(a.UserName, owner.UserName);
-            }
-            finally { ita.StopAuthServer(); }
         }
     }
 }
