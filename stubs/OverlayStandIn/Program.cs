@@ -1,5 +1,5 @@
-// Stands in for the OBS browser source page (forOBS3.html) of TanuEsa3: it connects to the app's
-// WebSocket server as the page does and writes each message it receives as one JSON line, to
+// Stands in for the custom dock of TanuEsa3 and logs what the overlay page (forOBS3.html) gets: it connects to
+// the app's WebSocket server as the page does and writes each message it receives as one JSON line, to
 // stdout or to the file given with --out. It connects again every 2 s while the app is not there.
 // Each line typed on stdin is sent to the app as it is (as the custom dock sends
 // {"CommandName":"label"} to run a registered button).
