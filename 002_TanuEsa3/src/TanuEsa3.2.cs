@@ -471,11 +471,9 @@ namespace TanuEsa3
                                 if (this.butler.SubAccountValidated)
                                 {
                                     AccountStatusUpdateHandler updateEvent = new AccountStatusUpdateHandler(this.AccountStatusUpdater);
-                                    // The sub account label is built from MainAccountExpiresIn,
-                                    // the same value the main account label uses, so both labels
-                                    // show the main account's remaining seconds added to the
-                                    // current time.
-                                    this.Invoke(updateEvent, new object[] { this.ToolStripStatusLabelSubAccount, L13n.Tp("Main Form", "The token of sub account will expire at ") + (DateTime.Now + new TimeSpan(0, 0, this.butler.MainAccountExpiresIn)).ToString(), Color.Black });
+                                    // The sub account label is built from SubAccountExpiresIn,
+                                    // the sub token's remaining seconds added to the current time.
+                                    this.Invoke(updateEvent, new object[] { this.ToolStripStatusLabelSubAccount, L13n.Tp("Main Form", "The token of sub account will expire at ") + (DateTime.Now + new TimeSpan(0, 0, this.butler.SubAccountExpiresIn)).ToString(), Color.Black });
 
                                     this.butler.BootService(Service.TwitchSubIntegration);
                                 }

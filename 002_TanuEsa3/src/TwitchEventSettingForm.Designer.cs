@@ -74,6 +74,7 @@ namespace TanuEsa3
         private System.Windows.Forms.TextBox TextBoxOption3;
         private System.Windows.Forms.Button ButtonSelectFile;
         private System.Windows.Forms.CheckBox CheckBoxPreciseSearch;
+        private System.Windows.Forms.CheckBox CheckBoxSubAccount;
         private System.Windows.Forms.Label LabelVolume;
         private System.Windows.Forms.NumericUpDown NumericUpDownVolume;
         private System.Windows.Forms.Label LabelDelay;
@@ -181,6 +182,7 @@ namespace TanuEsa3
             this.TextBoxOption3 = new System.Windows.Forms.TextBox();
             this.ButtonSelectFile = new System.Windows.Forms.Button();
             this.CheckBoxPreciseSearch = new System.Windows.Forms.CheckBox();
+            this.CheckBoxSubAccount = new System.Windows.Forms.CheckBox();
             this.LabelVolume = new System.Windows.Forms.Label();
             this.NumericUpDownVolume = new System.Windows.Forms.NumericUpDown();
             this.LabelDelay = new System.Windows.Forms.Label();
@@ -687,7 +689,8 @@ namespace TanuEsa3
             this.TableLayoutPanelOperation.ColumnCount = 2;
             this.TableLayoutPanelOperation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TableLayoutPanelOperation.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.TableLayoutPanelOperation.RowCount = 9;
+            this.TableLayoutPanelOperation.RowCount = 10;
+            this.TableLayoutPanelOperation.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TableLayoutPanelOperation.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TableLayoutPanelOperation.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TableLayoutPanelOperation.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
@@ -714,6 +717,7 @@ namespace TanuEsa3
             this.TableLayoutPanelOperation.Controls.Add(this.NumericUpDownDelay, 1, 6);
             this.TableLayoutPanelOperation.Controls.Add(this.LabelPosition, 0, 7);
             this.TableLayoutPanelOperation.Controls.Add(this.ComboBoxPosition, 1, 7);
+            this.TableLayoutPanelOperation.Controls.Add(this.CheckBoxSubAccount, 1, 8);
             this.TableLayoutPanelOperation.Name = "TableLayoutPanelOperation";
             // 
             // LabelTargetType
@@ -778,6 +782,12 @@ namespace TanuEsa3
             this.CheckBoxPreciseSearch.AutoSize = true;
             this.CheckBoxPreciseSearch.Text = "Precise";
             this.CheckBoxPreciseSearch.Name = "CheckBoxPreciseSearch";
+            // 
+            // CheckBoxSubAccount
+            // 
+            this.CheckBoxSubAccount.AutoSize = true;
+            this.CheckBoxSubAccount.Text = "Sub account";
+            this.CheckBoxSubAccount.Name = "CheckBoxSubAccount";
             // 
             // LabelVolume
             // 

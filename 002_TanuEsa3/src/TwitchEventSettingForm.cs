@@ -142,6 +142,7 @@ namespace TanuEsa3
             LabelTargetType.Text = L13n.Tp("Event Settings Form", "Operation Type");
             ButtonSelectFile.Text = L13n.Tp("Event Settings Form", "Select File");
             CheckBoxPreciseSearch.Text = L13n.Tp("Event Settings Form", "Precise clip search");
+            CheckBoxSubAccount.Text = L13n.Tp("Event Settings Form", "Send with the sub account");
             LabelVolume.Text = L13n.Tp("Event Settings Form", "Volume");
             LabelDelay.Text = L13n.Tp("Event Settings Form", "Delay (ms)");
             LabelPosition.Text = L13n.Tp("Event Settings Form", "Position");
@@ -623,6 +624,7 @@ namespace TanuEsa3
             ComboBoxTargetType.SelectedIndex = (int)ope.TType;
             ShowOptions(ope);
             CheckBoxPreciseSearch.Checked = Get(ope.BoolOptions, Ope.Bools.RFC_PreciseSearch, false);
+            CheckBoxSubAccount.Checked = Get(ope.BoolOptions, Ope.Bools.SayBySubAccount, false);
             NumericUpDownVolume.Value = ope.Prop.Volume;
             NumericUpDownDelay.Value = ope.Prop.Delay;
             ComboBoxPosition.SelectedIndex = ope.Prop.Preset == Effect.Preset.None ? (int)ope.Prop.Poss[0].PosBase : PList.Poss.Length - 1 + (int)ope.Prop.Preset;
@@ -638,6 +640,7 @@ namespace TanuEsa3
             StoreOptions(ope);
             ope.TType = shownTargetType;
             if (ope.TType == TargetType.Random_Feat_Clip_Card) ope.SetOption(Ope.Bools.RFC_PreciseSearch, CheckBoxPreciseSearch.Checked);
+            if (ope.TType == TargetType.TWITCH_MSG) ope.SetOption(Ope.Bools.SayBySubAccount, CheckBoxSubAccount.Checked);
             ope.Prop.Volume = Typed(NumericUpDownVolume);
             ope.Prop.Delay = (int)Typed(NumericUpDownDelay);
             // Positions come first in the list, then the presets.
@@ -664,6 +667,7 @@ namespace TanuEsa3
             }
             ButtonSelectFile.Enabled = shownTargetType == TargetType.MediaFile || shownTargetType == TargetType.BrowserSource || shownTargetType == TargetType.Window;
             CheckBoxPreciseSearch.Visible = shownTargetType == TargetType.Random_Feat_Clip_Card;
+            CheckBoxSubAccount.Visible = shownTargetType == TargetType.TWITCH_MSG;
         }
 
         private void StoreOptions(TE3Operation ope)

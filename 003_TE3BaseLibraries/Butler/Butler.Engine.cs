@@ -11,6 +11,7 @@ using TE3BaseLibraries.Enums.Root;
 using ZennoFen;
 using ZennoFen.IRC;
 using Clip = ZennoFen.TwitchAPIs.Clips.Data;
+using OpeBools = TE3BaseLibraries.Enums.Ope.Bools;
 using OpeStrings = TE3BaseLibraries.Enums.Ope.Strings;
 using STrigInts = TE3BaseLibraries.Enums.STrig.Ints;
 
@@ -281,13 +282,13 @@ namespace TE3BaseLibraries.Butler
             Dictionary<OpeStrings, string> options = new Dictionary<OpeStrings, string>();
             foreach (TE3KeyValue<string> kv in ope.StringOptions)
             {
-                if (Enum.TryParse(kv.Key, out OpeStrings key)) options[key] = await Expand(kv.Value, ope, values).ConfigureAwait(false);
+                if (Enum.TryParse(kv.Key, out OpeStrings key)) options[key] = await Expand(kv.Value, ope, values, key == OpeStrings.QueryString).ConfigureAwait(false);
             }
             options.TryGetValue(OpeStrings.ChatMessageText, out string chat);
             switch (ope.TType)
             {
                 case TargetType.TWITCH_MSG:
-                    SayInChat(chat);
+                    SayInChat(chat, TE3KeyValue<bool>.Find(ope.BoolOptions, OpeBools.SayBySubAccount)?.Value == true);
                     return;
                 case TargetType.COMMENT:
                     options.TryGetValue(OpeStrings.Comment_Msg, out string command);
@@ -322,13 +323,15 @@ namespace TE3BaseLibraries.Butler
         }
 
         /// <summary>
-        /// Says each line of the text in the main account's chat.
+        /// Says each line of the text in chat: by the sub account when asked for and its token is
+        /// valid and its chat runs, else by the main account.
         /// </summary>
-        private void SayInChat(string text)
+        private void SayInChat(string text, bool bySub = false)
         {
+            bool sub = bySub && SubAccountValidated && tanuki.IrcClientSub?.IsConnectionAlive == true;
             foreach (string line in (text ?? "").Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries))
             {
-                tanuki.SayAtMain(line);
+                if (sub) tanuki.SayAtSub(line); else tanuki.SayAtMain(line);
             }
         }
 
@@ -391,24 +394,26 @@ namespace TE3BaseLibraries.Butler
         /// Replaces the variables of an option text: %nick% (the nickname table, else the display
         /// name), %name% (the display name), %loginid%, %rawmessage% and %comment% (the message),
         /// %number% (through the operation's formula), %hypelv%, and %gametitle% / %streamtitle%
-        /// of the user's channel (looked up only when used).
+        /// of the user's channel (looked up only when used). Values going into a query string are
+        /// URL-escaped.
         /// </summary>
-        private async Task<string> Expand(string text, TE3Operation ope, TwitchEventValues values)
+        private async Task<string> Expand(string text, TE3Operation ope, TwitchEventValues values, bool escape = false)
         {
             if (string.IsNullOrEmpty(text) || text.IndexOf('%') < 0) return text;
+            Func<string, string> v = s => escape && s != null ? Uri.EscapeDataString(s) : s;
             string nick = TE3Settings.NickNames.FirstOrDefault(x => string.Equals(x.Key, values.UserLogin, StringComparison.OrdinalIgnoreCase))?.Value;
             text = text
-                .Replace("%nick%", string.IsNullOrEmpty(nick) ? values.UserName : nick)
-                .Replace("%name%", values.UserName)
-                .Replace("%loginid%", values.UserLogin)
-                .Replace("%rawmessage%", values.Message)
-                .Replace("%comment%", values.Message)
+                .Replace("%nick%", v(string.IsNullOrEmpty(nick) ? values.UserName : nick))
+                .Replace("%name%", v(values.UserName))
+                .Replace("%loginid%", v(values.UserLogin))
+                .Replace("%rawmessage%", v(values.Message))
+                .Replace("%comment%", v(values.Message))
                 .Replace("%hypelv%", values.Level.ToString());
             if (text.Contains("%number%")) text = text.Replace("%number%", NumberOf(ope, values));
             if (text.Contains("%gametitle%") || text.Contains("%streamtitle%"))
             {
                 TwitchChannelInfo info = await LookUpChannel(values.UserLogin).ConfigureAwait(false);
-                text = text.Replace("%gametitle%", info.GameTitle).Replace("%streamtitle%", info.StreamTitle);
+                text = text.Replace("%gametitle%", v(info.GameTitle)).Replace("%streamtitle%", v(info.StreamTitle));
             }
             return text;
         }

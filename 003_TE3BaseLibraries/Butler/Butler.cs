@@ -72,6 +72,10 @@ namespace TE3BaseLibraries.Butler
         /// Seconds until the main account's token expires, as the last validation reported.
         /// </summary>
         public int MainAccountExpiresIn { get; private set; }
+        /// <summary>
+        /// Seconds until the sub account's token expires, as the last validation reported.
+        /// </summary>
+        public int SubAccountExpiresIn { get; private set; }
 
         /// <summary>
         /// Labels of the triggers listed as buttons. UpdateRegisterdButtonList refills this same
@@ -151,7 +155,7 @@ namespace TE3BaseLibraries.Butler
 
         /// <summary>
         /// Validates the tokens of the main account and, when set, the sub account; fills
-        /// MainAccountValidated, SubAccountValidated and MainAccountExpiresIn.
+        /// MainAccountValidated, SubAccountValidated, MainAccountExpiresIn and SubAccountExpiresIn.
         /// </summary>
         public async Task CheckValidations()
         {
@@ -162,7 +166,7 @@ namespace TE3BaseLibraries.Butler
             if (!MainAccountValidated) ServiceStatus(Service.MainAccount, Status.NotAuthenticated);
             if (tanuki.SubTuat != null)
             {
-                await tanuki.IsSubTokenValid().ConfigureAwait(false);
+                SubAccountExpiresIn = await tanuki.IsSubTokenValid().ConfigureAwait(false);
                 SubAccountValidated = tanuki.SubTokenValid;
                 if (!SubAccountValidated) ServiceStatus(Service.SubAccount, Status.NotAuthenticated);
             }

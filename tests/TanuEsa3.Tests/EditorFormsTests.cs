@@ -10,6 +10,7 @@ using TE3BaseLibraries.Butler;
 using TE3BaseLibraries.Enums;
 using WebSocketSharp;
 using Xunit;
+using ZennoFen;
 using Match = TE3BaseLibraries.Enums.Trigger.MatchingPatterns;
 using OpeStrings = TE3BaseLibraries.Enums.Ope.Strings;
 using PosBase = TE3BaseLibraries.Enums.Pos.Base;
@@ -143,6 +144,38 @@ namespace TanuEsa3.Tests
             Assert.Equal((TargetType.MediaFile, 40m), (ope.TType, ope.Prop.Volume));
             Assert.Equal(("sound", "/media/hello.mp3"), (Value(ope.StringOptions, OpeStrings.Title), Value(ope.StringOptions, OpeStrings.FileName)));
             Assert.Contains("greeting", butler.RegisteredButtonList);
+        }
+
+        [Fact]
+        public void TwitchChatOperation_WithSubAccountOption_IsSavedAndSaidByTheSubAccount()
+        {
+            string run = Guid.NewGuid().ToString("N").Substring(0, 6), main = "edm" + run, sub = "eds" + run;
+            Control("seed", new { users = new[] { main, sub }.Select(l => new { login = l, token = "t" + l, client_id = "c" + l, scopes = new[] { "chat:read", "chat:edit" } }).ToArray() });
+            TwitchUserAndToken Account(string l) => new TwitchUserAndToken { UserName = l, OAuthToken = "t" + l, ClientID = "c" + l };
+            butler.tanuki = new IntegratedTwitchAPI(Account(main));
+            butler.tanuki.SetSubTwitchAccount(Account(sub));
+            System.Threading.Tasks.Task.Run(() => butler.CheckValidations()).Wait();
+            butler.BootService(Service.TwitchSubIntegration);
+            try
+            {
+                Until(() => Control("log?kind=irc&who=" + sub)["log"].AsArray().Any(e => (string)e["text"] == "JOIN #" + main), "the sub account joins");
+                Menu("ToolStripMenuItemFollow");
+                var ed = Editor(TType.ET_Follow);
+                AnswerName("thanks");
+                Click(ed, "ButtonTriggerAdd");
+                AnswerName("say");
+                Click(ed, "ButtonOperationAdd");
+                Field<ComboBox>(ed, "ComboBoxTargetType").SelectedIndex = (int)TargetType.TWITCH_MSG;
+                Field<TextBox>(ed, "TextBoxOption1").Text = "thanks %loginid%";
+                Field<CheckBox>(ed, "CheckBoxSubAccount").Checked = true;
+                Click(ed, "ButtonSaveAndClose");
+
+                var saved = new TE3RootSettings();
+                saved.LoadAllSettings();
+                butler.RunTrigger(saved.Triggers.GetTriggersByType(TType.ET_Follow).Single(), new TwitchEventValues { UserLogin = "fan" });
+                Until(() => Control("log?kind=irc&who=" + sub)["log"].AsArray().Any(e => (string)e["text"] == "PRIVMSG #" + main + " :thanks fan"), "the sub account says it");
+            }
+            finally { butler.HaltService(Service.TwitchSubIntegration); }
         }
 
         [Fact]

@@ -181,6 +181,16 @@ public class EngineTests : IDisposable
         Assert.Equal("Fanny later", (string)overlay.Next()["Text"]);
     }
 
+    [Fact]
+    public void QueryString_GetsItsValuesUrlEscaped_OtherOptionsRaw()
+    {
+        Add(TType.ChatText, 0, Op(BrowserSource, (Ope.SourceFilePath, "/html/%rawmessage%.html"), (Ope.QueryString, "nick=%nick%&rawmessage=%rawmessage%")));
+        butler.DispatchTwitchEvent(TType.ChatText, V("fan", "hello & welcome"));
+        var msg = overlay.Next();
+        Assert.Equal("nick=FAN&rawmessage=hello%20%26%20welcome", (string)msg["QueryString"]);
+        Assert.Equal("/html/hello & welcome.html", (string)msg["SourceFilePath"]);
+    }
+
     static List<string> Log(string kind, string who) =>
         Control("log?kind=" + kind + "&who=" + who)["log"].AsArray().Select(e => (string)e["text"]).ToList();
 

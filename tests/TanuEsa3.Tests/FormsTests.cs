@@ -159,6 +159,22 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
+        public void SubAccountStart_LabelShowsTheSubTokensExpiry()
+        {
+            string sub = "sub" + run;
+            Control("seed", new { users = new[] { new { login = sub, token = "t" + sub, client_id = "c" + sub, scopes = AuthTwitch.Scopes, expires_in = 3600 } } });
+            var (form, butler) = Started(Streamer("subexp"));
+            butler.root.subTwitchAccount = new TwitchUserAndToken { UserName = sub, OAuthToken = "t" + sub, ClientID = "c" + sub };
+            butler.TE3Settings.SetSettings(RootBools.IsUseSubAccount, true);
+            Field<ToolStripMenuItem>(form, "ToolStripMenuItemTwitchSubAccountStart").PerformClick();
+            ToolStripStatusLabel label = Field<ToolStripStatusLabel>(form, "ToolStripStatusLabelSubAccount");
+            const string said = "The token of sub account will expire at ";
+            Pump(() => label.Text.StartsWith(said));
+            butler.HaltService(TE3BaseLibraries.Enums.Root.Service.TwitchSubIntegration);
+            Assert.InRange(DateTime.Parse(label.Text.Substring(said.Length)), DateTime.Now.AddMinutes(58), DateTime.Now.AddMinutes(61));
+        }
+
+        [Fact]
         public void CPAssignCreatesRewardAndInstalls_EditReachesTwitch_EmoteListGivesKeyword()
         {
             TwitchUserAndToken streamer = Streamer("rewards");

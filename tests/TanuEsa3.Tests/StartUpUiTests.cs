@@ -76,6 +76,19 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
+        public void GeneralTutorialMenu_AfterTwitchAuth_IsNotForced()
+        {
+            var root = new TE3RootSettings();
+            root.Settings.SetSettings(RootBools.HasTwitchAnAccount, true);
+            root.SaveMainSettings();
+            TanuEsa3 form = Started();
+            Assert.Empty(Application.OpenForms.OfType<TE3Tutorial>());
+
+            Field<ToolStripMenuItem>(form, "ToolStripMenuItemGeneralTutorial").PerformClick();
+            Assert.True(Field<Button>(Application.OpenForms.OfType<TE3Tutorial>().Single(), "ButtonCloseTutorial").Enabled);
+        }
+
+        [Fact]
         public void GeneralSettingsSave_WritesSettingsAndTemplate_AndTurnsMenusOn()
         {
             TanuEsa3 form = Started();

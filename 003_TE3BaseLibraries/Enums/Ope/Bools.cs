@@ -7,5 +7,7 @@ namespace TE3BaseLibraries.Enums.Ope
     {
         /// <summary>The clip card searches the target's clips precisely.</summary>
         RFC_PreciseSearch,
+        /// <summary>The Twitch Chat text is said by the sub account while its chat runs.</summary>
+        SayBySubAccount,
     }
 }

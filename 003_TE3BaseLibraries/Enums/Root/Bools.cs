@@ -27,7 +27,8 @@ namespace TE3BaseLibraries.Enums.Root
         Disable_SystemLogToFile,
         NoSystemLog = Disable_SystemLogToFile,
         HideFilePath,
+        /// <summary>A main account was authorized: the General tutorial is no longer forced.</summary>
         HasTwitchAnAccount,
-        TE3Tutorial_GeneralDone,
+        TE3Tutorial_GeneralDone = HasTwitchAnAccount,
     }
 }
