@@ -38,6 +38,9 @@ namespace TwitchStandIn
                     if (n == 0) { throw new Fail(404, "no live EventSub session is subscribed to " + S(b["type"])); }
                     return Delivered(n);
                 case "POST eventsub/reconnect": return Helix.Json(new JsonObject { ["reconnect_urls"] = EventSub.Reconnect(S(b?["session_id"])) });
+                case "POST sockets/restart":
+                    Program.RestartSockets(Math.Max(1, I(b?["seconds"])));
+                    return Helix.Json(new JsonObject());
                 case "GET eventsub": return Helix.Json(new JsonObject { ["sessions"] = EventSub.List() });
                 case "GET channel": return Helix.Json(ChannelState(UserByLogin(q["login"]) ?? throw new Fail(404, "unknown login")));
                 case "GET log":

@@ -21,6 +21,8 @@ namespace TwitchStandIn
 {
     public static class Program
     {
+        static WebSocketServer wss;
+
         public static void Main(string[] args)
         {
             int port = 18080;
@@ -38,7 +40,7 @@ namespace TwitchStandIn
             http.OnPut += Serve;
             http.Start();
 
-            var wss = new WebSocketServer(IPAddress.Loopback, WsPort, true);
+            wss = new WebSocketServer(IPAddress.Loopback, WsPort, true);
             wss.SslConfiguration.ServerCertificate = MakeCertificate();
             wss.SslConfiguration.EnabledSslProtocols = SslProtocols.Tls12 | SslProtocols.Tls11 | SslProtocols.Tls;
             wss.Log.Output = (data, path) => { };
@@ -53,6 +55,17 @@ namespace TwitchStandIn
                 Thread.Sleep(Timeout.Infinite);
             }
         }
+
+        /// <summary>
+        /// Stops the WebSocket servers (every socket drops, new connects are refused) and starts
+        /// them again after the given seconds, as a Twitch outage or a restart of this stand-in.
+        /// </summary>
+        public static void RestartSockets(int seconds) => ThreadPool.QueueUserWorkItem(_ =>
+        {
+            wss.Stop();
+            Thread.Sleep(seconds * 1000);
+            wss.Start();
+        });
 
         static void Serve(object sender, HttpRequestEventArgs e)
         {

@@ -44,6 +44,7 @@ namespace TanuEsa3.Tests
 
         static JsonNode State(string login) => Control("channel?login=" + login);
         static List<JsonNode> Log(string kind, string who = null) => Control("log?kind=" + kind + (who == null ? "" : "&who=" + who))["log"].AsArray().ToList();
+        static List<JsonNode> Sessions(string login) => Control("eventsub")["sessions"].AsArray().Where(s => s["broadcasters"].ToJsonString().Contains(login)).ToList();
 
         [Fact]
         public async Task Lookups_UnknownLoginLeftOutWithoutDuplicates()
@@ -59,6 +60,22 @@ namespace TanuEsa3.Tests
             Assert.Equal(new[] { "Hello/Just Chatting", "/" }, channels.Select(c => c.Title + "/" + c.GameName));
             var streams = await api.GetStreamData(new List<string> { b.UserName, a.UserName }, null, default);
             Assert.Equal(a.TwitchInternalID, Assert.Single(streams).UserId);
+        }
+
+        [Fact]
+        public async Task Lookups_MoreThan100_EmptyWindowEndsNothing()
+        {
+            var a = Broadcaster("batch");
+            var known = Enumerable.Range(0, 30).Select(n => "b" + n + a.UserName).ToList();
+            var seeded = Control("seed", new { users = known.Select(login => new { login }), streams = known.Skip(5).Select(login => new { login, viewer_count = 1 }) });
+            // A first window of 100 unknown logins (ids), then 30 known ones, 25 of them live.
+            var logins = Enumerable.Range(0, 100).Select(n => "nobody" + n).Concat(known).ToList();
+            var ids = logins.Take(100).Concat(seeded["users"].AsArray().Select(u => (string)u["id"])).ToList();
+            var api = new TwitchAPI(a);
+
+            Assert.Equal(known, (await api.GetUserInfo(logins, null, default)).Select(u => u.Login));
+            Assert.Equal(30, (await api.GetChannelData(ids, null, default)).Count);
+            Assert.Equal(25, (await api.GetStreamData(logins, null, default)).Count);
         }
 
         static object Clip(TwitchUserAndToken t, string slug, int daysAgo, int views, bool featured) =>
@@ -235,6 +252,26 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
+        public void Irc_SignsInOnceAfterAnOutage()
+        {
+            var a = Broadcaster("outage");
+            var me = a.UserName;
+            var ita = Ita(a, new List<string>());
+            int Joins() => Log("irc", me).Count(e => (string)e["text"] == "JOIN #" + me);
+            ita.SetUpIRCMain();
+            ita.StartIRCMain();
+            try
+            {
+                Until(() => Joins() == 1, "JOIN");
+                Control("sockets/restart", new { seconds = 1 });
+                Until(() => Joins() > 1, "JOIN after the outage");
+                System.Threading.Thread.Sleep(2000);
+                Assert.Equal(2, Joins());
+            }
+            finally { ita.StopIRCMain(); }
+        }
+
+        [Fact]
         public void EventSub_RegisterAllFollowAndReconnect()
         {
             var a = Broadcaster("es");
@@ -245,7 +282,7 @@ namespace TanuEsa3.Tests
             ita.SetUpEventSub();
             ita.EventSubClient.OnNewFollower += e => { lock (follows) { follows.Add(e.UserLogin); } };
             ita.OnESReconnectRequired += () => ita.EventSubClientSub.OnNewFollower += e => { lock (follows) { follows.Add("after " + e.UserLogin); } };
-            List<JsonNode> Mine() => Control("eventsub")["sessions"].AsArray().Where(s => s["broadcasters"].ToJsonString().Contains(me)).ToList();
+            List<JsonNode> Mine() => Sessions(me);
             int all = GetSubType.GetAllSubs().Count();
             ita.StartEventSub();
             try
@@ -262,6 +299,31 @@ namespace TanuEsa3.Tests
                 Until(() => follows.Contains("after second"), "OnNewFollower after reconnect");
                 Assert.Equal(new[] { "newfan", "after second" }, follows);
                 Assert.Empty(errors);
+            }
+            finally { ita.StopEventSub(); }
+        }
+
+        [Fact]
+        public void EventSub_AfterHandover_OutageRebuildRegistersAgain()
+        {
+            var a = Broadcaster("esout");
+            var me = a.UserName;
+            var ita = Ita(a, new List<string>());
+            var follows = new List<string>();
+            ita.SetUpEventSub();
+            ita.OnESReconnectRequired += () => ita.EventSubClientSub.OnNewFollower += e => { lock (follows) { follows.Add(e.UserLogin); } };
+            int all = GetSubType.GetAllSubs().Count();
+            ita.StartEventSub();
+            try
+            {
+                Until(() => Sessions(me).Count == 1 && Sessions(me)[0]["subscriptions"].AsArray().Count == all, "all types registered");
+                Control("eventsub/reconnect", new { session_id = (string)Sessions(me)[0]["id"] });
+                Until(() => !ita.IsThereESSub && ita.EventSubClient == ita.EventSubClientSub, "client swapped");
+                var moved = (string)Sessions(me)[0]["id"];
+                Control("sockets/restart", new { seconds = 1 });
+                Until(() => Sessions(me).Count == 1 && (string)Sessions(me)[0]["id"] != moved && Sessions(me)[0]["subscriptions"].AsArray().Count == all, "registered again");
+                Control("eventsub", new { type = "channel.follow", channel = me, @event = new { user_id = "7", user_login = "newfan", user_name = "NewFan" } });
+                Until(() => follows.Contains("newfan"), "OnNewFollower after the outage");
             }
             finally { ita.StopEventSub(); }
         }

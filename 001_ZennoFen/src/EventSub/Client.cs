@@ -585,6 +585,8 @@ namespace ZennoFen.EventSub
                     {
                         await Task.Delay(1000);
                         OnEventSubError?.Invoke(this, new ESErrorArg(new Exception("Force Reconnecting")));
+                        // A socket on serverAddr is a fresh session, so it registers again.
+                        withoutRegister = false;
                         CreateWSSession(serverAddr);
                         WSConnect();
                     });
@@ -665,8 +667,10 @@ namespace ZennoFen.EventSub
                 booted = false;
                 ws = null;
                 // Waits 10 seconds before rebuilding the socket on serverAddr. serverAddr was
-                // fixed at construction and is never changed by later sessions.
+                // fixed at construction and is never changed by later sessions. That socket is a
+                // fresh session, so it registers again.
                 await Task.Delay(10000).ConfigureAwait(false);
+                withoutRegister = false;
                 CreateWSSession(serverAddr);
                 WSConnect();
             }

@@ -177,9 +177,10 @@ namespace ZennoFen.IRC
         }
 
         /// <summary>
-        /// On a close that nobody asked for, builds a new socket, connects it and signs in again
-        /// from inside the close handler. If the new connection also closes, this handler runs
-        /// again on the new socket.
+        /// On a close that nobody asked for, builds a new socket after one second on a task and
+        /// signs in again only once it is open. If the new connection also closes, this handler
+        /// runs again on the new socket and waits again, so refused connects never nest. A
+        /// WSDisconnect made during the wait keeps the client stopped.
         /// </summary>
         private void Ws_OnClose(object sender, CloseEventArgs e)
         {
@@ -196,10 +197,21 @@ namespace ZennoFen.IRC
             // exactly once.
             if (!ws.IsAlive && !forceClosing)
             {
-                CreateWSSession(serverAddr);
-                WSConnect();
-
-                IRCConnect();
+                System.Threading.Tasks.Task.Run(async () =>
+                {
+                    await System.Threading.Tasks.Task.Delay(1000);
+                    if (forceClosing)
+                    {
+                        forceClosing = false;
+                        return;
+                    }
+                    CreateWSSession(serverAddr);
+                    WSConnect();
+                    if (ws.IsAlive)
+                    {
+                        IRCConnect();
+                    }
+                });
             }
             forceClosing = false;
         }

@@ -1139,8 +1139,7 @@ namespace ZennoFen.TwitchAPIs {
                     var error = JsonSerializer.Deserialize<ErrorMessage>(responseBody, jsonOpsForDeserialize);
                     if (error.Error != null) { throw new Exception(error.Message); }
                     ChannelInformation.ChannelInformation channel = JsonSerializer.Deserialize<ChannelInformation.ChannelInformation>(responseBody, jsonOpsForDeserialize);
-                    if (channel.Data == null || channel.Data.Count == 0) { return channels; }
-                    channels.AddRange(channel.Data);
+                    if (channel.Data != null) { channels.AddRange(channel.Data); }
                     progC?.Report(new TwitchAPIProgressCounter() { Acquired = channels.Count, Total = targetnumids.Count });
                 } catch (Exception) {
                     throw;
@@ -1149,7 +1148,7 @@ namespace ZennoFen.TwitchAPIs {
                 }
 
                 // The next batch is requested only while ids are left to ask for. An empty batch
-                // returns early at the Data check above, which ends the loop.
+                // adds nothing and ends nothing.
                 if (i < targetnumids.Count) { loop = true; }
             }
             return channels;
@@ -1163,7 +1162,7 @@ namespace ZennoFen.TwitchAPIs {
         /// <param name="cToken">CancellationToken</param>
         /// <returns>List<StreamData></returns>
         public async Task<List<StreamData>> GetStreamData(List<string> targets, IProgress<TwitchAPIProgressCounter> progC, CancellationToken cToken) {
-            string urlBase = APIURLSettings.TwitchAPIURLBase + APIURLSettings.List[APIURLSettings.URLExt.Streams] + "?user_login=";
+            string urlBase = APIURLSettings.TwitchAPIURLBase + APIURLSettings.List[APIURLSettings.URLExt.Streams] + "?first=100&user_login=";
 
             List<StreamData> streams = new List<StreamData>();
             if (targets == null || targets.Count == 0) { return streams; }
@@ -1199,10 +1198,9 @@ namespace ZennoFen.TwitchAPIs {
                     var error = JsonSerializer.Deserialize<ErrorMessage>(responseBody, jsonOpsForDeserialize);
                     if (error.Error != null) { throw new Exception(error.Message); }
                     Streams stream = JsonSerializer.Deserialize<Streams>(responseBody, jsonOpsForDeserialize);
-                    // Offline channels are not in the response. An empty page ends the call with
-                    // what was gathered so far, so the result can be shorter than targets.
-                    if (stream.Data == null || stream.Data.Count == 0) { return streams; }
-                    streams.AddRange(stream.Data);
+                    // Offline channels are not in the response, so the result can be shorter than
+                    // targets. first=100 lets one window return all of its live logins.
+                    if (stream.Data != null) { streams.AddRange(stream.Data); }
                     progC?.Report(new TwitchAPIProgressCounter() { Acquired = streams.Count, Total = targets.Count });
                 } catch (Exception) {
                     throw;
@@ -1264,10 +1262,9 @@ namespace ZennoFen.TwitchAPIs {
                     var error = JsonSerializer.Deserialize<ErrorMessage>(responseBody, jsonOpsForDeserialize);
                     if (error.Error != null) { throw new Exception(error.Message); }
                     UserList user = JsonSerializer.Deserialize<UserList>(responseBody, jsonOpsForDeserialize);
-                    // Any empty page discards users already gathered and returns an empty list.
-                    // The single-login helpers read that as "user not found".
-                    if (user.Data == null || user.Data.Count == 0) { return new List<UserInfo.User>(); }
-                    users.AddRange(user.Data);
+                    // An empty page adds nothing. When no login is found the list stays empty, which
+                    // the single-login helpers read as "user not found".
+                    if (user.Data != null) { users.AddRange(user.Data); }
                     progC?.Report(new TwitchAPIProgressCounter() { Acquired = users.Count, Total = targets.Count });
                 } catch (Exception) {
                     throw;
