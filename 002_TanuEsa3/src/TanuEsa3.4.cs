@@ -369,9 +369,9 @@ namespace TanuEsa3
       {
         if (this.targetReward == null)
           return;
-        // Yes deletes the reward and leaves its redemptions as they are. No sets every redemption
-        // of this reward to CANCELED first and then deletes the reward. Cancel or closing the box
-        // changes nothing. Button2 is the default, so pressing Enter chooses No.
+        // Yes sets every unfulfilled redemption of this reward to FULFILLED first and then deletes
+        // the reward. No sets them to CANCELED first and then deletes the reward. Cancel or closing
+        // the box changes nothing. Button2 is the default, so pressing Enter chooses No.
         DialogResult result = MessageBox.Show(
          TE3L.Tp("Main Form", "Are you sure you want to delete this reward without refund?") + "\r\n"
          + this.targetReward.Title + "\r\n"
@@ -385,6 +385,7 @@ namespace TanuEsa3
 
         if (result == DialogResult.Yes)
         {
+          await this.butler.tanuki.UpdateRedemptionStatusAll(this.targetReward.Id, TCPRR.StatusList.FULFILLED);
           await butler.ChannelPointDelete(this.targetReward).ConfigureAwait(false);
           await this.GetChannelPoints().ConfigureAwait(false);
         }

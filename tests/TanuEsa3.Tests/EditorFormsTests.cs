@@ -91,6 +91,22 @@ namespace TanuEsa3.Tests
 
         static void AnswerName(string name) => OnDialog<EditBoxOrTagName>(d => { Field<TextBox>(d, "TextBoxName").Text = name; Click(d, "ButtonSetName"); });
 
+        // Browses the open folder dialog (a form of Mono's own) as a user would: Desktop, My
+        // Computer, the disk, then each folder of the path; then OK.
+        static void PickFolder(string path) => OnDialog<Form>(f =>
+        {
+            object dialog = Field<object>(f, "owner");
+            TreeView tree = Field<TreeView>(dialog, "folderBrowserTreeView");
+            TreeNode node = tree.Nodes[0];
+            while ((string)node.Tag != path)
+            {
+                node.Expand();
+                node = node.Nodes.Cast<TreeNode>().First(n => n.Tag is string t && (t == "MyComputer://" || (path + "/").StartsWith(t.TrimEnd('/') + "/")));
+            }
+            tree.SelectedNode = node;
+            Field<Button>(dialog, "okButton").PerformClick();
+        }, f => f.GetType().Name == "DialogForm");
+
         static TwitchEventSettingForm Editor(TType type) => Application.OpenForms.OfType<TwitchEventSettingForm>().Single(e => Field<TType>(e, "type") == type);
 
         static IEnumerable<ToolStripMenuItem> Leaves(ToolStripMenuItem item)
@@ -283,6 +299,56 @@ namespace TanuEsa3.Tests
             TE3SingleTriggerLine pasted = butler.Triggers.GetTriggersByType(TType.ET_Follow).Single();
             Assert.Equal(("src", TType.ET_Follow), (pasted.TriggerLabel, pasted.Trigger.TType));
             Assert.Equal(new[] { "b/t1", "b/t2", "/", "/t2" }, pasted.TOps.Select(o => o.Te3Gacha.GachaBoxName + "/" + o.Te3Gacha.GachaTagName));
+        }
+
+        [Fact]
+        public void MakeGachaFromFolder_OneOperationPerFile_SubfoldersWeighTheirTags_AndTheFormulaIsTried()
+        {
+            // One tag per name (a.2.mp3 is a second file of "a"); subfolders named by number weigh their tags.
+            foreach (var (file, text) in new[] { ("flat/a.mp3", ""), ("flat/a.2.mp3", ""), ("flat/b.png", ""), ("flat/c.txt", "hello"), ("flat/d.chat.txt", "!hi"),
+                ("flat/e.html", ""), ("flat/notes.doc", ""), ("weighted/30/p.png", ""), ("weighted/30/q.png", ""), ("weighted/70/r.png", ""), ("weighted/70/s.png", ""), ("weighted/70/t.png", "") })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, file)));
+                File.WriteAllText(Path.Combine(dir, file), text);
+            }
+            Menu("ToolStripMenuItemChatCommand");
+            var ed = Editor(TType.ChatCommand);
+            AnswerName("kuji");
+            Click(ed, "ButtonTriggerAdd");
+            foreach (string box in new[] { "flat", "weighted" })
+            {
+                OnDialog<EditBoxOrTagName>(d => { Field<TextBox>(d, "TextBoxName").Text = box; PickFolder(Path.Combine(dir, box)); Click(d, "ButtonMakeGacha"); });
+                Click(ed, "ButtonBoxAdd");
+            }
+
+            var saved = new TE3RootSettings();
+            saved.LoadAllSettings();
+            var ops = saved.Triggers.GetTriggersByType(TType.ChatCommand).Single().TOps;
+            Assert.Equal(new[] { "flat/a/0", "flat/a/100", "flat/b/100", "flat/c/100", "flat/d/100", "flat/e/100", "weighted/30/p/9", "weighted/30/q/9", "weighted/70/r/14", "weighted/70/s/14", "weighted/70/t/14" },
+                ops.Select(o => o.Te3Gacha.GachaBoxName + "/" + o.Te3Gacha.GachaTagName + "/" + o.Te3Gacha.GachaWeight).OrderBy(x => x, StringComparer.Ordinal));
+            TE3Operation Tag(string tag) => ops.Single(o => o.Te3Gacha.GachaTagName == tag);
+            Assert.Equal(new[] { TargetType.MEDIA, TargetType.TEXT, TargetType.TWITCH_MSG, TargetType.HTML }, new[] { "b", "c", "d", "e" }.Select(t => Tag(t).TType).ToArray());
+            Assert.Equal(("hello", "!hi"), (Value(Tag("c").StringOptions, OpeStrings.Text), Value(Tag("d").StringOptions, OpeStrings.ChatMessageText)));
+            Assert.Equal(Path.Combine(dir, "weighted", "30", "p.png"), Value(Tag("30/p").StringOptions, OpeStrings.Media));
+
+            // The operation's name dialog tries its formula with %number% = 10.
+            var shown = new List<string>();
+            Field<ListBox>(ed, "ListBoxTagList").SelectedIndex = 1;
+            Field<ListBox>(ed, "ListBoxOperationList").SelectedIndex = 0;
+            OnDialog<EditBoxOrTagName>(d =>
+            {
+                foreach (string formula in new[] { "%number% * 3 / 4", "%number% *" })
+                {
+                    Field<TextBox>(d, "TextBoxNumberFormula").Text = formula;
+                    OnDialog<Form>(box => { shown.Add(Field<string>(box, "msgbox_text")); box.Controls.OfType<Button>().Single().PerformClick(); }, f => f.GetType().Name == "MessageBoxForm");
+                    Click(d, "ButtonTestFormula");
+                }
+                d.Close();
+            });
+            Click(ed, "ButtonOperationEdit");
+            Assert.Equal(2, shown.Count);
+            Assert.EndsWith("10 => 7", shown[0]);
+            Assert.StartsWith("Examination failure.", shown[1]);
         }
     }
 }

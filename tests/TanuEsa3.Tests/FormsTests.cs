@@ -17,6 +17,8 @@ using ZennoFen;
 using ZennoFen.TwitchAPIs.ChannelPointRewards;
 using Butler = TE3BaseLibraries.Butler.Butler;
 using RootBools = TE3BaseLibraries.Enums.Root.Bools;
+using RootDecimals = TE3BaseLibraries.Enums.Root.Decimals;
+using RootStrings = TE3BaseLibraries.Enums.Root.Strings;
 using TriggerType = TE3BaseLibraries.Enums.Trigger.Type;
 using Timer = System.Windows.Forms.Timer;
 using static TanuEsa3.Tests.Helpers;
@@ -43,6 +45,9 @@ namespace TanuEsa3.Tests
                     File.Copy(f, Path.Combine(dir, sub, Path.GetFileName(f)));
             }
             Program.Prepare(dir);
+            // A booted window's sockets block pool threads on Mono's TLS writes; the pool's default
+            // minimum (one per core) then starves.
+            ThreadPool.SetMinThreads(32, 32);
         }
 
         public void Dispose()
@@ -73,17 +78,28 @@ namespace TanuEsa3.Tests
             return timer;
         }
 
-        /// <summary>Presses Yes, else OK, on an open message box (a form of Mono's own).</summary>
-        static bool Answer()
+        /// <summary>Presses the given button (Yes unless told), else OK, on an open message box (a form of Mono's own).</summary>
+        static bool Answer(string button = "Yes")
         {
             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-            Button b = box?.Controls.OfType<Button>().Where(x => x.Text == "Yes" || x.Text == "OK").OrderBy(x => x.Text).LastOrDefault();
+            Button b = box?.Controls.OfType<Button>().Where(x => x.Text == button || x.Text == "OK").OrderBy(x => x.Text == button).LastOrDefault();
             b?.PerformClick();
             return b != null;
         }
 
         static T Shown<T>() => Application.OpenForms.OfType<T>().FirstOrDefault();
         static Timer AnswerAll() => OnTick(() => { Answer(); return false; });
+
+        /// <summary>Saves in the folder under the name the open save dialog (a form of Mono's own) proposes.</summary>
+        static bool SaveIn(string folder)
+        {
+            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+            if (f == null) return false;
+            ComboBox name = f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            name.Text = Path.Combine(folder, name.Text);
+            f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            return true;
+        }
 
         /// <summary>A broadcaster signed in on the authorize page, its token holding the app's scopes.</summary>
         static TwitchUserAndToken Streamer(string name)
@@ -93,11 +109,16 @@ namespace TanuEsa3.Tests
             return new TwitchUserAndToken { UserName = login, OAuthToken = "t" + login, ClientID = "c" + login };
         }
 
-        /// <summary>The main window (no tutorial, services off); its butler validated on a given account.</summary>
-        static (TanuEsa3, Butler) Started(TwitchUserAndToken main = null)
+        /// <summary>
+        /// The main window (no tutorial; services off unless set turns them on, the socket on a free
+        /// port); its butler validated on a given account.
+        /// </summary>
+        static (TanuEsa3, Butler) Started(TwitchUserAndToken main = null, Action<TE3RootSettings> set = null)
         {
             TE3RootSettings r = Saved();
             r.Settings.SetSettings(RootBools.HasTwitchAnAccount, true);
+            r.Settings.SetSettings(RootDecimals.TE3WebSocketPort, FreePort());
+            set?.Invoke(r);
             r.mainTwitchAccount = main ?? r.mainTwitchAccount;
             r.SaveMainSettings();
             var form = new TanuEsa3();
@@ -273,7 +294,7 @@ namespace TanuEsa3.Tests
                 Click(f, "ButtonAdd");
                 Type(f, "TextBoxMembers", "Alice_Fan\r\n\r\nbob");
                 // A second group of the same name is refused with a message.
-                using (OnTick(Answer)) Click(f, "ButtonAdd");
+                using (OnTick(() => Answer())) Click(f, "ButtonAdd");
                 Type(f, "TextBoxGroupName", "Friends");
                 Click(f, "ButtonRename");
                 Click(f, "ButtonSave");
@@ -301,6 +322,83 @@ namespace TanuEsa3.Tests
                 Settle();
                 Click(detector, "ButtonCaptureScreen");
                 Assert.Equal("4460 s3cr3t/Pass " + DialogResult.OK, detector.port + " " + detector.password + " " + detector.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void ExitGuard_AsksUntilAnActivityIsSaved_TheSavedSectionHoldsItsLines()
+        {
+            TwitchUserAndToken streamer = Streamer("exit");
+            var (form, butler) = Started(streamer, r => { r.Settings.SetSettings(RootBools.IsUseAPI, true); r.Settings.SetSettings(RootBools.ExitCheck, true); });
+            string ann = "ann" + run, bob = "bob" + run;
+            // Sent again until chat has joined, which the validated boot does.
+            Pump(() => (int)Control("chat", new { channel = streamer.UserName, login = ann, text = "hi" })["delivered"] == 1);
+            Control("chat", new { channel = streamer.UserName, login = bob, text = "hello" });
+            Pump(() => butler.GetActivityChatUser().Contains(bob));
+
+            bool asked = false;
+            using (OnTick(() => asked = Answer("No"))) form.Close();
+            Assert.True(asked && form.Visible && !form.IsDisposed);
+
+            using (OnTick(() => SaveIn(dir))) Field<ToolStripMenuItem>(form, "ToolStripMenuItemSaveChatUsers").PerformClick();
+            Assert.Equal(new[] { "[Chat Users]", ann, bob }, File.ReadAllLines(Directory.GetFiles(dir, "chatuser_*.txt").Single()));
+            using (OnTick(() => asked = Answer("No"))) { asked = false; form.Close(); }
+            Assert.True(!asked && form.IsDisposed);
+        }
+
+        [Fact]
+        public void CustomDockCopyURL_CarriesTheAppsAddressAndPort_WithOBSConnectionTheOBSSettingsToo()
+        {
+            int port = FreePort();
+            var (form, _) = Started(null, r =>
+            {
+                r.Settings.SetSettings(RootBools.IsUseAPI, true);
+                r.Settings.SetSettings(RootBools.IsUseOBSStudio, true);
+                r.Settings.SetSettings(RootDecimals.TE3WebSocketPort, port);
+                r.Settings.SetSettings(RootDecimals.OBSPortNumber, 4460);
+                r.Settings.SetSettings(RootStrings.OBSPassword, "s3cr3t");
+            });
+            string dock = "http://dock.example/?tanuAddr=" + LocalIP.getIP() + "&tanuPort=" + port;
+            foreach (var (item, url) in new[] { ("ToolStripMenuItemCustomDockURLCopyURL", dock),
+                ("ToolStripMenuItemWithOBSConnectionCopyURL", dock + "&obsOn=true&obsAddr=" + LocalIP.getIP() + "&obsPort=4460&obsPwd=s3cr3t") })
+            {
+                bool told = false;
+                using (OnTick(() => told = Answer())) Field<ToolStripMenuItem>(form, item).PerformClick();
+                Assert.True(told, item);
+                Assert.Equal(url, Clipboard.GetText());
+            }
+        }
+
+        [Fact]
+        public void CPAvailability_AllButtonsChangeOnlyTheAppsRewards_DeleteYesFulfillsNoCancels()
+        {
+            TwitchUserAndToken streamer = Streamer("avail");
+            string login = streamer.UserName;
+            Control("seed", new { rewards = new object[] { new { login, title = "Dashboard", cost = 10 },
+                new { login, title = "Hydrate", cost = 100, client_id = streamer.ClientID }, new { login, title = "Stretch", cost = 200, client_id = streamer.ClientID } } });
+            var (form, butler) = Started(streamer, r => r.Settings.SetSettings(RootBools.IsUseAPI, true));
+            var tiles = Field<FlowLayoutPanel>(form, "FlowLayoutPanelCPAvailabiles").Controls;
+            void Tiles(int n) => Pump(() => tiles.Count == n && Field<TableLayoutPanel>(form, "TableLayoutPanelCPButtonList").Enabled);
+            JsonNode Channel() => Control("channel?login=" + login);
+            string Rewards() => string.Join(",", Channel()["rewards"].AsArray().Select(r => $"{r["title"]}:{r["is_enabled"]}/{r["is_paused"]}"));
+            Tiles(2);
+            Field<TabControl>(form, "TabControlLogs").SelectedTab = Field<TabPage>(form, "TabPageCPAvailability");
+
+            foreach (var (button, mine) in new[] { ("ButtonAllCPOff", "false/false"), ("ButtonAllCPPause", "false/true"), ("ButtonAllCPOn", "true/true"), ("ButtonAllCPResume", "true/false") })
+            {
+                Click(form, button);
+                Pump(() => Rewards() == $"Dashboard:true/false,Hydrate:{mine},Stretch:{mine}");
+            }
+
+            foreach (JsonNode r in Channel()["rewards"].AsArray().Skip(1))
+                Control("redemptions", new { channel = login, reward_id = (string)r["id"], login = "fan" + run, count = 2 });
+            foreach (var (title, answer, status, left) in new[] { ("Hydrate", "Yes", "FULFILLED", 1), ("Stretch", "No", "CANCELED", 0) })
+            {
+                tiles.OfType<ButtonWithCP>().Single(t => t.CP.Title == title).PerformClick();
+                using (OnTick(() => Answer(answer))) Field<ToolStripMenuItem>(form, "ToolStripMenuItemCPDelete").PerformClick();
+                Tiles(left);
+                Assert.DoesNotContain(title + ":", Rewards());
+                Assert.Equal(new[] { status, status }, Channel()["redemptions"].AsArray().Where(x => (string)x["reward"]["title"] == title).Select(x => (string)x["status"]));
             }
         }
     }

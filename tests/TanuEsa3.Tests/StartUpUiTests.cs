@@ -121,5 +121,26 @@ namespace TanuEsa3.Tests
             Assert.Equal(56543m, root.Settings.GetSettings(RootDecimals.TE3WebSocketPort));
             Assert.Equal("en", root.Settings.GetSettings(RootStrings.Lang));
         }
+
+        [Fact]
+        public void Notice_ShowsTheServedText_OnlyANewTextBringsTheTabForward()
+        {
+            // The notice stand-in serves the working folder.
+            string port = FreePort().ToString();
+            new System.Threading.Thread(() => NoticeStandIn.Program.Main(new[] { "--port", port, "--dir", dir })) { IsBackground = true }.Start();
+            Environment.SetEnvironmentVariable("TANUESA3_NOTIFIER_URL", "http://127.0.0.1:" + port + "/Notifier.txt");
+            try
+            {
+                foreach (var (text, forward) in new[] { ("Maintenance tonight", true), ("Maintenance tonight", false), ("Version 3.1 is out", true) })
+                {
+                    File.WriteAllText(Path.Combine(dir, "Notifier.txt"), text);
+                    TanuEsa3 form = Started();
+                    Until(() => { Application.DoEvents(); return Field<TextBox>(form, "TextBoxTanuNotifier").Text == text; }, "the notice shows");
+                    Assert.Equal(forward, Field<TabControl>(form, "TabControlLogs").SelectedTab == Field<TabPage>(form, "TabPageTanuNotifier"));
+                    form.Dispose();
+                }
+            }
+            finally { Environment.SetEnvironmentVariable("TANUESA3_NOTIFIER_URL", null); }
+        }
     }
 }
