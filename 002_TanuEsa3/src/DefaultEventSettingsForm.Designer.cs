@@ -13,10 +13,6 @@ namespace TanuEsa3
         private System.Windows.Forms.NumericUpDown NumericUpDownDelay;
         private System.Windows.Forms.Label LabelPosition;
         private System.Windows.Forms.ComboBox ComboBoxPosition;
-        private System.Windows.Forms.Label LabelWidth;
-        private System.Windows.Forms.NumericUpDown NumericUpDownWidth;
-        private System.Windows.Forms.Label LabelHeight;
-        private System.Windows.Forms.NumericUpDown NumericUpDownHeight;
         private System.Windows.Forms.Label LabelDuration;
         private System.Windows.Forms.NumericUpDown NumericUpDownDuration;
         private System.Windows.Forms.Button ButtonSave;
@@ -49,18 +45,12 @@ namespace TanuEsa3
             this.NumericUpDownDelay = new System.Windows.Forms.NumericUpDown();
             this.LabelPosition = new System.Windows.Forms.Label();
             this.ComboBoxPosition = new System.Windows.Forms.ComboBox();
-            this.LabelWidth = new System.Windows.Forms.Label();
-            this.NumericUpDownWidth = new System.Windows.Forms.NumericUpDown();
-            this.LabelHeight = new System.Windows.Forms.Label();
-            this.NumericUpDownHeight = new System.Windows.Forms.NumericUpDown();
             this.LabelDuration = new System.Windows.Forms.Label();
             this.NumericUpDownDuration = new System.Windows.Forms.NumericUpDown();
             this.ButtonSave = new System.Windows.Forms.Button();
             this.TableLayoutPanelDefault.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownVolume)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownDelay)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownWidth)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownHeight)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownDuration)).BeginInit();
             this.SuspendLayout();
             // 
@@ -70,9 +60,7 @@ namespace TanuEsa3
             this.TableLayoutPanelDefault.ColumnCount = 2;
             this.TableLayoutPanelDefault.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TableLayoutPanelDefault.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.TableLayoutPanelDefault.RowCount = 7;
-            this.TableLayoutPanelDefault.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.TableLayoutPanelDefault.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.TableLayoutPanelDefault.RowCount = 5;
             this.TableLayoutPanelDefault.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TableLayoutPanelDefault.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.TableLayoutPanelDefault.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
@@ -84,13 +72,9 @@ namespace TanuEsa3
             this.TableLayoutPanelDefault.Controls.Add(this.NumericUpDownDelay, 1, 1);
             this.TableLayoutPanelDefault.Controls.Add(this.LabelPosition, 0, 2);
             this.TableLayoutPanelDefault.Controls.Add(this.ComboBoxPosition, 1, 2);
-            this.TableLayoutPanelDefault.Controls.Add(this.LabelWidth, 0, 3);
-            this.TableLayoutPanelDefault.Controls.Add(this.NumericUpDownWidth, 1, 3);
-            this.TableLayoutPanelDefault.Controls.Add(this.LabelHeight, 0, 4);
-            this.TableLayoutPanelDefault.Controls.Add(this.NumericUpDownHeight, 1, 4);
-            this.TableLayoutPanelDefault.Controls.Add(this.LabelDuration, 0, 5);
-            this.TableLayoutPanelDefault.Controls.Add(this.NumericUpDownDuration, 1, 5);
-            this.TableLayoutPanelDefault.Controls.Add(this.ButtonSave, 1, 6);
+            this.TableLayoutPanelDefault.Controls.Add(this.LabelDuration, 0, 3);
+            this.TableLayoutPanelDefault.Controls.Add(this.NumericUpDownDuration, 1, 3);
+            this.TableLayoutPanelDefault.Controls.Add(this.ButtonSave, 1, 4);
             this.TableLayoutPanelDefault.Name = "TableLayoutPanelDefault";
             // 
             // LabelVolume
@@ -130,30 +114,6 @@ namespace TanuEsa3
             this.ComboBoxPosition.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ComboBoxPosition.Name = "ComboBoxPosition";
             // 
-            // LabelWidth
-            // 
-            this.LabelWidth.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.LabelWidth.AutoSize = true;
-            this.LabelWidth.Text = "Width";
-            this.LabelWidth.Name = "LabelWidth";
-            // 
-            // NumericUpDownWidth
-            // 
-            this.NumericUpDownWidth.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
-            this.NumericUpDownWidth.Name = "NumericUpDownWidth";
-            // 
-            // LabelHeight
-            // 
-            this.LabelHeight.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.LabelHeight.AutoSize = true;
-            this.LabelHeight.Text = "Height";
-            this.LabelHeight.Name = "LabelHeight";
-            // 
-            // NumericUpDownHeight
-            // 
-            this.NumericUpDownHeight.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
-            this.NumericUpDownHeight.Name = "NumericUpDownHeight";
-            // 
             // LabelDuration
             // 
             this.LabelDuration.Anchor = System.Windows.Forms.AnchorStyles.Right;
@@ -179,7 +139,7 @@ namespace TanuEsa3
             this.AcceptButton = this.ButtonSave;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(360, 230);
+            this.ClientSize = new System.Drawing.Size(360, 170);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -191,8 +151,6 @@ namespace TanuEsa3
             this.TableLayoutPanelDefault.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownVolume)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownDelay)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownWidth)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownHeight)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownDuration)).EndInit();
             this.ResumeLayout(false);
 

@@ -7,7 +7,7 @@ namespace TanuEsa3
 {
     /// <summary>
     /// Edits the template operation that every new operation is copied from: volume, delay,
-    /// position base, size (Poss[0]) and duration (Poss[1]).
+    /// position base (Poss[0]) and duration (Poss[1]).
     /// </summary>
     public partial class DefaultEventSettingsForm : Form
     {
@@ -23,8 +23,6 @@ namespace TanuEsa3
             NumericUpDownVolume.Value = ope.Prop.Volume;
             NumericUpDownDelay.Value = ope.Prop.Delay;
             ComboBoxPosition.SelectedIndex = (int)ope.Prop.Poss[0].PosBase;
-            NumericUpDownWidth.Value = TwitchEventSettingForm.Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Width, 100);
-            NumericUpDownHeight.Value = TwitchEventSettingForm.Get(ope.Prop.Poss[0].DecimalValues, Pos.Decimals.Height, 100);
             NumericUpDownDuration.Value = TwitchEventSettingForm.Get(ope.Prop.Poss[1].DecimalValues, Pos.Decimals.DurationMSec, 5000);
         }
 
@@ -34,8 +32,6 @@ namespace TanuEsa3
             LabelVolume.Text = L13n.Tp("Default Event Settings Form", "Volume");
             LabelDelay.Text = L13n.Tp("Default Event Settings Form", "Delay (ms)");
             LabelPosition.Text = L13n.Tp("Default Event Settings Form", "Position");
-            LabelWidth.Text = L13n.Tp("Default Event Settings Form", "Width");
-            LabelHeight.Text = L13n.Tp("Default Event Settings Form", "Height");
             LabelDuration.Text = L13n.Tp("Default Event Settings Form", "Duration (ms)");
             ButtonSave.Text = L13n.Tp("Default Event Settings Form", "Save");
             ComboBoxPosition.Items.AddRange(PList.Poss);
@@ -50,8 +46,6 @@ namespace TanuEsa3
             ope.Prop.Volume = TwitchEventSettingForm.Typed(NumericUpDownVolume);
             ope.Prop.Delay = (int)TwitchEventSettingForm.Typed(NumericUpDownDelay);
             ope.Prop.Poss[0].PosBase = (Pos.Base)ComboBoxPosition.SelectedIndex;
-            ope.Prop.Poss[0].SetSettings(Pos.Decimals.Width, TwitchEventSettingForm.Typed(NumericUpDownWidth));
-            ope.Prop.Poss[0].SetSettings(Pos.Decimals.Height, TwitchEventSettingForm.Typed(NumericUpDownHeight));
             ope.Prop.Poss[1].SetSettings(Pos.Decimals.DurationMSec, TwitchEventSettingForm.Typed(NumericUpDownDuration));
             butler.root.SaveMainSettings();
             Close();

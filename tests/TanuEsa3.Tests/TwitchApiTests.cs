@@ -308,7 +308,8 @@ namespace TanuEsa3.Tests
         {
             var a = Broadcaster("esout");
             var me = a.UserName;
-            var ita = Ita(a, new List<string>());
+            var errors = new List<string>();
+            var ita = Ita(a, errors);
             var follows = new List<string>();
             ita.SetUpEventSub();
             ita.OnESReconnectRequired += () => ita.EventSubClientSub.OnNewFollower += e => { lock (follows) { follows.Add(e.UserLogin); } };
@@ -320,10 +321,13 @@ namespace TanuEsa3.Tests
                 Control("eventsub/reconnect", new { session_id = (string)Sessions(me)[0]["id"] });
                 Until(() => !ita.IsThereESSub && ita.EventSubClient == ita.EventSubClientSub, "client swapped");
                 var moved = (string)Sessions(me)[0]["id"];
-                Control("sockets/restart", new { seconds = 1 });
+                // Long enough for refused tries, each of which must leave no registration behind.
+                Control("sockets/restart", new { seconds = 4 });
                 Until(() => Sessions(me).Count == 1 && (string)Sessions(me)[0]["id"] != moved && Sessions(me)[0]["subscriptions"].AsArray().Count == all, "registered again");
                 Control("eventsub", new { type = "channel.follow", channel = me, @event = new { user_id = "7", user_login = "newfan", user_name = "NewFan" } });
                 Until(() => follows.Contains("newfan"), "OnNewFollower after the outage");
+                System.Threading.Thread.Sleep(1000);
+                lock (errors) { Assert.DoesNotContain(errors, e => e.Contains("already exists")); }
             }
             finally { ita.StopEventSub(); }
         }

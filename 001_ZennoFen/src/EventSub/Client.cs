@@ -210,6 +210,10 @@ namespace ZennoFen.EventSub
                 ws.OnClose += Ws_OnClose;
                 ws.OnMessage += Ws_OnMessage;
                 ws.OnError += Ws_OnError;
+                // Hooked before Connect, so a refused try, whose close is raised inside Connect,
+                // detaches it again in Ws_OnClose and each live socket holds exactly one
+                // registration handler.
+                OnTokenUpdated += Client_OnTokenUpdated;
                 if (!isLocalMode)
                 {
                     // Only non-local connections are pinned to TLS 1.2. Local mode leaves the
@@ -217,9 +221,6 @@ namespace ZennoFen.EventSub
                     ws.SslConfiguration.EnabledSslProtocols = System.Security.Authentication.SslProtocols.Tls12;
                 }
                 ws.Connect();
-                // Hooked after Connect. Ws_OnClose and ResetEventSub detach it again, so each live
-                // socket holds exactly one registration handler.
-                OnTokenUpdated += Client_OnTokenUpdated;
 
                 WriteDebug("EventSub Connect");
             }
