@@ -112,24 +112,22 @@ namespace TanuEsa3.Tests
         {
             WithDeadApi(() =>
             {
-                var c = new ESClient("wss://127.0.0.1:9/ws", Owner, new TwitchAPI(Owner));
+                var c = new ESClient(APIURLSettings.TwitchEventSubURL, Owner, new TwitchAPI(Owner));
                 var status = new List<QuadaRiaServicesStatus>();
                 c.OnStatusUpdated += (s, e) => status.Add(e);
                 bool connected = false;
                 c.OnConnected += () => connected = true;
                 int posts = 0;
                 c.OnEventSubError += (s, e) => { if (e.e is System.Net.Http.HttpRequestException) Interlocked.Increment(ref posts); };
-                // Nothing answers; the client still hooks registration, as with a live socket.
+                // The Twitch stand-in's socket sends the welcome; registration hooks only on a socket that connects.
                 c.WSConnect();
-                c.ParseTestMessage(("{'metadata':{'message_id':'w1','message_type':'session_welcome','message_timestamp':'2024-05-01T00:00:00Z'}," +
-                    "'payload':{'session':{'id':'AQoQ','status':'connected','keepalive_timeout_seconds':10,'reconnect_url':null}}}").Replace('\'', '"'));
-                Assert.Equal(QuadaRiaServicesStatus.Online, status.Last());
                 WaitFor(() => posts >= 23);
                 Thread.Sleep(300);
+                Assert.Equal(QuadaRiaServicesStatus.Online, status.Last());
+                Assert.Contains(Helpers.Control("eventsub")["sessions"].AsArray(), s => (string)s["id"] == c.Token);
                 c.WSDisconnect();
 
                 Assert.True(connected);
-                Assert.Equal("AQoQ", c.Token);
                 Assert.Equal(10, c.TimeoutSec);
                 Assert.Equal(23, posts);
             });
