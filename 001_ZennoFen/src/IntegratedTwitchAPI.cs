@@ -233,10 +233,10 @@ namespace ZennoFen
             // Only the replacement client gets this handler. Once it connects, the old connection
             // is closed, which keeps two clients from delivering the same events for long.
             EventSubClientSub.OnConnected += EventSubClientSub_OnConnected;
-            EventSubClientSub.WSConnect();
             // The flag marks a pending replacement. It stays true until a forced disconnect
             // promotes EventSubClientSub into EventSubClient.
             isThereESSub = true;
+            EventSubClientSub.WSConnect();
             // Subscribers are told only after the new connection has been started, so they can act
             // on EventSubClientSub.
             OnESReconnectRequired?.Invoke();
