@@ -46,8 +46,8 @@ namespace ZennoFen
         }
 
         /// <summary>
-        /// Returns false only when a lookup yields null; an exception is written to the console and
-        /// still returns true, leaving fields partly filled.
+        /// Returns false when a lookup yields null or throws; an exception is written to the
+        /// console, leaving fields partly filled.
         /// </summary>
         public async Task<bool> GetChannelInfo()
         {
@@ -71,6 +71,7 @@ namespace ZennoFen
             catch(Exception e)
             {
                 Console.WriteLine(e.ToString());
+                return false;
             }
             return true;
         }

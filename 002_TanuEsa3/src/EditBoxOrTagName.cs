@@ -258,7 +258,10 @@ namespace TanuEsa3
 							ofc.TWETs.Add( TagAndType);
 						}
 
-						files.Add( ofc );
+						// A folder with no file of a known type adds no group, so its zero tag
+						// count cannot zero the LCM below.
+						if( 0 < ofc.TagCount )
+							files.Add( ofc );
 					}
 				}
 			}

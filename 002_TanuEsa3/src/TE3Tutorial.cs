@@ -586,6 +586,7 @@ namespace TanuEsa3
                 , e.Font
                 , textBrush
                 , e.Bounds, StringFormat.GenericDefault);
+            textBrush.Dispose();
 
 
             // Draws only when the item has focus.

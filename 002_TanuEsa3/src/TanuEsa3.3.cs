@@ -235,12 +235,14 @@ namespace TanuEsa3
                 return;
             ServiceHealth sHealthItem = (ServiceHealth)ListBoxServicesHealth.Items[e.Index];
             e.Graphics.DrawImage(sHealthItem.StateImage, e.Bounds.X, e.Bounds.Y);
+            SolidBrush brush = new SolidBrush(ListBoxServicesHealth.ForeColor);
             e.Graphics.DrawString(
                 sHealthItem.DisplayName,
-                new Font(ListBoxServicesHealth.Items[e.Index].ToString(), ListBoxServicesHealth.Font.Size),
-                new SolidBrush(ListBoxServicesHealth.ForeColor),
+                ListBoxServicesHealth.Font,
+                brush,
                 e.Bounds.X + sHealthItem.StateImage.Width + 2,
                 e.Bounds.Y);
+            brush.Dispose();
         }
 
         /// <summary>
@@ -308,6 +310,8 @@ namespace TanuEsa3
                 // ConfigureAwait(false) resumes off the UI thread, so the reset has to go through
                 // Invoke. The catch covers a form that closed during the wait.
                 await Task.Delay(7000).ConfigureAwait(false);
+                // A newer message keeps its own seven seconds.
+                if (ToolStripStatusLabelGeneralMessage.Text != message) return;
                 GeneralStatusBarUpdateHandler fadeOutColorStatusBarGen = new GeneralStatusBarUpdateHandler(GeneralStatusBarUpdater);
                 try { Invoke(fadeOutColorStatusBarGen, "", Color.Black); }
                 catch { }
@@ -323,6 +327,7 @@ namespace TanuEsa3
             foreach (Button RemainedButton in RegisteredButtonsList)
             {
                 RemainedButton.Parent.Controls.Remove(RemainedButton);
+                RemainedButton.Dispose();
             }
             RegisteredButtonsList.Clear();
 

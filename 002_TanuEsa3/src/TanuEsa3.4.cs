@@ -246,6 +246,7 @@ namespace TanuEsa3
       foreach (ButtonWithCP bt in EditableCPButtonList)
       {
         bt.Parent.Controls.Remove(bt);
+        bt.Dispose();
       }
       EditableCPButtonList.Clear();
 
@@ -426,8 +427,9 @@ namespace TanuEsa3
         if (ecprf.ShowDialog() == DialogResult.OK)
         {
           // The list is reloaded after creation so the new reward gets a button.
-          await this.butler.tanuki.CreateChannelPointReward(ecprf.CPCreation).ConfigureAwait(false);
-          await this.GetChannelPoints().ConfigureAwait(false);
+          // Both resume on the UI thread, where the dialog is disposed.
+          await this.butler.tanuki.CreateChannelPointReward(ecprf.CPCreation);
+          await this.GetChannelPoints();
         }
       }
     }

@@ -247,8 +247,8 @@ namespace TanuEsa3
                 // off the UI thread.
                 HttpResponseMessage hMessage = await hClient.GetAsync(TanuNotifierURL).ConfigureAwait(false);
                 string hResult = await hMessage.Content.ReadAsStringAsync().ConfigureAwait(false);
-                // A null or empty body leaves the notifier tab untouched.
-                if (!string.IsNullOrEmpty(hResult))
+                // An error status, or a null or empty body, leaves the notifier tab untouched.
+                if (hMessage.IsSuccessStatusCode && !string.IsNullOrEmpty(hResult))
                 {
                     TanuNotifierUpdater(hResult);
                 }

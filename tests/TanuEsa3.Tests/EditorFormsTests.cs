@@ -304,9 +304,10 @@ namespace TanuEsa3.Tests
         [Fact]
         public void MakeGachaFromFolder_OneOperationPerFile_SubfoldersWeighTheirTags_AndTheFormulaIsTried()
         {
-            // One tag per name (a.2.mp3 is a second file of "a"); subfolders named by number weigh their tags.
+            // One tag per name (a.2.mp3 is a second file of "a"); subfolders named by number weigh their tags,
+            // and one with no file it knows adds nothing.
             foreach (var (file, text) in new[] { ("flat/a.mp3", ""), ("flat/a.2.mp3", ""), ("flat/b.png", ""), ("flat/c.txt", "hello"), ("flat/d.chat.txt", "!hi"),
-                ("flat/e.html", ""), ("flat/notes.doc", ""), ("weighted/30/p.png", ""), ("weighted/30/q.png", ""), ("weighted/70/r.png", ""), ("weighted/70/s.png", ""), ("weighted/70/t.png", "") })
+                ("flat/e.html", ""), ("flat/notes.doc", ""), ("weighted/30/p.png", ""), ("weighted/30/q.png", ""), ("weighted/70/r.png", ""), ("weighted/70/s.png", ""), ("weighted/70/t.png", ""), ("weighted/50/notes.doc", "") })
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, file)));
                 File.WriteAllText(Path.Combine(dir, file), text);

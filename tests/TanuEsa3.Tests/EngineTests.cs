@@ -48,7 +48,7 @@ public class EngineTests : IDisposable
     public void Dispose() => butler.HaltService(Service.TE3WebSocket);
 
     // A client as the overlay page connects.
-    class Overlay
+    internal class Overlay
     {
         readonly BlockingCollection<JsonObject> got = new BlockingCollection<JsonObject>();
         public readonly ConcurrentQueue<string> Commands = new ConcurrentQueue<string>();

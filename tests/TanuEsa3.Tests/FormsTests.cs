@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using TanuEsa3.EZSettings;
 using TanuEsa3.EZSettings.UControlls;
+using TanuEsa3.EZSettings.UControlls.Part;
 using TE3BaseLibraries;
 using Xunit;
 using ZennoFen;
@@ -19,6 +20,8 @@ using Butler = TE3BaseLibraries.Butler.Butler;
 using RootBools = TE3BaseLibraries.Enums.Root.Bools;
 using RootDecimals = TE3BaseLibraries.Enums.Root.Decimals;
 using RootStrings = TE3BaseLibraries.Enums.Root.Strings;
+using PosBools = TE3BaseLibraries.Enums.Pos.Bools;
+using PosDecimals = TE3BaseLibraries.Enums.Pos.Decimals;
 using TriggerType = TE3BaseLibraries.Enums.Trigger.Type;
 using Timer = System.Windows.Forms.Timer;
 using static TanuEsa3.Tests.Helpers;
@@ -273,6 +276,65 @@ namespace TanuEsa3.Tests
                 Click(ez.Controls.OfType<UserControl>().Single(), install);
             }
             Assert.Single(Saved().Triggers.GetTriggersByType(expected));
+        }
+
+        [Theory]
+        [InlineData(SettingType.DoorBell, "ButtonInstallDoorBell", TriggerType.FirstChat)]
+        [InlineData(SettingType.ChatMessage, "ButtonInstall", TriggerType.private_bit_with_chat_message)]
+        public void EasySettingsGacha_EachFileKeepsItsOwnRandomPlaceAndDuration(SettingType type, string install, TriggerType expected)
+        {
+            string file = Path.Combine(dir, "bell.mp3");
+            File.WriteAllText(file, "");
+            var (form, butler) = Started();
+            using (var ez = new EZMainForm(form, butler, type))
+            {
+                ez.Show();
+                UserControl page = ez.Controls.OfType<UserControl>().Single();
+                Gacha gacha = Field<Gacha>(page, "gacha");
+                Field<TabControl>(gacha, "TabControlGacha").SelectedIndex = 1;
+                Click(gacha, "ButtonAddGroup");
+                Field<ListBox>(gacha, "ListBoxGachaFileGroupList").SelectedIndex = 0;
+                Click(gacha, "ButtonAddFile");
+                Field<ListBox>(gacha, "ListBoxFileList").SelectedIndex = 0;
+                SingleFile editor = Field<SingleFile>(gacha, "gachaSF");
+                editor.FileName = file;
+                Field<NumericUpDown>(editor, "NumericUpDownDuration").Value = 7;
+                Field<CheckBox>(editor, "CheckBoxRandomPos").Checked = true;
+                // Adding a file clears the file selection, so the editor waits for a file to be chosen.
+                Click(gacha, "ButtonAddFile");
+                Assert.False(editor.Enabled);
+                using (AnswerAll()) Click(page, install);
+            }
+            TE3Operation ope = Saved().Triggers.GetTriggersByType(expected).Single().TOps.Single();
+            Assert.True(TE3KeyValue<bool>.Find(ope.Prop.Poss[0].BoolValues, PosBools.RandomX).Value);
+            Assert.Equal(7000, TE3KeyValue<decimal>.Find(ope.Prop.Poss[1].DecimalValues, PosDecimals.DurationMSec).Value);
+        }
+
+        [Fact]
+        public void EasyChatMessage_CommandMatchesTheWholeCommandAndItsCase_MessageKeywordIsPlainText()
+        {
+            var (form, butler) = Started(null, r => r.Settings.SetSettings(RootBools.IsUseAPI, true));
+            foreach (var (keyword, command) in new[] { ("!so", true), ("why?", false) })
+                using (var ez = new EZMainForm(form, butler, SettingType.ChatMessage))
+                using (AnswerAll())
+                {
+                    ez.Show();
+                    ChatMessage page = ez.Controls.OfType<ChatMessage>().Single();
+                    Type(page, "TextBoxKeyword", keyword);
+                    Field<CheckBox>(page, "CheckBoxCommandMode").Checked = command;
+                    Field<Gacha>(page, "gacha").SetDefaultSingle(keyword + ".png");
+                    Click(page, "ButtonInstall");
+                }
+            var overlay = new EngineTests.Overlay((int)butler.TE3Settings.GetSettings(RootDecimals.TE3WebSocketPort));
+            TE3BaseLibraries.Butler.TwitchEventValues Said(string text) => new TE3BaseLibraries.Butler.TwitchEventValues { UserLogin = "viewer", UserName = "Viewer", Message = text };
+            foreach (string text in new[] { "!so", "!sound", "!SO" }) butler.DispatchTwitchEvent(TriggerType.private_bit_with_chat_command, Said(text));
+            foreach (string text in new[] { "why?", "wh" }) butler.DispatchTwitchEvent(TriggerType.private_bit_with_chat_message, Said(text));
+            var end = new TE3Operation { TType = TE3BaseLibraries.Enums.TargetType.TEXT };
+            end.SetOption(TE3BaseLibraries.Enums.Ope.Strings.Text, "end");
+            butler.RunTrigger(new TE3SingleTriggerLine { TOps = { end } }, Said(""));
+            var shown = new System.Collections.Generic.List<string>();
+            for (JsonObject m; (string)(m = overlay.Next())["Text"] != "end";) shown.Add((string)m["FileName"]);
+            Assert.Equal(new[] { "!so.png", "why?.png" }, shown);
         }
 
         [Fact]

@@ -110,6 +110,21 @@ namespace TanuEsa3.Tests
         }
 
         [Fact]
+        public void Parse_LineEndingInASpace_ForcedUserInfoWithoutPrefix()
+        {
+            var join = new EventArgData { RawText = ":viewer!viewer@viewer.tmi.twitch.tv JOIN #owner " };
+            join.Parse();
+            Assert.True(join.Parsed);
+            Assert.Equal(new[] { "#owner" }, join.Params);
+
+            // A server line has no prefix, so there is no user to take.
+            var ping = new EventArgData { RawText = "PING :tmi.twitch.tv" };
+            ping.Parse();
+            ping.ParseUserInfo(true);
+            Assert.Empty(ping.UserID);
+        }
+
+        [Fact]
         public void ParseBadges_SetsRolesFromBadges_AndKeepsEarlierRoles()
         {
             var u = new UserState("A", "a");

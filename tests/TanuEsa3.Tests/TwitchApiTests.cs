@@ -106,6 +106,11 @@ namespace TanuEsa3.Tests
 
             var cid = await ita.TwitchApi.GetOfficialCID();
             Assert.StartsWith(Base + "/clip-media/Day" + me + "-1080.mp4?sig=", await ita.GetClipRawURL(cid, "Day" + me));
+
+            // Before validation has filled in the internal id, the clip lookups find nothing.
+            var unvalidated = Ita(new TwitchUserAndToken { UserName = me, OAuthToken = a.OAuthToken, ClientID = a.ClientID }, new List<string>());
+            Assert.Null(await unvalidated.GetRandomClipTop10(me));
+            Assert.Null(await unvalidated.GetClip(me));
         }
 
         [Fact]
@@ -221,6 +226,12 @@ namespace TanuEsa3.Tests
             await ita.UpdateStreamInfoCategory("26936");
             var ch = await ita.TwitchApi.GetSingleChannelInfo(a.TwitchInternalID);
             Assert.Equal("Second/Music", ch.Title + "/" + ch.GameName);
+            var info = new TwitchChannelInfo(ita, a.UserName);
+            Assert.True(await info.GetChannelInfo());
+            Assert.Equal("Second/Music", info.StreamTitle + "/" + info.GameTitle);
+            // A lookup that Twitch refuses is no success.
+            var refused = Ita(new TwitchUserAndToken { UserName = a.UserName, OAuthToken = "expired", ClientID = a.ClientID }, new List<string>());
+            Assert.False(await new TwitchChannelInfo(refused, a.UserName).GetChannelInfo());
 
             await ita.SetChatSettings(ChatKeys.emote_mode | ChatKeys.slow_mode, ChatKeys.subscriber_mode);
             var cs = State(a.UserName)["chat_settings"];
@@ -328,6 +339,30 @@ namespace TanuEsa3.Tests
                 Until(() => follows.Contains("newfan"), "OnNewFollower after the outage");
                 System.Threading.Thread.Sleep(1000);
                 lock (errors) { Assert.DoesNotContain(errors, e => e.Contains("already exists")); }
+            }
+            finally { ita.StopEventSub(); }
+        }
+
+        [Fact]
+        public async Task EventSub_AfterForceReconnect_AnOutageReconnectsAgain()
+        {
+            var a = Broadcaster("esreset");
+            var me = a.UserName;
+            var ita = Ita(a, new List<string>());
+            ita.SetUpEventSub();
+            int all = GetSubType.GetAllSubs().Count();
+            bool RegisteredAfter(string session) => Sessions(me).Count == 1 && (string)Sessions(me)[0]["id"] != session && Sessions(me)[0]["subscriptions"].AsArray().Count == all;
+            ita.StartEventSub();
+            try
+            {
+                Until(() => RegisteredAfter(null), "all types registered");
+                var first = (string)Sessions(me)[0]["id"];
+                // What Force Reconnect EventSub (and a keepalive timeout) runs.
+                await ita.EventSubClient.ResetEventSub();
+                Until(() => RegisteredAfter(first), "registered after the reset");
+                var reset = (string)Sessions(me)[0]["id"];
+                Control("sockets/restart", new { seconds = 1 });
+                Until(() => RegisteredAfter(reset), "registered again after the outage");
             }
             finally { ita.StopEventSub(); }
         }

@@ -669,9 +669,10 @@ namespace ZennoFen.EventSub
                 ws = null;
                 // Waits 10 seconds before rebuilding the socket on serverAddr. serverAddr was
                 // fixed at construction and is never changed by later sessions. That socket is a
-                // fresh session, so it registers again.
+                // fresh session, so it registers again, and its own drops reconnect again.
                 await Task.Delay(10000).ConfigureAwait(false);
                 withoutRegister = false;
+                forceClosing = false;
                 CreateWSSession(serverAddr);
                 WSConnect();
             }

@@ -50,7 +50,8 @@ namespace ZennoFen.IRC
         private bool booted;
         /// <summary>
         /// Set by WSDisconnect and IRCReconnect so that Ws_OnClose does not start its own
-        /// reconnect; Ws_OnClose clears it again after every close.
+        /// reconnect; Ws_OnClose clears it again after every close, and WSConnect for a new
+        /// connection.
         /// </summary>
         private bool forceClosing;
 
@@ -154,6 +155,7 @@ namespace ZennoFen.IRC
             try
             {
                 booted = true;
+                forceClosing = false;
                 ws.OnClose += Ws_OnClose;
                 ws.OnMessage += Ws_OnMessage;
                 ws.OnError += Ws_OnError;

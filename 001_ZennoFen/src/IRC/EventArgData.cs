@@ -177,7 +177,7 @@ namespace ZennoFen.IRC
                     {
                         param.Add(RawText.Substring(posOfLine, endOfCommand - posOfLine));
                         posOfLine = endOfCommand + 1;
-                        while (RawText[posOfLine] == ' ') posOfLine++;
+                        while (posOfLine < RawText.Length && RawText[posOfLine] == ' ') posOfLine++;
                         continue;
                     }
 
@@ -246,7 +246,7 @@ namespace ZennoFen.IRC
                 {
                     isMod = true;
                 }
-                int sIndex = prefix.IndexOf('!');
+                int sIndex = prefix?.IndexOf('!') ?? -1;
                 if (sIndex == -1)
                 {
                     // Lines with no nick prefix, such as USERNOTICE from the server, take the
@@ -308,7 +308,7 @@ namespace ZennoFen.IRC
                 channel = param[0].Substring(1);
                 message = param[1];
 
-                if (message[0] == 1 && message[message.Length - 1] == 1 && message.Length > 9 && message.Substring(1, 7) == "ACTION ")
+                if (message.Length > 9 && message[0] == 1 && message[message.Length - 1] == 1 && message.Substring(1, 7) == "ACTION ")
                 {
                     message = message.Substring(8, message.Length - 9);
                     isMe = true;
@@ -317,7 +317,7 @@ namespace ZennoFen.IRC
                 // "!cmd arg" splits into Message "!cmd" and OptionalMessage "arg". A bare "!cmd"
                 // is also a command. "!cmd " with nothing after the space, or "! x", is not a
                 // command.
-                if (message[0] == '!' && message != "!")
+                if (message.Length > 0 && message[0] == '!' && message != "!")
                 {
                     int spacePos = message.IndexOf(' ');
                     if (spacePos > 1 && message.Length > spacePos + 1)

@@ -785,14 +785,14 @@ namespace ZennoFen.TwitchAPIs {
         private string GetStringFromDateAtUTC(DateTime dt) {
             // This is an RFC 3339 timestamp with a literal Z, used for the started_at and ended_at
             // query values.
-            return dt.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ");
+            return dt.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture);
         }
         private string GetStringFromDateAtUTCMinus(DateTime dt, TimeSpan ts) {
             // The subtraction happens before the conversion to UTC. For example, a local time of
             // 10:00 at UTC+9 minus 1 day becomes "yyyy-MM-dd" of the previous day at 01:00Z.
             DateTime targetdt = dt - ts;
             targetdt = targetdt.ToUniversalTime();
-            return targetdt.ToString("yyyy-MM-ddTHH:mm:ssZ");
+            return targetdt.ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -833,7 +833,7 @@ namespace ZennoFen.TwitchAPIs {
             // Asking for first=1 with a single page returns at most one clip, the first one the
             // API lists.
             var result = await GetClips(users[0].Id, null, new CancellationToken(), 1, true, false).ConfigureAwait(false);
-            if (result.Count > 0) { return result[0]; }
+            if (result?.Count > 0) { return result[0]; }
             return null;
         }
 
@@ -848,7 +848,7 @@ namespace ZennoFen.TwitchAPIs {
             if (users[0].Description != null && users[0].Description != "" && users[0].Description.ToLower().IndexOf("[no te3 clips]") != -1) { return null; }
             // This is the same as the single-clip request above, but limited to featured clips.
             var result = await GetClips(users[0].Id, null, new CancellationToken(), 1, true, true).ConfigureAwait(false);
-            if (result.Count > 0) { return result[0]; }
+            if (result?.Count > 0) { return result[0]; }
             return null;
         }
 
@@ -912,8 +912,9 @@ namespace ZennoFen.TwitchAPIs {
             if (users.Count < 1) { return null; }
             if (users[0].Description != null && users[0].Description != "" && users[0].Description.ToLower().IndexOf("[no te3 clips]") != -1) { return null; }
             List<Clips.Data> result = await GetClipsWithDate(users[0].Id, progC, cToken, num, true, null, null, featured).ConfigureAwait(false);
-            // An empty result is returned as null rather than an empty list.
-            if (result.Count > 0) { return result; }
+            // An empty result, or none (cancelled, or no internal id yet), is returned as null
+            // rather than an empty list.
+            if (result?.Count > 0) { return result; }
             return null;
         }
 
@@ -933,7 +934,7 @@ namespace ZennoFen.TwitchAPIs {
             // A single clip in the window from dt minus ts to dt is requested. progC and cToken
             // are ignored, and a fresh token is used instead.
             List<Clips.Data> result = await GetClipsWithDate(users[0].Id, null, new CancellationToken(), 1, true, GetStringFromDateAtUTCMinus(dt, ts), GetStringFromDateAtUTC(dt), false).ConfigureAwait(false);
-            if (result.Count > 0) { return result[0]; }
+            if (result?.Count > 0) { return result[0]; }
             return null;
         }
 

@@ -231,13 +231,15 @@ namespace ZennoFen.TwitchAuthServer
 										// An unknown path, or a page file that is missing, gets an
 										// empty reply with no status line.
 										socket.Send(Encoding.UTF8.GetBytes(response));
-
-										socket.Close();
                                     }
+
+									// Closed also after an empty or cut-short request.
+									socket.Close();
                                 }
 							}
 
-							this.listener.Stop();
+							// Dispose may already have stopped and dropped the listener.
+							this.listener?.Stop();
 							this.WriteLog("server stop.");
 							this.listener = null;
 

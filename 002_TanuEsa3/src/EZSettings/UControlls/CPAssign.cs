@@ -91,9 +91,9 @@ namespace TanuEsa3.EZSettings.UControlls
             {
                 if (ecprf.ShowDialog() == DialogResult.OK)
                 {
-                    // ConfigureAwait(false) lets the rest run off the UI thread, which is why the
-                    // combo box is refilled through Invoke below.
-                    var cp = await butler.tanuki.CreateChannelPointReward(ecprf.CPCreation).ConfigureAwait(false);
+                    // The rest runs back on the UI thread, where the dialog is disposed and the
+                    // shared reward list is changed.
+                    var cp = await butler.tanuki.CreateChannelPointReward(ecprf.CPCreation);
                     if (cp != null)
                     {
                         Parentanu.ChannelPoints.Add(cp);

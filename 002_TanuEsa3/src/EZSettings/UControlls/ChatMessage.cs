@@ -126,12 +126,11 @@ namespace TanuEsa3.EZSettings.UControlls
 
             stl.Trigger.TType = isCommand ? TE3BaseLibraries.Enums.Trigger.Type.private_bit_with_chat_command : TE3BaseLibraries.Enums.Trigger.Type.private_bit_with_chat_message;
             // This writes into index 0, so it relies on a new TE3SingleTriggerLine already holding
-            // at least one entry in both collections.
-            stl.Trigger.KeywordsIncludings[0].Keywords[0] = keyword;
-            // Command keywords are matched with "contain", but message keywords are stored under
-            // the regex pattern. Characters such as '.' or '?' in a message keyword are therefore
-            // part of a pattern.
-            stl.Trigger.KeywordsIncludings[0].MatchingPatterns[0] = isCommand ? TE3BaseLibraries.Enums.Trigger.MatchingPatterns.contain : TE3BaseLibraries.Enums.Trigger.MatchingPatterns.regex;
+            // at least one entry in both collections. A command keyword is stored as a pattern of
+            // the whole command with its letter case, so "so" matches "!so" alone. A message
+            // keyword is plain text, matched with "contain", so '.' or '?' stand for themselves.
+            stl.Trigger.KeywordsIncludings[0].Keywords[0] = isCommand && keyword.Length > 0 ? "(?-i)^!" + System.Text.RegularExpressions.Regex.Escape(keyword) + "$" : keyword;
+            stl.Trigger.KeywordsIncludings[0].MatchingPatterns[0] = isCommand ? TE3BaseLibraries.Enums.Trigger.MatchingPatterns.regex : TE3BaseLibraries.Enums.Trigger.MatchingPatterns.contain;
 
             if (gacha.IsGacha)
             {
@@ -194,13 +193,13 @@ namespace TanuEsa3.EZSettings.UControlls
                             pos0.PosBase = file.PosBase;
                             pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.PosX, file.Size);
                             pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.PosY, file.Size);
-                            pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.RandomX, gacha.SingleFile.IsRandomPos);
-                            pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.RandomY, gacha.SingleFile.IsRandomPos);
+                            pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.RandomX, file.IsRandomPos);
+                            pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.RandomY, file.IsRandomPos);
                             pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.CheckedRandomAvoidOverlap, false);
 
                             TE3BaseLibraries.TE3PosOption pos1 = ope.Prop.Poss[1];
                             // Duration is multiplied by 1000, so 2.5 becomes 2500 ms.
-                            pos1.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.DurationMSec, ((decimal)1000) * gacha.SingleFile.Duration);
+                            pos1.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.DurationMSec, ((decimal)1000) * file.Duration);
                         }
 
                         // Exclusions are stored on each operation, not on the trigger, so every

@@ -106,11 +106,11 @@ namespace TanuEsa3.EZSettings.UControlls
                             pos.PosBase = fileSetting.PosBase;
                             pos.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.SizeX, fileSetting.Size);
                             pos.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.SizeY, fileSetting.Size);
-                            pos.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.GetPosX, gacha.SingleFile.IsRandomPos);
-                            pos.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.GetPosY, gacha.SingleFile.IsRandomPos);
+                            pos.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.GetPosX, fileSetting.IsRandomPos);
+                            pos.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.GetPosY, fileSetting.IsRandomPos);
                             pos.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.Visible, false);
                             // The duration is multiplied by 1000, so a duration of 3 gives 3000.
-                            oper.Prop.Poss[1].SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.Sleep, 1000 * gacha.SingleFile.Duration);
+                            oper.Prop.Poss[1].SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.Sleep, 1000 * fileSetting.Duration);
                         }
                         // Exclusions are set on each operation, so every gacha entry repeats them.
                         if (CheckBoxExcludeSelf.Checked)

@@ -189,7 +189,11 @@ namespace TanuEsa3.EZSettings.UControlls.Part
                     });
 
                     // リストボックスを更新
+                    // Rebuilding the list clears the file selection, so nothing is left for
+                    // gachaSF to edit until a file is chosen again.
                     UpdateGachaFileGroup();
+
+                    gachaSF.Enabled = false;
                 }
             }
         }

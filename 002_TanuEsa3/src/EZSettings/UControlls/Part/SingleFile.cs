@@ -46,7 +46,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part {
 		}
 		public void ResetField() {
 			this.IsReseting = true;
-			this.TextBoxFileName.Text = string.Empty;
+			this.FileName = string.Empty;
 			this.CheckBoxRandomPos.Checked = false;
 			this.ComboBoxPosition.SelectedIndex = 4;
 			this.NumericUpDownDuration.Value = 5;
@@ -60,7 +60,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part {
 		/// </summary>
 		public void ResetField(SingleFileSetting sfs) {
 			this.IsReseting = true;
-			this.TextBoxFileName.Text = sfs.FileName;
+			this.FileName = sfs.FileName;
 			this.CheckBoxRandomPos.Checked = sfs.IsRandomPos;
 			this.ComboBoxPosition.SelectedIndex = sfs.PosInt;
 			this.NumericUpDownDuration.Value = sfs.Duration;
