@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -22,6 +23,9 @@ using RootDecimals = TE3BaseLibraries.Enums.Root.Decimals;
 using RootStrings = TE3BaseLibraries.Enums.Root.Strings;
 using PosBools = TE3BaseLibraries.Enums.Pos.Bools;
 using PosDecimals = TE3BaseLibraries.Enums.Pos.Decimals;
+using OpeStrings = TE3BaseLibraries.Enums.Ope.Strings;
+using TargetType = TE3BaseLibraries.Enums.TargetType;
+using TwitchEventValues = TE3BaseLibraries.Butler.TwitchEventValues;
 using TriggerType = TE3BaseLibraries.Enums.Trigger.Type;
 using Timer = System.Windows.Forms.Timer;
 using static TanuEsa3.Tests.Helpers;
@@ -326,13 +330,13 @@ namespace TanuEsa3.Tests
                     Click(page, "ButtonInstall");
                 }
             var overlay = new EngineTests.Overlay((int)butler.TE3Settings.GetSettings(RootDecimals.TE3WebSocketPort));
-            TE3BaseLibraries.Butler.TwitchEventValues Said(string text) => new TE3BaseLibraries.Butler.TwitchEventValues { UserLogin = "viewer", UserName = "Viewer", Message = text };
+            TwitchEventValues Said(string text) => new TwitchEventValues { UserLogin = "viewer", UserName = "Viewer", Message = text };
             foreach (string text in new[] { "!so", "!sound", "!SO" }) butler.DispatchTwitchEvent(TriggerType.private_bit_with_chat_command, Said(text));
             foreach (string text in new[] { "why?", "wh" }) butler.DispatchTwitchEvent(TriggerType.private_bit_with_chat_message, Said(text));
-            var end = new TE3Operation { TType = TE3BaseLibraries.Enums.TargetType.TEXT };
-            end.SetOption(TE3BaseLibraries.Enums.Ope.Strings.Text, "end");
+            var end = new TE3Operation { TType = TargetType.TEXT };
+            end.SetOption(OpeStrings.Text, "end");
             butler.RunTrigger(new TE3SingleTriggerLine { TOps = { end } }, Said(""));
-            var shown = new System.Collections.Generic.List<string>();
+            var shown = new List<string>();
             for (JsonObject m; (string)(m = overlay.Next())["Text"] != "end";) shown.Add((string)m["FileName"]);
             Assert.Equal(new[] { "!so.png", "why?.png" }, shown);
         }
