@@ -328,13 +328,13 @@ namespace TanuEsa3.Tests
             ita.StartEventSub();
             try
             {
-                Until(() => Sessions(me).Count == 1 && Sessions(me)[0]["subscriptions"].AsArray().Count == all, "all types registered");
+                Until(() => Sessions(me) is var s && s.Count == 1 && s[0]["subscriptions"].AsArray().Count == all, "all types registered");
                 Control("eventsub/reconnect", new { session_id = (string)Sessions(me)[0]["id"] });
                 Until(() => !ita.IsThereESSub && ita.EventSubClient == ita.EventSubClientSub, "client swapped");
                 var moved = (string)Sessions(me)[0]["id"];
                 // Long enough for refused tries, each of which must leave no registration behind.
                 Control("sockets/restart", new { seconds = 4 });
-                Until(() => Sessions(me).Count == 1 && (string)Sessions(me)[0]["id"] != moved && Sessions(me)[0]["subscriptions"].AsArray().Count == all, "registered again");
+                Until(() => Sessions(me) is var s && s.Count == 1 && (string)s[0]["id"] != moved && s[0]["subscriptions"].AsArray().Count == all, "registered again");
                 Control("eventsub", new { type = "channel.follow", channel = me, @event = new { user_id = "7", user_login = "newfan", user_name = "NewFan" } });
                 Until(() => follows.Contains("newfan"), "OnNewFollower after the outage");
                 System.Threading.Thread.Sleep(1000);
@@ -351,7 +351,7 @@ namespace TanuEsa3.Tests
             var ita = Ita(a, new List<string>());
             ita.SetUpEventSub();
             int all = GetSubType.GetAllSubs().Count();
-            bool RegisteredAfter(string session) => Sessions(me).Count == 1 && (string)Sessions(me)[0]["id"] != session && Sessions(me)[0]["subscriptions"].AsArray().Count == all;
+            bool RegisteredAfter(string session) => Sessions(me) is var s && s.Count == 1 && (string)s[0]["id"] != session && s[0]["subscriptions"].AsArray().Count == all;
             ita.StartEventSub();
             try
             {
