@@ -372,7 +372,7 @@ namespace ZennoFen
 
         private void EventSubClient_OnEventSubError(object sender, EventSub.ESErrorArg e)
         {
-            OnError?.Invoke(sender, new PPEErrorArgs() { Code = PPEError.ErrorCode.EventSubError, Message = e.e.Message, StackTrace = e.e.StackTrace });
+            OnError?.Invoke(sender, new PPEErrorArgs() { Code = PPEError.ErrorCode.EventSubError, Message = e.Exception.Message, StackTrace = e.Exception.StackTrace });
         }
 
         private void IrcClient_OnIRCError(object sender, WebSocketSharp.ErrorEventArgs e)
@@ -395,8 +395,7 @@ namespace ZennoFen
             }
             try
             {
-                var ret = await TwitchApi.CreateChannelPointReward(reward).ConfigureAwait(false);
-                return ret;
+                return await TwitchApi.CreateChannelPointReward(reward).ConfigureAwait(false);
             }
             catch (Exception e)
             {
@@ -461,8 +460,7 @@ namespace ZennoFen
             }
             try
             {
-                var ret = await TwitchApi.UpdateChannelPointReward(reward).ConfigureAwait(false);
-                return ret;
+                return await TwitchApi.UpdateChannelPointReward(reward).ConfigureAwait(false);
             }
             catch (Exception e)
             {
@@ -501,8 +499,7 @@ namespace ZennoFen
             }
             try
             {
-                var ret = await TwitchApi.GetChannelPointRewardList(editableOnly).ConfigureAwait(false);
-                return ret;
+                return await TwitchApi.GetChannelPointRewardList(editableOnly).ConfigureAwait(false);
             }
             catch (Exception e)
             {
@@ -516,64 +513,64 @@ namespace ZennoFen
         /// OnError. The returned task therefore always completes without an exception. A null
         /// TwitchApi surfaces as an APIError notification.
         /// </summary>
-        public async Task AddMod(string targetID)
+        public async Task AddMod(string targetLoginID)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.AddModLoginID(targetID).ConfigureAwait(false); }
+                try { await TwitchApi.AddModLoginID(targetLoginID).ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
 
-        public async Task RemoveMod(string targetID)
+        public async Task RemoveMod(string targetLoginID)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.RemoveModLoginID(targetID).ConfigureAwait(false); }
+                try { await TwitchApi.RemoveModLoginID(targetLoginID).ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
 
-        public async Task BanUser(string targetID)
+        public async Task BanUser(string targetLoginID)
         {
             await Task.Run(async () =>
             {
                 // The fixed reason text is sent to the platform as the ban reason.
-                try { await TwitchApi.BanUserLoginID(targetID, "banned by ZennoFen").ConfigureAwait(false); }
+                try { await TwitchApi.BanUserLoginID(targetLoginID, "banned by ZennoFen").ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
 
-        public async Task TimeoutUser(string targetID, int duration)
+        public async Task TimeoutUser(string targetLoginID, int duration)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.TimeoutUserLoginID(targetID, duration, "timeouted by ZennoFen").ConfigureAwait(false); }
+                try { await TwitchApi.TimeoutUserLoginID(targetLoginID, duration, "timeouted by ZennoFen").ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
 
-        public async Task UnBanUser(string targetID)
+        public async Task UnBanUser(string targetLoginID)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.UnbanUserLoginID(targetID).ConfigureAwait(false); }
+                try { await TwitchApi.UnbanUserLoginID(targetLoginID).ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
-        public async Task AddVip(string targetID)
+        public async Task AddVip(string targetLoginID)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.VIPUserLoginID(targetID).ConfigureAwait(false); }
+                try { await TwitchApi.VIPUserLoginID(targetLoginID).ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
-        public async Task RemoveVIP(string targetID)
+        public async Task RemoveVIP(string targetLoginID)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.UnVIPUserLoginID(targetID).ConfigureAwait(false); }
+                try { await TwitchApi.UnVIPUserLoginID(targetLoginID).ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
@@ -587,20 +584,20 @@ namespace ZennoFen
             }).ConfigureAwait(false);
         }
 
-        public async Task Wisper(string targetID, string message)
+        public async Task Wisper(string targetLoginID, string message)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.ChatWisper(targetID, message).ConfigureAwait(false); }
+                try { await TwitchApi.ChatWisper(targetLoginID, message).ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
 
-        public async Task ShoutOut(string targetID)
+        public async Task ShoutOut(string targetLoginID)
         {
             await Task.Run(async () =>
             {
-                try { await TwitchApi.ShoutOut(targetID).ConfigureAwait(false); }
+                try { await TwitchApi.ShoutOut(targetLoginID).ConfigureAwait(false); }
                 catch (Exception e) { OnError?.Invoke(this, new PPEErrorArgs() { Code = PPEError.ErrorCode.APIError, Message = e.Message, StackTrace = e.StackTrace }); }
             }).ConfigureAwait(false);
         }
@@ -630,42 +627,42 @@ namespace ZennoFen
         /// The clip, category and stream-info methods below neither catch nor report errors.
         /// Exceptions reach the caller directly.
         /// </summary>
-        public async Task<TwitchAPIs.Clips.Data> GetClip(string targetID)
+        public async Task<TwitchAPIs.Clips.Data> GetClip(string targetLoginID)
         {
-            return await TwitchApi.GetSingleClipByLoginId(targetID).ConfigureAwait(false);
+            return await TwitchApi.GetSingleClipByLoginId(targetLoginID).ConfigureAwait(false);
         }
-        public async Task<List<TwitchAPIs.Clips.Data>> GetRandomClipTop10(string targetID)
+        public async Task<List<TwitchAPIs.Clips.Data>> GetRandomClipTop10(string targetLoginID)
         {
             // Asks for up to 10 clips. The final false excludes featured-only clips, and the true
             // in the featured variants selects them.
-            return await TwitchApi.GetClipsByLoginIdWithDate(targetID, 10, null, default, false).ConfigureAwait(false);
+            return await TwitchApi.GetClipsByLoginIdWithDate(targetLoginID, 10, null, default, false).ConfigureAwait(false);
         }
-        public async Task<TwitchAPIs.Clips.Data> GetNewestClip(string targetID, int days)
+        public async Task<TwitchAPIs.Clips.Data> GetNewestClip(string targetLoginID, int days)
         {
-            return await TwitchApi.GetClipByLoginIdNewest(targetID, null, default, days, false).ConfigureAwait(false);
+            return await TwitchApi.GetClipByLoginIdNewest(targetLoginID, null, default, days, false).ConfigureAwait(false);
         }
         /// <summary>
         /// The window is measured back from local DateTime.Now. For example, days = 7 gives a span
         /// of 7 days, so clips from the past week qualify.
         /// </summary>
-        public async Task<TwitchAPIs.Clips.Data> GetClipWithinDays(string targetID, int days)
+        public async Task<TwitchAPIs.Clips.Data> GetClipWithinDays(string targetLoginID, int days)
         {
             TimeSpan ts = new TimeSpan(days, 0, 0, 0);
-            return await TwitchApi.GetClipByLoginIdWithDate(targetID, null, default, DateTime.Now, ts).ConfigureAwait(false);
+            return await TwitchApi.GetClipByLoginIdWithDate(targetLoginID, null, default, DateTime.Now, ts).ConfigureAwait(false);
         }
 
 
-        public async Task<TwitchAPIs.Clips.Data> GetFeaturedClip(string targetID)
+        public async Task<TwitchAPIs.Clips.Data> GetFeaturedClip(string targetLoginID)
         {
-            return await TwitchApi.GetSingleFeaturedClipByLoginId(targetID);
+            return await TwitchApi.GetSingleFeaturedClipByLoginId(targetLoginID);
         }
-        public async Task<List<TwitchAPIs.Clips.Data>> GetRandomFeaturedClipTop10(string targetID)
+        public async Task<List<TwitchAPIs.Clips.Data>> GetRandomFeaturedClipTop10(string targetLoginID)
         {
-            return await TwitchApi.GetClipsByLoginIdWithDate(targetID, 10, null, default, true).ConfigureAwait(false);
+            return await TwitchApi.GetClipsByLoginIdWithDate(targetLoginID, 10, null, default, true).ConfigureAwait(false);
         }
-        public async Task<TwitchAPIs.Clips.Data> GetNewestFeaturedClip(string targetID, int days)
+        public async Task<TwitchAPIs.Clips.Data> GetNewestFeaturedClip(string targetLoginID, int days)
         {
-            return await TwitchApi.GetClipByLoginIdNewest(targetID, null, default, days, true).ConfigureAwait(false);
+            return await TwitchApi.GetClipByLoginIdNewest(targetLoginID, null, default, days, true).ConfigureAwait(false);
         }
 
 
@@ -686,28 +683,25 @@ namespace ZennoFen
         /// </summary>
         public async Task UpdateStreamInfo(string title)
         {
-            TwitchAPIs.ChannelInformation.ChannelInformationModifyStreamTitle cimesr = new TwitchAPIs.ChannelInformation.ChannelInformationModifyStreamTitle()
+            await TwitchApi.ModifyStreamInfo(new TwitchAPIs.ChannelInformation.ChannelInformationModifyStreamTitle()
             {
                 Title = title,
-            };
-            await TwitchApi.ModifyStreamInfo(cimesr).ConfigureAwait(false);
+            }).ConfigureAwait(false);
         }
         public async Task UpdateStreamInfo(string title, string cateID)
         {
-            TwitchAPIs.ChannelInformation.ChannelInformationModifyGameIDandStreamTitle cimesr = new TwitchAPIs.ChannelInformation.ChannelInformationModifyGameIDandStreamTitle()
+            await TwitchApi.ModifyStreamInfo(new TwitchAPIs.ChannelInformation.ChannelInformationModifyGameIDandStreamTitle()
             {
                 GameId = cateID,
                 Title = title,
-            };
-            await TwitchApi.ModifyStreamInfo(cimesr).ConfigureAwait(false);
+            }).ConfigureAwait(false);
         }
         public async Task UpdateStreamInfoCategory(string cateID)
         {
-            TwitchAPIs.ChannelInformation.ChannelInformationModifyGameId cimesr = new TwitchAPIs.ChannelInformation.ChannelInformationModifyGameId()
+            await TwitchApi.ModifyStreamInfo(new TwitchAPIs.ChannelInformation.ChannelInformationModifyGameId()
             {
                 GameId = cateID,
-            };
-            await TwitchApi.ModifyStreamInfo(cimesr).ConfigureAwait(false);
+            }).ConfigureAwait(false);
         }
 
         public async Task UpdateRedemptionStatus(string rewardID, string redemptionID, StatusList status)
@@ -807,8 +801,7 @@ namespace ZennoFen
 
         public async Task<TwitchAPIs.ChannelEmotes.ChannelEmotes> GetChannelEmotes(string loginId)
         {
-            var lines = await TwitchApi.GetChannelEmotesByLoginID(loginId).ConfigureAwait(false);
-            return lines;
+            return await TwitchApi.GetChannelEmotesByLoginID(loginId).ConfigureAwait(false);
         }
 
         public async Task<List<string>> GetChannelEmoteURLs(string loginId)

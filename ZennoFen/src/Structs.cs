@@ -1,6 +1,5 @@
 using static ZennoFen.PPEError;
 
-using ZennoFen.TwitchAPIs.BitsLeaderBoard;
 using ZennoFen.TwitchAPIs.Clips;
 using ZennoFen.TwitchAPIs.UserInfo;
 using ZennoFen.TwitchAPIs.ChannelInformation;
@@ -44,9 +43,9 @@ namespace ZennoFen
         /// <summary>
         /// StackTrace is never filled by this constructor; callers set it separately if needed.
         /// </summary>
-        public PPEErrorArgs(ErrorCode e, string m)
+        public PPEErrorArgs(ErrorCode code, string message)
         {
-            Code = e; Message = m;
+            Code = code; Message = message;
         }
     }
 }

@@ -1,4 +1,3 @@
-using ZennoFen.TPL;
 using ZennoFen.TwitchAPIs.ChannelInformation;
 using ZennoFen.TwitchAPIs.UserInfo;
 using System;
@@ -53,17 +52,17 @@ namespace ZennoFen
         {
             try
             {
-                var ans = await tapi.TwitchApi.GetSingleUserInfo(userlogin).ConfigureAwait(false);
-                if (ans is null) return false;
-                usernumid = ans.Id;
-                usericonurl = ans.Profile_image_url;
-                createdat = ans.Created_at;
+                var user = await tapi.TwitchApi.GetSingleUserInfo(userlogin).ConfigureAwait(false);
+                if (user is null) return false;
+                usernumid = user.Id;
+                usericonurl = user.Profile_image_url;
+                createdat = user.Created_at;
                 // The channel lookup needs the numeric id from the user lookup, so the two calls
                 // must stay in this order.
-                var ans2 = await tapi.TwitchApi.GetSingleChannelInfo(usernumid).ConfigureAwait(false);
-                if (ans2 is null) return false;
-                gametitle = ans2.GameName;
-                streamtitle = ans2.Title;
+                var channel = await tapi.TwitchApi.GetSingleChannelInfo(usernumid).ConfigureAwait(false);
+                if (channel is null) return false;
+                gametitle = channel.GameName;
+                streamtitle = channel.Title;
                 // A parse failure is ignored, so DayBefore keeps its previous value, zero on a
                 // fresh instance.
                 Text2Date();

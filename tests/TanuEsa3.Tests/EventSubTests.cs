@@ -44,7 +44,7 @@ namespace TanuEsa3.Tests
                     lock (log) { log.Add(string.Join(" ", f)); }
                 }));
             }
-            c.OnEventSubError += (s, e) => { lock (log) { log.Add("error: " + e.e.Message); } };
+            c.OnEventSubError += (s, e) => { lock (log) { log.Add("error: " + e.Exception.Message); } };
             return log;
         }
 
@@ -118,13 +118,13 @@ namespace TanuEsa3.Tests
                 bool connected = false;
                 c.OnConnected += () => connected = true;
                 int posts = 0;
-                c.OnEventSubError += (s, e) => { if (e.e is System.Net.Http.HttpRequestException) Interlocked.Increment(ref posts); };
+                c.OnEventSubError += (s, e) => { if (e.Exception is System.Net.Http.HttpRequestException) Interlocked.Increment(ref posts); };
                 // The Twitch stand-in's socket sends the welcome; registration hooks only on a socket that connects.
                 c.WSConnect();
                 WaitFor(() => posts >= 23);
                 Thread.Sleep(300);
                 Assert.Equal(QuadaRiaServicesStatus.Online, status.Last());
-                Assert.Contains(Helpers.Control("eventsub")["sessions"].AsArray(), s => (string)s["id"] == c.Token);
+                Assert.Contains(Helpers.Control("eventsub")["sessions"].AsArray(), s => (string)s["id"] == c.SessionId);
                 c.WSDisconnect();
 
                 Assert.True(connected);

@@ -37,14 +37,14 @@ namespace ZennoFen.EventSub
         private bool booted = false;
         private bool forceClosing = false;
 
-        private string token = string.Empty;
-        public string Token
+        private string sessionId = string.Empty;
+        public string SessionId
         {
-            get => token;
+            get => sessionId;
             set
             {
-                token = value;
-                OnTokenUpdated?.Invoke(token);
+                sessionId = value;
+                OnSessionIdUpdated?.Invoke(sessionId);
             }
         }
 
@@ -69,10 +69,10 @@ namespace ZennoFen.EventSub
 
         private readonly TwitchUserAndToken userInfo = new TwitchUserAndToken();
 
-        public delegate void IRCWSStatusUpdateHandler(object sender, QuadaRiaServicesStatus e);
-        public event IRCWSStatusUpdateHandler OnStatusUpdated;
-        public delegate void TokenUpdateHandler(string token);
-        public event TokenUpdateHandler OnTokenUpdated;
+        public delegate void EventSubStatusUpdateHandler(object sender, QuadaRiaServicesStatus e);
+        public event EventSubStatusUpdateHandler OnStatusUpdated;
+        public delegate void SessionIdUpdateHandler(string sessionId);
+        public event SessionIdUpdateHandler OnSessionIdUpdated;
         public delegate void ReconnectRequired(string newURL);
         public event ReconnectRequired OnReconnectRequired;
         public delegate void ConnectionNotifier();
@@ -135,7 +135,7 @@ namespace ZennoFen.EventSub
         /// <summary>
         /// Runs on each new session id unless registration is disabled.
         /// </summary>
-        private void Client_OnTokenUpdated(string token)
+        private void Client_OnSessionIdUpdated(string sessionId)
         {
             if (!withoutRegister)
             {
@@ -148,8 +148,7 @@ namespace ZennoFen.EventSub
                         // Every subscription type is registered in turn, 10 ms apart. Each
                         // registration runs in its own task, so one failure is reported for that
                         // type only and the rest carry on.
-                        var e = GetSubType.GetAllSubs();
-                        foreach (var t in e)
+                        foreach (var t in GetSubType.GetAllSubs())
                         {
                             EventSubRegister(t);
                             await Task.Delay(10);
@@ -175,7 +174,7 @@ namespace ZennoFen.EventSub
             {
                 try
                 {
-                    await api.EventSubSubscribe(t, token, isLocalMode).ConfigureAwait(false);
+                    await api.EventSubSubscribe(t, sessionId, isLocalMode).ConfigureAwait(false);
                 }
                 catch (Exception ex)
                 {
@@ -213,7 +212,7 @@ namespace ZennoFen.EventSub
                 // Hooked before Connect, so a refused try, whose close is raised inside Connect,
                 // detaches it again in Ws_OnClose and each live socket holds exactly one
                 // registration handler.
-                OnTokenUpdated += Client_OnTokenUpdated;
+                OnSessionIdUpdated += Client_OnSessionIdUpdated;
                 if (!isLocalMode)
                 {
                     // Only non-local connections are pinned to TLS 1.2. Local mode leaves the
@@ -275,13 +274,13 @@ namespace ZennoFen.EventSub
             {
                 WriteDebug(message);
 
-                var mm = Analyze(message);
+                var head = Analyze(message);
                 // A message without a type is ignored and does not refresh the timeout deadline.
-                if (mm.Metadata.MessageType == null)
+                if (head.Metadata.MessageType == null)
                 {
                     return;
                 }
-                switch (mm.Metadata.MessageType)
+                switch (head.Metadata.MessageType)
                 {
                     case "session_welcome":
                         OnConnected?.Invoke();
@@ -290,15 +289,15 @@ namespace ZennoFen.EventSub
                         // TimeoutSec setter also arms the first deadline.
                         TimeoutSec = wm.Payload.Session.KeepaliveTimeoutSeconds ?? 5;
                         timeoutCheck = true;
-                        // The Token setter raises OnTokenUpdated. WSConnect has hooked
-                        // Client_OnTokenUpdated to that event, so this assignment is what starts
+                        // The SessionId setter raises OnSessionIdUpdated. WSConnect has hooked
+                        // Client_OnSessionIdUpdated to that event, so this assignment is what starts
                         // subscription registration for the new session id.
-                        Token = wm.Payload.Session.Id;
+                        SessionId = wm.Payload.Session.Id;
                         StartTimeoutCounter();
 
                         break;
                     case "notification":
-                        switch (mm.Metadata.Type)
+                        switch (head.Metadata.Type)
                         {
                             case SubscriptionType.ChannelFollow:
                                 var fm = JsonSerializer.Deserialize<Event<Follow>>(message, jsDeOpt);
@@ -384,53 +383,53 @@ namespace ZennoFen.EventSub
                                 });
                                 break;
                             case SubscriptionType.ChannelPointAutomaticReward:
-                                var cparup = JsonSerializer.Deserialize<Event<AutomaticChannelPoint>>(message, jsDeOpt);
+                                var automaticRedemption = JsonSerializer.Deserialize<Event<AutomaticChannelPoint>>(message, jsDeOpt);
                                 // Automatic reward types not listed below raise no event.
-                                switch (cparup.Payload.Event.Reward.Type)
+                                switch (automaticRedemption.Payload.Event.Reward.Type)
                                 {
                                     case AutomaticChannelPointRewardType.celebration:
                                         OnCelebration?.Invoke(new ESEventArg
                                         {
-                                            UserId = cparup.Payload.Event.UserId,
-                                            UserLogin = cparup.Payload.Event.UserLogin,
-                                            UserName = cparup.Payload.Event.UserName,
+                                            UserId = automaticRedemption.Payload.Event.UserId,
+                                            UserLogin = automaticRedemption.Payload.Event.UserLogin,
+                                            UserName = automaticRedemption.Payload.Event.UserName,
                                             RawMessage = message
                                         });
                                         break;
                                     case AutomaticChannelPointRewardType.single_message_bypass_sub_mode:
                                         OnSubModeMessage?.Invoke(new ESEventArg
                                         {
-                                            UserId = cparup.Payload.Event.UserId,
-                                            UserLogin = cparup.Payload.Event.UserLogin,
-                                            UserName = cparup.Payload.Event.UserName,
-                                            Message = cparup.Payload.Event.UserInput,
+                                            UserId = automaticRedemption.Payload.Event.UserId,
+                                            UserLogin = automaticRedemption.Payload.Event.UserLogin,
+                                            UserName = automaticRedemption.Payload.Event.UserName,
+                                            Message = automaticRedemption.Payload.Event.UserInput,
                                             RawMessage = message
                                         });
                                         break;
                                     case AutomaticChannelPointRewardType.random_sub_emote_unlock:
                                         OnRandomEmoteUnlock?.Invoke(new ESEventArg
                                         {
-                                            UserId = cparup.Payload.Event.UserId,
-                                            UserLogin = cparup.Payload.Event.UserLogin,
-                                            UserName = cparup.Payload.Event.UserName,
+                                            UserId = automaticRedemption.Payload.Event.UserId,
+                                            UserLogin = automaticRedemption.Payload.Event.UserLogin,
+                                            UserName = automaticRedemption.Payload.Event.UserName,
                                             RawMessage = message
                                         });
                                         break;
                                     case AutomaticChannelPointRewardType.chosen_sub_emote_unlock:
                                         OnChosenEmoteUnlock?.Invoke(new ESEventArg
                                         {
-                                            UserId = cparup.Payload.Event.UserId,
-                                            UserLogin = cparup.Payload.Event.UserLogin,
-                                            UserName = cparup.Payload.Event.UserName,
+                                            UserId = automaticRedemption.Payload.Event.UserId,
+                                            UserLogin = automaticRedemption.Payload.Event.UserLogin,
+                                            UserName = automaticRedemption.Payload.Event.UserName,
                                             RawMessage = message
                                         });
                                         break;
                                     case AutomaticChannelPointRewardType.chosen_modified_sub_emote_unlock:
                                         OnModifiedEmoteUnlock?.Invoke(new ESEventArg
                                         {
-                                            UserId = cparup.Payload.Event.UserId,
-                                            UserLogin = cparup.Payload.Event.UserLogin,
-                                            UserName = cparup.Payload.Event.UserName,
+                                            UserId = automaticRedemption.Payload.Event.UserId,
+                                            UserLogin = automaticRedemption.Payload.Event.UserLogin,
+                                            UserName = automaticRedemption.Payload.Event.UserName,
                                             RawMessage = message
                                         });
                                         break;
@@ -524,16 +523,16 @@ namespace ZennoFen.EventSub
                         SetStatus(QuadaRiaServicesStatus.Online);
                         break;
                     case "revocation":
-                        var dm = JsonSerializer.Deserialize<Revocation>(message, jsDeOpt);
+                        var revocation = JsonSerializer.Deserialize<Revocation>(message, jsDeOpt);
                         // A revocation is reported as an error and the same type is subscribed
                         // again on the current token.
-                        var st = dm.Payload.Subscription.Type;
-                        OnEventSubError?.Invoke(this, new ESErrorArg(new Exception(dm.Payload.Subscription.Status + " on " + st.ToString())));
+                        var st = revocation.Payload.Subscription.Type;
+                        OnEventSubError?.Invoke(this, new ESErrorArg(new Exception(revocation.Payload.Subscription.Status + " on " + st.ToString())));
                         // Subscriptions whose type maps to Unknown are reported but not
                         // re-registered, because there is no type to register with.
                         if (SubscriptionType.Unknown != st)
                         {
-                            EventSubRegister(dm.Payload.Subscription.Type);
+                            EventSubRegister(revocation.Payload.Subscription.Type);
                         }
                         break;
                 }
@@ -562,12 +561,12 @@ namespace ZennoFen.EventSub
         {
             WriteDebug("!!!!!!!!!!!!!!!!!!!!!!! EventSub on close !!!!!!!!!!!!!!!!!!!!!!!!!!!!!!");
             // Every handler is detached here because WSConnect attaches them again on the
-            // replacement socket. Without this, Client_OnTokenUpdated would be hooked twice and
+            // replacement socket. Without this, Client_OnSessionIdUpdated would be hooked twice and
             // every subscription would be registered twice.
             ws.OnClose -= Ws_OnClose;
             ws.OnMessage -= Ws_OnMessage;
             ws.OnError -= Ws_OnError;
-            OnTokenUpdated -= Client_OnTokenUpdated;
+            OnSessionIdUpdated -= Client_OnSessionIdUpdated;
             SetStatus(QuadaRiaServicesStatus.Offline);
             booted = false;
             // The reconnect decision is made only once the socket reports that it is no longer
@@ -663,7 +662,7 @@ namespace ZennoFen.EventSub
                     ws.OnError -= Ws_OnError;
                     ws.Close();
                 }
-                OnTokenUpdated -= Client_OnTokenUpdated;
+                OnSessionIdUpdated -= Client_OnSessionIdUpdated;
                 SetStatus(QuadaRiaServicesStatus.Offline);
                 booted = false;
                 ws = null;

@@ -3,16 +3,16 @@ using System;
 namespace ZennoFen.EventSub
 {
     /// <summary>
-    /// Error passed to OnEventSubError. e is never null: the socket library may report an error
+    /// Error passed to OnEventSubError. Exception is never null: the socket library may report an error
     /// without an exception, and a plain one stands in for it then.
     /// </summary>
     public class ESErrorArg
     {
-        public Exception e { get; }
+        public Exception Exception { get; }
 
         public ESErrorArg(Exception ex)
         {
-            e = ex ?? new Exception("EventSub websocket error");
+            Exception = ex ?? new Exception("EventSub websocket error");
         }
     }
 

@@ -236,7 +236,7 @@ namespace ZennoFen.IRC
                     Auth();
                     JoinChannel();
 
-                    RequestAuthority();
+                    RequestCapabilities();
                     OnIRCConnect?.Invoke(this, new EventArgData());
                     WriteDebug("IRC connected");
                 }
@@ -286,7 +286,7 @@ namespace ZennoFen.IRC
                 SayRaw("JOIN #" + userInfo.ConnectChannel);
             }
         }
-        private void RequestAuthority()
+        private void RequestCapabilities()
         {
             if (ws.IsAlive)
             {
@@ -330,7 +330,7 @@ namespace ZennoFen.IRC
         /// </summary>
         private string CheckEndCRLF(string text)
         {
-            string result = string.Copy(text);
+            string result = text;
             if (!result.EndsWith("\r\n"))
             {
                 result += "\r\n";
@@ -369,14 +369,14 @@ namespace ZennoFen.IRC
                 if (ChatUsersInfo.ContainsKey(wsEventArgData.UserName))
                 {
                     UserState targetUserState = ChatUsersInfo[wsEventArgData.UserName];
-                    targetUserState.DisplayName = string.Copy(wsEventArgData.UserName);
+                    targetUserState.DisplayName = wsEventArgData.UserName;
                     if (!string.IsNullOrEmpty(wsEventArgData.UserID))
                     {
-                        targetUserState.LoginName = string.Copy(wsEventArgData.UserID);
+                        targetUserState.LoginName = wsEventArgData.UserID;
                     }
                     if (!string.IsNullOrEmpty(wsEventArgData.InternalID))
                     {
-                        targetUserState.InternalID = string.Copy(wsEventArgData.InternalID);
+                        targetUserState.InternalID = wsEventArgData.InternalID;
                     }
                     targetUserState.IsModerator = wsEventArgData.IsMod;
                     if (wsEventArgData.Tags.ContainsKey("badges"))
@@ -394,18 +394,18 @@ namespace ZennoFen.IRC
                     {
                         return;
                     }
-                    UserState add;
+                    UserState newUserState;
                     if (wsEventArgData.Tags.ContainsKey("badges"))
                     {
-                        add = new UserState(string.Copy(wsEventArgData.UserName), string.Copy(wsEventArgData.UserID), wsEventArgData.Tags["badges"], wsEventArgData.IsMod) { InternalID = wsEventArgData.InternalID };
+                        newUserState = new UserState(wsEventArgData.UserName, wsEventArgData.UserID, wsEventArgData.Tags["badges"], wsEventArgData.IsMod) { InternalID = wsEventArgData.InternalID };
                     }
                     else
                     {
-                        add = new UserState(string.Copy(wsEventArgData.UserName), string.Copy(wsEventArgData.UserID), wsEventArgData.IsMod) { InternalID = wsEventArgData.InternalID };
+                        newUserState = new UserState(wsEventArgData.UserName, wsEventArgData.UserID, wsEventArgData.IsMod) { InternalID = wsEventArgData.InternalID };
                     }
-                    chatUsersInfo.Add(string.Copy(wsEventArgData.UserName), add);
+                    chatUsersInfo.Add(wsEventArgData.UserName, newUserState);
 
-                    OnUserStateUpdate?.Invoke(this, add);
+                    OnUserStateUpdate?.Invoke(this, newUserState);
                 }
             }
             catch (Exception e)

@@ -52,16 +52,16 @@ namespace ZennoFen.TwitchAPIs
             string standIn = Environment.GetEnvironmentVariable("ZENNOFEN_TWITCH_STANDIN");
             if (string.IsNullOrEmpty(standIn)) { return; }
 
-            string b = standIn.TrimEnd('/');
-            Uri uri = new Uri(b);
+            string baseUrl = standIn.TrimEnd('/');
+            Uri uri = new Uri(baseUrl);
             string ws = "wss://" + uri.Host + ":" + (uri.Port + 1).ToString();
 
-            TwitchAPIURLBase = b + "/helix/";
-            TwitchAuthURLBase = b + "/oauth2/validate";
-            TwitchAuthorizeURL = b + "/oauth2/authorize";
-            TwitchAlternativeTokenURL = b + "/tokengen/";
-            TwitchGQLURL = b + "/gql";
-            TwitchWWWURL = b + "/";
+            TwitchAPIURLBase = baseUrl + "/helix/";
+            TwitchAuthURLBase = baseUrl + "/oauth2/validate";
+            TwitchAuthorizeURL = baseUrl + "/oauth2/authorize";
+            TwitchAlternativeTokenURL = baseUrl + "/tokengen/";
+            TwitchGQLURL = baseUrl + "/gql";
+            TwitchWWWURL = baseUrl + "/";
             TwitchIRCURL = ws + "/irc";
             TwitchEventSubURL = ws + "/ws";
             TwitchPUBSUBURL = ws + "/pubsub";

@@ -26,7 +26,6 @@ using System.Threading;
 using ZennoFen.TwitchAPIs.Clips;
 using ZennoFen.TwitchAPIs.BanUser;
 using ZennoFen.TwitchAPIs.ClipInternal;
-using ZennoFen.TwitchAPIs.ShoutOut;
 using ZennoFen.TwitchAPIs.Announce;
 using ZennoFen.TwitchAPIs.Wisper;
 using ZennoFen.TwitchAPIs.StartAd;
@@ -269,7 +268,7 @@ namespace ZennoFen.TwitchAPIs {
             string realURL = "";
             string query = InternalClipRequest.GetClipRequestMessageFromSlug(slug);
 
-            string clipResult = await GPLPost(query, officialCID).ConfigureAwait(false);
+            string clipResult = await GQLPost(query, officialCID).ConfigureAwait(false);
 
             InternalClipObject ico = new InternalClipObject();
             // When Analyze fails, the empty string from the start is returned. A result missing
@@ -297,21 +296,15 @@ namespace ZennoFen.TwitchAPIs {
         /// Returns the first live stream for the login, or null when it is offline or unknown.
         /// </summary>
         public async Task<StreamData> GetMostViewedStream(string loginid) {
-            var data = new List<StreamData>();
-            data = await GetStreamData(new List<string> { loginid }, null, (new CancellationTokenSource()).Token).ConfigureAwait(false);
+            var data = await GetStreamData(new List<string> { loginid }, null, (new CancellationTokenSource()).Token).ConfigureAwait(false);
             if (data.Count > 0) {
                 return data[0];
             }
             
             return null;
         }
-        /// <summary>
-        /// Despite the parameter name, this is looked up as a login name, because GetUserInfo
-        /// queries by login=.
-        /// </summary>
-        public async Task<UserInfo.User> GetSingleUserInfo(string targetID) {
-            var users = new List<UserInfo.User>();
-            users = await GetUserInfo(new List<string> { targetID }, null, (new CancellationTokenSource()).Token).ConfigureAwait(false);
+        public async Task<UserInfo.User> GetSingleUserInfo(string targetLoginID) {
+            var users = await GetUserInfo(new List<string> { targetLoginID }, null, (new CancellationTokenSource()).Token).ConfigureAwait(false);
             if (users.Count > 0) {
                 return users[0];
             }       
@@ -322,8 +315,7 @@ namespace ZennoFen.TwitchAPIs {
         /// Here the value is a numeric broadcaster id, passed to GetChannelData.
         /// </summary>
         public async Task<ChannelInformationData> GetSingleChannelInfo(string targetID) {
-            var result = new List<ChannelInformationData>();
-            result = await GetChannelData(new List<string> { targetID }, null, (new CancellationTokenSource()).Token).ConfigureAwait(false);
+            var result = await GetChannelData(new List<string> { targetID }, null, (new CancellationTokenSource()).Token).ConfigureAwait(false);
             if (result.Count > 0) {
                 return result[0];
             }      
@@ -355,7 +347,7 @@ namespace ZennoFen.TwitchAPIs {
         /// This POSTs a raw query body as text/plain to the GraphQL endpoint, using the client id
         /// passed in rather than tuat.ClientID. No OAuth header is sent.
         /// </summary>
-        public async Task<string> GPLPost(string query, string officialClientId) {
+        public async Task<string> GQLPost(string query, string officialClientId) {
             HttpRequestMessage req = null;
             try {
                 req = new HttpRequestMessage(HttpMethod.Post, APIURLSettings.TwitchGQLURL);
@@ -376,8 +368,7 @@ namespace ZennoFen.TwitchAPIs {
             try {
                 req = new HttpRequestMessage(HttpMethod.Get, url);
                 var response = await hClient.SendAsync(req).ConfigureAwait(false);
-                string responseBody = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                return responseBody;
+                return await response.Content.ReadAsStringAsync().ConfigureAwait(false);
             } catch (Exception e) {
                 throw e;
             } finally {
@@ -870,9 +861,9 @@ namespace ZennoFen.TwitchAPIs {
             // The window is never shorter than 7 days. For example, days=3 searches the last 7
             // days, and days=30 searches the last 30.
             TimeSpan ts = TimeSpan.FromDays(days > 7 ? days : 7);
-            // Up to 100 clips across all pages in the window are fetched. The newest is then
+            // Every page (100 clips each) in the window is fetched. The newest is then
             // chosen on the client side by CreatedAt, because the API order is not by date.
-            List<Clips.Data> clips = await GetClipsWithDate(users[0].Id, progC, cToken, 100, false, GetStringFromDateAtUTCMinus(currentDt, ts), GetStringFromDateAtUTC(currentDt), featured).ConfigureAwait(false);
+            List<Clips.Data> clips = await GetClipsWithDate(users[0].Id, progC, cToken, getClipsCount, false, GetStringFromDateAtUTCMinus(currentDt, ts), GetStringFromDateAtUTC(currentDt), featured).ConfigureAwait(false);
 
             // A null clip list (cancelled) or an empty one gives null.
             return clips?.OrderByDescending(x => x.CreatedAt).FirstOrDefault();
@@ -893,7 +884,7 @@ namespace ZennoFen.TwitchAPIs {
 
             DateTime currentDt = DateTime.Now;
             TimeSpan ts = TimeSpan.FromDays(days > 7 ? days : 7);
-            List<Clips.Data> clips = await GetClipsWithDate(users[0].Id, progC, cToken, 100, false, GetStringFromDateAtUTCMinus(currentDt, ts), GetStringFromDateAtUTC(currentDt), true).ConfigureAwait(false);
+            List<Clips.Data> clips = await GetClipsWithDate(users[0].Id, progC, cToken, getClipsCount, false, GetStringFromDateAtUTCMinus(currentDt, ts), GetStringFromDateAtUTC(currentDt), true).ConfigureAwait(false);
 
             return clips?.OrderByDescending(x => x.CreatedAt).FirstOrDefault();
         }
@@ -995,7 +986,7 @@ namespace ZennoFen.TwitchAPIs {
             while (loop) {
                 if (cToken.IsCancellationRequested) { return null; }
                 // Each page starts from the base URL, so only the latest cursor is ever added.
-                string queUrl = string.Copy(urlBase);
+                string queUrl = urlBase;
                 if (pagination != null && pagination.Length > 0) {
                     // Every page after the first waits 400 ms before it is requested.
                     await Task.Delay(400);
@@ -1048,7 +1039,7 @@ namespace ZennoFen.TwitchAPIs {
             bool loop = true;
             while (loop) {
                 if (cToken.IsCancellationRequested) { return null; }
-                string queUrl = string.Copy(urlBase);
+                string queUrl = urlBase;
                 if (pagination != null && pagination.Length > 0) {
                     await Task.Delay(400);
                     queUrl += "&after=" + pagination;
@@ -1109,17 +1100,17 @@ namespace ZennoFen.TwitchAPIs {
             while (loop) {
                 loop = false;
                 if (cToken.IsCancellationRequested) { return channels; }
-                string queUrl = string.Copy(urlBase);
-                int iCompen = 100;
+                string queUrl = urlBase;
+                int batchSize = 100;
                 List<string> targetUsers;
                 // More than 100 ids are split into windows of 100. For 250 ids the windows start
                 // at 0, 100 and 200, with sizes 100, 100 and 50. At 100 or fewer, the whole list
                 // goes in one request.
                 if (targetnumids.Count > 100) {
-                    if (i + iCompen > targetnumids.Count) {
-                        iCompen = targetnumids.Count - i;
+                    if (i + batchSize > targetnumids.Count) {
+                        batchSize = targetnumids.Count - i;
                     }
-                    targetUsers = targetnumids.GetRange(i, iCompen);
+                    targetUsers = targetnumids.GetRange(i, batchSize);
                     // Every batch after the first waits 400 ms, spacing out the requests.
                     if (i != 0) { await Task.Delay(400); }
                 } else {
@@ -1173,16 +1164,16 @@ namespace ZennoFen.TwitchAPIs {
             while (loop) {
                 loop = false;
                 if (cToken.IsCancellationRequested) { return streams; }
-                string queUrl = string.Copy(urlBase);
-                int iCompen = 100;
+                string queUrl = urlBase;
+                int batchSize = 100;
                 List<string> targetUsers;
                 // Batching works as in GetChannelData: windows of at most 100 logins, with a 400
                 // ms pause between them.
                 if (targets.Count > 100) {
-                    if (i + iCompen > targets.Count) {
-                        iCompen = targets.Count - i;
+                    if (i + batchSize > targets.Count) {
+                        batchSize = targets.Count - i;
                     }
-                    targetUsers = targets.GetRange(i, iCompen);
+                    targetUsers = targets.GetRange(i, batchSize);
                     if (i != 0) { await Task.Delay(400); }
                 } else {
                     targetUsers = targets;
@@ -1237,16 +1228,16 @@ namespace ZennoFen.TwitchAPIs {
                 // return the partial list. Callers that index .Count need a token that is not
                 // cancelled.
                 if (cToken.IsCancellationRequested) { return null; }
-                string queUrl = string.Copy(urlBase);
-                int iCompen = 100;
+                string queUrl = urlBase;
+                int batchSize = getUserInfoCount;
                 List<string> targetUsers;
                 // Batching works as in GetChannelData: windows of at most 100 logins, joined as
                 // repeated login= keys, 400 ms apart.
-                if (targets.Count > 100) {
-                    if (i + iCompen > targets.Count) {
-                        iCompen = targets.Count - i;
+                if (targets.Count > getUserInfoCount) {
+                    if (i + batchSize > targets.Count) {
+                        batchSize = targets.Count - i;
                     }
-                    targetUsers = targets.GetRange(i, iCompen);
+                    targetUsers = targets.GetRange(i, batchSize);
                     if(i != 0) { await Task.Delay(400); }
                 } else {
                     targetUsers = targets;
@@ -1297,7 +1288,7 @@ namespace ZennoFen.TwitchAPIs {
             bool loop = true;
             while (loop) {
                 if (cToken.IsCancellationRequested) { return null; }
-                string queUrl = string.Copy(urlBase);
+                string queUrl = urlBase;
                 if (pagination != null && pagination.Length > 0) {
                     await Task.Delay(400);
                     queUrl += "&after=" + pagination;
@@ -1494,7 +1485,7 @@ namespace ZennoFen.TwitchAPIs {
 
             bool loop = true;
             while (loop) {
-                string queUrl = string.Copy(urlBase);
+                string queUrl = urlBase;
                 if (!string.IsNullOrEmpty(pagination)) {
                     // Only a 10 ms pause is used between redemption pages, shorter than the 400 ms
                     // used in the other paged reads.
@@ -1510,14 +1501,14 @@ namespace ZennoFen.TwitchAPIs {
                     string responseBody = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                     var error = JsonSerializer.Deserialize<ErrorMessage>(responseBody, jsonOpsForDeserialize);
                     if (error.Error != null) { throw new Exception(error.Message); }
-                    Redemption r = JsonSerializer.Deserialize<Redemption>(responseBody, jsonOpsForDeserialize);
+                    Redemption page = JsonSerializer.Deserialize<Redemption>(responseBody, jsonOpsForDeserialize);
                     // Every redemption on each page is kept. Paging continues until the cursor is
                     // empty.
-                    foreach (var a in r.Data) {
-                        redemptions.Add(a);
+                    foreach (var redemption in page.Data) {
+                        redemptions.Add(redemption);
                     }
 
-                    pagination = r.Pagination.Cursor;
+                    pagination = page.Pagination.Cursor;
                     if (string.IsNullOrEmpty(pagination)) { loop = false; }
                 } catch (Exception) {
                     throw;
@@ -1549,7 +1540,7 @@ namespace ZennoFen.TwitchAPIs {
             if (maxnum < 1) { maxnum = 1; }
             bool loop = true;
             while (loop) {
-                string queUrl = string.Copy(urlBase);
+                string queUrl = urlBase;
                 if (!string.IsNullOrEmpty(pagination)) {
                     await Task.Delay(10);
                     queUrl += "&after=" + pagination;
@@ -1563,12 +1554,12 @@ namespace ZennoFen.TwitchAPIs {
                     string responseBody = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                     var error = JsonSerializer.Deserialize<ErrorMessage>(responseBody, jsonOpsForDeserialize);
                     if (error.Error != null) { throw new Exception(error.Message); }
-                    Redemption r = JsonSerializer.Deserialize<Redemption>(responseBody, jsonOpsForDeserialize);
-                    foreach (var a in r.Data) {
+                    Redemption page = JsonSerializer.Deserialize<Redemption>(responseBody, jsonOpsForDeserialize);
+                    foreach (var redemption in page.Data) {
                         // The API query cannot filter by user here, so pages of 50 are fetched and
                         // filtered by login on the client side.
-                        if (a.UserLogin == targetUserLogin) {
-                            redemptions.Add(a);
+                        if (redemption.UserLogin == targetUserLogin) {
+                            redemptions.Add(redemption);
                         }
                         // The count check runs after each item, matching or not. Once maxnum
                         // matches are found, both the inner scan and the paging stop, and the rest
@@ -1576,7 +1567,7 @@ namespace ZennoFen.TwitchAPIs {
                         if (redemptions.Count >= maxnum) { loop = false; break; }
                     }
 
-                    pagination = r.Pagination.Cursor;
+                    pagination = page.Pagination.Cursor;
                     if (string.IsNullOrEmpty(pagination)) { loop = false; }
                 } catch (Exception) {
                     throw;

@@ -63,7 +63,7 @@ namespace ZennoFen.TwitchAuthServer
 		//OAuthで使用するトークンをウェブサーバーからゲット
 		//スクリプトの方に渡す
 		public Server() { }
-		public Server(bool bl) { if (bl) { this.CreateServer(this.serverPort); } }
+		public Server(bool start) { if (start) { this.CreateServer(this.serverPort); } }
 		public Server(int _sPort)
 		{
 			this.serverPort = _sPort;
@@ -205,8 +205,8 @@ namespace ZennoFen.TwitchAuthServer
 											// Everything after the first '?' is handed on as the
 											// token string, e.g. "/oauth?a=1" gives "a=1"; a
 											// second '?' would cut it short.
-											var ques = path.Split('?');
-											if (ques[0] == "/oauth")
+											var pathAndQuery = path.Split('?');
+											if (pathAndQuery[0] == "/oauth")
 											{
 												response = LoadHtml(this.oauthFile);
 												if (!String.IsNullOrEmpty(this.ClosePromptMessage))
@@ -217,7 +217,7 @@ namespace ZennoFen.TwitchAuthServer
 
 												// The handler runs on a separate task so a slow
 												// subscriber cannot hold up the browser reply.
-												Task.Run(() => { this.OnTokenGot?.Invoke(this, new TokenEventArg() { Token = ques[1] }); });
+												Task.Run(() => { this.OnTokenGot?.Invoke(this, new TokenEventArg() { Token = pathAndQuery[1] }); });
 												// One token is enough: the server stops after this
 												// reply.
 												this.loop = false;
@@ -290,16 +290,16 @@ namespace ZennoFen.TwitchAuthServer
 		}
 
 
-		private string LoadHtml(string _html)
+		private string LoadHtml(string path)
 		{
 			var ret = "";
 			StreamReader reader = null;
 			try
 			{
 				// A missing file yields an empty string rather than an error.
-				if (File.Exists(_html))
+				if (File.Exists(path))
                 {
-					using (reader = new StreamReader(_html, Encoding.UTF8))
+					using (reader = new StreamReader(path, Encoding.UTF8))
 					{
 						ret = reader.ReadToEnd();
 						reader.Close();
@@ -323,10 +323,10 @@ namespace ZennoFen.TwitchAuthServer
 			return ret;
 		}
 
-		private string AddHeader( string _orig )
+		private string AddHeader( string html )
 		{
 			// Connection: Close matches closing the socket straight after each single reply.
-			return "HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nConnection: Close\r\n\r\n" + _orig;
+			return "HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nConnection: Close\r\n\r\n" + html;
 		}
 
 
