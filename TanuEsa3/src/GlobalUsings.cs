@@ -6,6 +6,6 @@ global using Ope = TE3BaseLibraries.Enums.Ope;
 global using Pos = TE3BaseLibraries.Enums.Pos;
 global using STrig = TE3BaseLibraries.Enums.STrig;
 global using Effect = TE3BaseLibraries.Enums.Effect;
-// TanuEsa3.2.cs writes Butler.OCErrorArg without importing TE3BaseLibraries.Butler, and TanuEsa3.3.cs writes OCErrorArg bare.
+// TanuEsa3.TextsAndServices.cs writes Butler.OCErrorArg without importing TE3BaseLibraries.Butler, and TanuEsa3.LogsAndMenus.cs writes OCErrorArg bare.
 global using Butler = TE3BaseLibraries.Butler.Butler;
 global using OCErrorArg = TE3BaseLibraries.Butler.Butler.OCErrorArg;
