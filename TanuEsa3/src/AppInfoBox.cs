@@ -15,10 +15,10 @@ namespace TanuEsa3
             InitializeComponent();
             // The version is the assembly version, the same one the main window's title shows.
             LabelVersion.Text = L13n.Tp("App Info", "Version") + " " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("App Info", "App Info");
             ButtonOK.Text = L13n.Tp("App Info", "OK");

@@ -49,10 +49,10 @@ namespace TanuEsa3
             account = isMain ? butler.root.mainTwitchAccount : butler.root.subTwitchAccount;
             InitializeComponent();
             TextBoxClientID.Text = account.ClientID;
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = isMain ? L13n.Tp("Auth Twitch", "Auth Main Account") : L13n.Tp("Auth Twitch", "Auth Sub Account");
             LabelDescription.Text = isMain

@@ -21,10 +21,10 @@ namespace TanuEsa3
             groups = root.Settings.CustomUserGroups.Select(g => new TE3UserGroup() { Name = g.Name, Users = new List<string>(g.Users) }).ToList();
             InitializeComponent();
             foreach (TE3UserGroup g in groups) ListBoxGroups.Items.Add(g.Name);
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Custom User Group Editor", "Custom User Group");
             LabelGroupName.Text = L13n.Tp("Custom User Group Editor", "Group Name");

@@ -17,7 +17,7 @@ namespace TanuEsa3
         {
             butler = _butler;
             InitializeComponent();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
 
             TE3Operation ope = butler.root.DefaultOperation;
             NumericUpDownVolume.Value = ope.Prop.Volume;
@@ -26,7 +26,7 @@ namespace TanuEsa3
             NumericUpDownDuration.Value = TwitchEventSettingForm.Get(ope.Prop.Poss[1].DecimalValues, Pos.Decimals.DurationMSec, 5000);
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Default Event Settings Form", "Edit Default Settings");
             LabelVolume.Text = L13n.Tp("Default Event Settings Form", "Volume");

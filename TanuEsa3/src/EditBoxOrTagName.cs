@@ -35,7 +35,7 @@ namespace TanuEsa3
 
 			Setting(false, DisplayGachaButton);
 
-			HonnyakuKonnyaku();
+			ApplyTranslations();
 		}
 
 		public EditBoxOrTagName(
@@ -63,7 +63,7 @@ namespace TanuEsa3
 			this.TextBoxNumberFormula.Visible = true;
 			this.ButtonTestFormula.Visible = true;
 
-			HonnyakuKonnyaku();
+			ApplyTranslations();
 		}
 
 		public EditBoxOrTagName(string _prevName, List<string> _existNameList)
@@ -75,7 +75,7 @@ namespace TanuEsa3
 
 			Setting(false, false);
 
-			HonnyakuKonnyaku();
+			ApplyTranslations();
 		}
 
 		/// <summary>
@@ -104,7 +104,7 @@ namespace TanuEsa3
 			this.ButtonMakeGacha.Enabled = !string.IsNullOrEmpty( this.TextBoxName.Text );
 		}
 
-		public void HonnyakuKonnyaku()
+		public void ApplyTranslations()
 		{
 			this.Text = L13n.Tp("Edit Name Form", "Name Editor");
 			this.LabelPriority.Text = L13n.Tp("Edit Name Form", "Priority");
@@ -240,7 +240,7 @@ namespace TanuEsa3
 
 					if( 0 < allnum )
 					{
-						RatioAndFileInfos ofc = new RatioAndFileInfos { TotalRatio = allnum };
+						RatioAndFileInfos group = new RatioAndFileInfos { TotalRatio = allnum };
 						foreach( var fileinfo in info.GetFiles("*", SearchOption.AllDirectories ) )
 						{
 							//拡張子見てタイプを推測
@@ -255,20 +255,20 @@ namespace TanuEsa3
 
 							TagAndType.FileInfo = fileinfo;
 
-							ofc.TWETs.Add( TagAndType);
+							group.TWETs.Add( TagAndType);
 						}
 
 						// A folder with no file of a known type adds no group, so its zero tag
 						// count cannot zero the LCM below.
-						if( 0 < ofc.TagCount )
-							files.Add( ofc );
+						if( 0 < group.TagCount )
+							files.Add( group );
 					}
 				}
 			}
 			//番号を含めていない場合
 			else
 			{
-				RatioAndFileInfos ofc = new RatioAndFileInfos();
+				RatioAndFileInfos group = new RatioAndFileInfos();
 				foreach( var fileinfo in dir.GetFiles("*", SearchOption.AllDirectories) )
 				{
 					ExtList.TagWithEType TagAndType = ExtList.GetExtType(fileinfo.Name);
@@ -278,13 +278,13 @@ namespace TanuEsa3
 
 					TagAndType.FileInfo = fileinfo;
 
-					ofc.TWETs.Add(TagAndType);
+					group.TWETs.Add(TagAndType);
 				}
 
 				// 100 per distinct tag, so GetFileListWithRatio gives every tag a weight of 100.
-				ofc.TotalRatio = ofc.TagCount * 100;
+				group.TotalRatio = group.TagCount * 100;
 
-				files.Add( ofc );
+				files.Add( group );
 			}
 
 			// With two or more groups, weights are rescaled so each group's total divides evenly
@@ -313,56 +313,56 @@ namespace TanuEsa3
 
 			//そのリストに要素を追加する
 
-			TE3SingleTriggerLine trgo;
+			TE3SingleTriggerLine triggerLine;
 			bool Changed = false;
 
 			// Requires ParentanuEditor to be set and a trigger to be selected in its list. Every
 			// entry is appended to that trigger.
 			int index = this.ParentanuEditor.ListBoxTriggerList.SelectedIndex;
 
-			trgo = (TE3SingleTriggerLine)this.ParentanuEditor.ListBoxTriggerList.Items[index];
+			triggerLine = (TE3SingleTriggerLine)this.ParentanuEditor.ListBoxTriggerList.Items[index];
 
 			this.NewName = this.TextBoxName.Text;
 
 			foreach ( var item in files )
 			{
 
-				foreach( var twetar in item.GetFileListWithRatio() )
+				foreach( var entry in item.GetFileListWithRatio() )
 				{
 					Changed = true;
 
 					//デフォルトから追加設定
 					var newOpe = DeepCopy.From<TE3Operation>(ParentanuEditor.butler.root.DefaultOperation);
 					newOpe.Te3Gacha.GachaBoxName = this.NewName;
-					newOpe.Te3Gacha.GachaTagName = twetar.Twet.Tag;
-					newOpe.Te3Gacha.GachaWeight = twetar.Ratio;
+					newOpe.Te3Gacha.GachaTagName = entry.Twet.Tag;
+					newOpe.Te3Gacha.GachaWeight = entry.Ratio;
 
 					//読み込む種類によって動きを変える
-					switch( twetar.Twet.Type )
+					switch( entry.Twet.Type )
 					{
 						case ExtList.EType.Media:
 							newOpe.TType = TargetType.MEDIA;
-							newOpe.SetOption( Ope.Strings.Media, twetar.Twet.FileInfo.FullName );
+							newOpe.SetOption( Ope.Strings.Media, entry.Twet.FileInfo.FullName );
 							break;
 						case ExtList.EType.HTML:
 							newOpe.TType = TargetType.HTML;
-							newOpe.SetOption( Ope.Strings.HtmlPath, twetar.Twet.FileInfo.FullName);
+							newOpe.SetOption( Ope.Strings.HtmlPath, entry.Twet.FileInfo.FullName);
 							break;
 						case ExtList.EType.Text:
 							// Encoding.Default is the system ANSI code page on .NET Framework, so
 							// text files are read in that encoding.
-							string text = File.ReadAllText( twetar.Twet.FileInfo.FullName, Encoding.Default );
+							string text = File.ReadAllText( entry.Twet.FileInfo.FullName, Encoding.Default );
 							newOpe.TType = TargetType.TEXT;
 							newOpe.SetOption( Ope.Strings.Text, text );
 							break;
 						case ExtList.EType.TwitchChat:
-							string text2 = File.ReadAllText( twetar.Twet.FileInfo.FullName, Encoding.Default );
+							string text2 = File.ReadAllText( entry.Twet.FileInfo.FullName, Encoding.Default );
 							newOpe.TType = TargetType.TWITCH_MSG;
 							newOpe.SetOption( Ope.Strings.ChatMessageText, text2 );
 							break;
 					}
 
-					trgo.TOps.Add( newOpe );
+					triggerLine.TOps.Add( newOpe );
 				}
 				
 			}
@@ -383,24 +383,24 @@ namespace TanuEsa3
 		/// NumberOnly. Any miss clears the matches, and the caller then scans the whole folder as
 		/// one group.
 		/// </summary>
-		private IsAllNumberCheck IsAllNumberName( DirectoryInfo[] strs )
+		private IsAllNumberCheck IsAllNumberName( DirectoryInfo[] dirs )
 		{
 			IsAllNumberCheck c = new IsAllNumberCheck();
 
 			c.IsAllNumber = true;
 
-			if( strs.Length == 0 )
+			if( dirs.Length == 0 )
 			{
 				c.IsAllNumber = false;
 				return c;
 			}
 
-			foreach( var str in strs )
+			foreach( var dir in dirs )
 			{
-				MatchCollection match = ExtList.NumberOnly.Matches( str.Name );
+				MatchCollection match = ExtList.NumberOnly.Matches( dir.Name );
 				if( match?.Count > 0)
 				{
-					c.Matches.Add( str, match);
+					c.Matches.Add( dir, match);
 				}
 				else
 				{
@@ -429,8 +429,8 @@ namespace TanuEsa3
 				if( double.TryParse( table.Compute( formula, "" ).ToString(), out var number ) )
 				{
 					Console.WriteLine(number);
-					int index = (int)Math.Floor( (double)number );
-					MessageBox.Show(L13n.Tp("Operation Settings", "Examination passed. ") + "\r\n" + numberStr + " => " + index.ToString() );
+					int result = (int)Math.Floor( number );
+					MessageBox.Show(L13n.Tp("Operation Settings", "Examination passed. ") + "\r\n" + numberStr + " => " + result.ToString() );
 				}
 				else
 				{
@@ -491,10 +491,10 @@ namespace TanuEsa3
 
 		public List<TagWithETypeAndRatio> GetFileListWithRatio()
 		{
-			List<TagWithETypeAndRatio> yumes = new List<TagWithETypeAndRatio>();
+			List<TagWithETypeAndRatio> result = new List<TagWithETypeAndRatio>();
 
 			//存在チェック
-			if( TWETs.Count < 1 ) return yumes;
+			if( TWETs.Count < 1 ) return result;
 
 			if (tagList is null)
 			{
@@ -511,14 +511,14 @@ namespace TanuEsa3
 
 				// Only the first entry of a tag carries the tag's share; the rest get weight 0, so
 				// a tag is drawn at one share however many files it has.
-				yumes.Add( new TagWithETypeAndRatio { Ratio = calcRatio, Twet = alltags[0] } );
+				result.Add( new TagWithETypeAndRatio { Ratio = calcRatio, Twet = alltags[0] } );
 				for (int i = 1; i < alltags.Count; i++)
 				{
-					yumes.Add( new TagWithETypeAndRatio { Ratio = 0, Twet = alltags[i] } );
+					result.Add( new TagWithETypeAndRatio { Ratio = 0, Twet = alltags[i] } );
 				}
 			}
 
-			return yumes;
+			return result;
 		}
 	}
 
@@ -533,12 +533,12 @@ namespace TanuEsa3
 		{
 			if (ints.Length < 2) throw new ArgumentException("less args count. need 2 args at least.");
 
-			int yume = ints[0];
+			int lcm = ints[0];
 			for (int i = 1; i < ints.Length; i++)
 			{
-				yume = Lcm(yume, ints[i]);
+				lcm = Lcm(lcm, ints[i]);
 			}
-			return yume;
+			return lcm;
 		}
 
 		public static int Gcd(int a, int b)
@@ -550,8 +550,7 @@ namespace TanuEsa3
 
 			while (b != 0)
 			{
-				int temp = a % b;
-				(a, b) = (b, temp);
+				(a, b) = (b, a % b);
 			}
 
 			return a;
@@ -561,12 +560,12 @@ namespace TanuEsa3
 		{
 			if (ints.Length < 2) throw new ArgumentException("less args count. need 2 args at least.");
 
-			int yume = ints[0];
+			int gcd = ints[0];
 			for (int i = 1; i < ints.Length; i++)
 			{
-				yume = Gcd(yume, ints[i]);
+				gcd = Gcd(gcd, ints[i]);
 			}
-			return yume;
+			return gcd;
 			}
 		}
 }

@@ -38,10 +38,10 @@ namespace TanuEsa3
             // A reward can only be paused once it exists.
             CheckBoxPaused.Visible = !isNew;
             ShowColor();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = isNew ? L13n.Tp("Edit CP Reward", "Create a Channel Point Reward") : L13n.Tp("Edit CP Reward", "Edit the Channel Point Reward");
             LabelTitle.Text = L13n.Tp("Edit CP Reward", "Title (required)");

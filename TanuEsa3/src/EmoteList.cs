@@ -22,10 +22,10 @@ namespace TanuEsa3
         {
             butler = _butler;
             InitializeComponent();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Emote List", "Emotes");
             LabelStatus.Text = L13n.Tp("Emote List", "Loading emotes...");

@@ -27,7 +27,7 @@ namespace TanuEsa3
             var ret = new TagWithEType();
             // This holds the start index of the best match so far. int.MaxValue means nothing has
             // matched yet.
-            var MaxMinusIndex = int.MaxValue;
+            var bestMatchIndex = int.MaxValue;
             var FilenameToLower = filename.ToLower();
             // On the first call only, ".mp3" is added to the Media list. Distinct keeps it from
             // being listed twice.
@@ -51,19 +51,19 @@ namespace TanuEsa3
                     // The smallest start index wins, so the longest matching extension is kept
                     // whatever the dictionary order. For example, "live.chat.txt" matches ".txt"
                     // at 9 and ".chat.txt" at 4, so it ends up as TwitchChat.
-                    if (indexOf != -1 && indexOf + ex.Length == filename.Length && indexOf < MaxMinusIndex)
+                    if (indexOf != -1 && indexOf + ex.Length == filename.Length && indexOf < bestMatchIndex)
                     {
-                        MaxMinusIndex = indexOf;
+                        bestMatchIndex = indexOf;
                         ret.Type = ett;
-                        var repet = filename.Substring(0, indexOf);
+                        var tag = filename.Substring(0, indexOf);
                         // Only one trailing ".digits" group is removed. For example, "show.3.mp4"
                         // gives the tag "show", while "a.1.2.mp4" gives "a.1".
-                        if (DotPlustNum.IsMatch(repet))
+                        if (DotPlustNum.IsMatch(tag))
                         {
-                            var n = repet.LastIndexOf('.');
-                            repet = repet.Substring(0, n);
+                            var n = tag.LastIndexOf('.');
+                            tag = tag.Substring(0, n);
                         }
-                        ret.Tag = repet;
+                        ret.Tag = tag;
                     }
                 }
             }

@@ -21,10 +21,10 @@ namespace TanuEsa3
             InitializeComponent();//自動的に書いてくれるモノらしいぞい
             // Runs after InitializeComponent, so the translated texts replace the designer's
             // defaults.
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()//日本語化
+        public void ApplyTranslations()//日本語化
         {
             this.Text = L13n.Tp("General Settings Form", "General Settings Form");
             TabPageTE3.Text = L13n.Tp("General Settings Form", "TanuEsa3");

@@ -21,10 +21,10 @@ namespace TanuEsa3
             {
                 DataGridViewNickNames.Rows.Add(nick.Key, nick.Value);
             }
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Nick Name Editor", "Nick Name Settings");
             ColumnLogin.HeaderText = L13n.Tp("Nick Name Editor", "Login ID");

@@ -24,10 +24,10 @@ namespace TanuEsa3
         public OBSQrCodeDetector()
         {
             InitializeComponent();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("OBS QR Code Detector", "Detect settings from QR Code");
             LabelDescription.Text = L13n.Tp("OBS QR Code Detector", "In OBS, open Tools > WebSocket Server Settings > Show Connect Info, and read its QR code:");

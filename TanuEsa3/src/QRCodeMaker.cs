@@ -15,10 +15,10 @@ namespace TanuEsa3
         public QRCodeMaker()
         {
             InitializeComponent();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("QR Code Maker", "QR Code");
             ButtonClose.Text = L13n.Tp("QR Code Maker", "Close");

@@ -19,12 +19,12 @@ namespace TanuEsa3
         {
             root = _root;
             InitializeComponent();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
             backups = new DirectoryInfo(backupDir).GetFiles().OrderByDescending(x => x.LastWriteTimeUtc).ThenByDescending(x => x.Name).ToArray();
             foreach (FileInfo f in backups) ListBoxBackups.Items.Add(f.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss") + "  " + f.Name);
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Restore From Backup", "Restore triggers from backup");
             ButtonRestore.Text = L13n.Tp("Restore From Backup", "Restore");

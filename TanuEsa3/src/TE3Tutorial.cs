@@ -56,7 +56,7 @@ namespace TanuEsa3
             switch (_type) {
                 case TutorialType.General:
                 {
-                    // Texts pass through L13n.Tp only once, here, so a later HonnyakuKonnyaku call
+                    // Texts pass through L13n.Tp only once, here, so a later ApplyTranslations call
                     // leaves page titles and descriptions unchanged. Readed starts false in forced
                     // mode and true otherwise, and showing the page sets it to true. Each "\n" in
                     // a description becomes a line break in the centred label.
@@ -529,7 +529,7 @@ namespace TanuEsa3
             }
 
             // Called last so it overwrites the designer's captions.
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace TanuEsa3
         /// again, but it never touches the page texts, which were fixed when the constructor built
         /// them.
         /// </summary>
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Tutorial", "Tutorial");
             ButtonPrev.Text = L13n.Tp("Tutorial", "Previous");

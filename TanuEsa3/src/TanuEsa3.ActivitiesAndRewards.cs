@@ -53,13 +53,13 @@ namespace TanuEsa3
     private void ToolStripMenuItemChannelActivitiesReset_Click(object sender, EventArgs e)
     {
       // Only Yes resets. No and Cancel both leave the activities alone.
-      DialogResult result1 = MessageBox.Show(
+      DialogResult result = MessageBox.Show(
         TE3L.Tp("Main Form", "Are you sure you want to reset all activities? "),
         TE3L.Tp("Main Form", "confirmation"),
         MessageBoxButtons.YesNoCancel,
         MessageBoxIcon.Question);
 
-      if (result1 == DialogResult.Yes)
+      if (result == DialogResult.Yes)
       {
         butler.ResetActivities();
       }
@@ -106,7 +106,7 @@ namespace TanuEsa3
       SaveActivity("save all activities", defaultFilename, activities.ToString());
     }
 
-    private void ToolStripMenuItemChatUsers_Click(object sender, EventArgs e)
+    private void ToolStripMenuItemSaveChatUsers_Click(object sender, EventArgs e)
     {
       string defaultFilename = "chatuser_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt";
 
@@ -498,8 +498,8 @@ namespace TanuEsa3
         if (bt.CP.Id == reward.Id)
         {
           bt.CP = reward;
-          ButtonStateChangeHandler Ev = new ButtonStateChangeHandler(TargetButtonChangeState);
-          this.Invoke(Ev, new object[]{ bt});
+          ButtonStateChangeHandler stateHandler = new ButtonStateChangeHandler(TargetButtonChangeState);
+          this.Invoke(stateHandler, new object[]{ bt});
         }
       }
     }

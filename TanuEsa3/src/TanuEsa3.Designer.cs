@@ -163,7 +163,7 @@ namespace TanuEsa3
         private System.Windows.Forms.TableLayoutPanel TableLayoutPanelSystemLogMainTable;
         private System.Windows.Forms.TextBox TextBoxSystemLog;
         private System.Windows.Forms.TableLayoutPanel TableLayoutPanelSystemLogBottomTable;
-        private System.Windows.Forms.Button ButtonSaveSystemLog;
+        private System.Windows.Forms.Button ButtonOpenSystemLogFolder;
         private System.Windows.Forms.Button ButtonClearSystemLog;
         private System.Windows.Forms.TabPage TabPageChatLog;
         private System.Windows.Forms.TableLayoutPanel TableLayoutPanelChatLogMainTable;
@@ -355,7 +355,7 @@ namespace TanuEsa3
             TableLayoutPanelSystemLogMainTable = new System.Windows.Forms.TableLayoutPanel();
             TextBoxSystemLog = new System.Windows.Forms.TextBox();
             TableLayoutPanelSystemLogBottomTable = new System.Windows.Forms.TableLayoutPanel();
-            ButtonSaveSystemLog = new System.Windows.Forms.Button();
+            ButtonOpenSystemLogFolder = new System.Windows.Forms.Button();
             ButtonClearSystemLog = new System.Windows.Forms.Button();
             TabPageChatLog = new System.Windows.Forms.TabPage();
             TableLayoutPanelChatLogMainTable = new System.Windows.Forms.TableLayoutPanel();
@@ -978,7 +978,7 @@ namespace TanuEsa3
             ToolStripMenuItemUnboundTrigger.Name = "ToolStripMenuItemUnboundTrigger";
             ToolStripMenuItemUnboundTrigger.Size = new System.Drawing.Size(206, 22);
             ToolStripMenuItemUnboundTrigger.Text = "Unbound Trigger";
-            ToolStripMenuItemUnboundTrigger.Click += ToolStripMenuItem_ClickunboundTrigger;
+            ToolStripMenuItemUnboundTrigger.Click += ToolStripMenuItemUnboundTrigger_Click;
             // 
             // toolStripSeparator1
             // 
@@ -1322,7 +1322,7 @@ namespace TanuEsa3
             ToolStripMenuItemSaveChatUsers.Name = "ToolStripMenuItemSaveChatUsers";
             ToolStripMenuItemSaveChatUsers.Size = new System.Drawing.Size(220, 22);
             ToolStripMenuItemSaveChatUsers.Text = "Chat Users";
-            ToolStripMenuItemSaveChatUsers.Click += ToolStripMenuItemChatUsers_Click;
+            ToolStripMenuItemSaveChatUsers.Click += ToolStripMenuItemSaveChatUsers_Click;
             // 
             // ToolStripMenuItemSaveChannelPointRedemption
             // 
@@ -1523,7 +1523,7 @@ namespace TanuEsa3
             TableLayoutPanelSystemLogBottomTable.ColumnCount = 2;
             TableLayoutPanelSystemLogBottomTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             TableLayoutPanelSystemLogBottomTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            TableLayoutPanelSystemLogBottomTable.Controls.Add(ButtonSaveSystemLog, 0, 0);
+            TableLayoutPanelSystemLogBottomTable.Controls.Add(ButtonOpenSystemLogFolder, 0, 0);
             TableLayoutPanelSystemLogBottomTable.Controls.Add(ButtonClearSystemLog, 0, 0);
             TableLayoutPanelSystemLogBottomTable.Dock = System.Windows.Forms.DockStyle.Fill;
             TableLayoutPanelSystemLogBottomTable.Location = new System.Drawing.Point(3, 165);
@@ -1533,16 +1533,16 @@ namespace TanuEsa3
             TableLayoutPanelSystemLogBottomTable.Size = new System.Drawing.Size(422, 34);
             TableLayoutPanelSystemLogBottomTable.TabIndex = 0;
             // 
-            // ButtonSaveSystemLog
+            // ButtonOpenSystemLogFolder
             // 
-            ButtonSaveSystemLog.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            ButtonSaveSystemLog.Location = new System.Drawing.Point(214, 5);
-            ButtonSaveSystemLog.Name = "ButtonSaveSystemLog";
-            ButtonSaveSystemLog.Size = new System.Drawing.Size(163, 23);
-            ButtonSaveSystemLog.TabIndex = 2;
-            ButtonSaveSystemLog.Text = "Open System Log Directory";
-            ButtonSaveSystemLog.UseVisualStyleBackColor = true;
-            ButtonSaveSystemLog.Click += ButtonSaveSystemLog_Click;
+            ButtonOpenSystemLogFolder.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            ButtonOpenSystemLogFolder.Location = new System.Drawing.Point(214, 5);
+            ButtonOpenSystemLogFolder.Name = "ButtonOpenSystemLogFolder";
+            ButtonOpenSystemLogFolder.Size = new System.Drawing.Size(163, 23);
+            ButtonOpenSystemLogFolder.TabIndex = 2;
+            ButtonOpenSystemLogFolder.Text = "Open System Log Directory";
+            ButtonOpenSystemLogFolder.UseVisualStyleBackColor = true;
+            ButtonOpenSystemLogFolder.Click += ButtonOpenSystemLogFolder_Click;
             // 
             // ButtonClearSystemLog
             // 

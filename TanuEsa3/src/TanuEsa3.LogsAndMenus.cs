@@ -260,8 +260,8 @@ namespace TanuEsa3
         {
             // The button panel is disabled before any awaited work, so rewards cannot be clicked
             // while the list is rebuilt. It is re-enabled only on the validated path.
-            ControlEnablingHandler RHandler = new ControlEnablingHandler(ControlEnabling);
-            Invoke(RHandler, TableLayoutPanelCPButtonList, false);
+            ControlEnablingHandler enablingHandler = new ControlEnablingHandler(ControlEnabling);
+            Invoke(enablingHandler, TableLayoutPanelCPButtonList, false);
             if (butler.MainAccountValidated)
             {
                 // After ConfigureAwait(false) the rest runs off the UI thread, so every control
@@ -274,20 +274,20 @@ namespace TanuEsa3
                 Invoke(statusBarUpdateHandler, result.ToString() + L13n.Tp("Main Form"," item(s) of channel point rewards was obtained. "), Color.Blue);
                 AvailableCPListResetHandler availableCPListResetHandler = new AvailableCPListResetHandler(EditableCPListButtonReset);
                 Invoke(availableCPListResetHandler);
-                Invoke(RHandler, TableLayoutPanelCPButtonList, true);
+                Invoke(enablingHandler, TableLayoutPanelCPButtonList, true);
             }
         }
 
         private async Task GetManagableChannelPoints()
         {
-            ControlEnablingHandler RHandler = new ControlEnablingHandler(ControlEnabling);
-            Invoke(RHandler, TableLayoutPanelCPButtonList, false);
+            ControlEnablingHandler enablingHandler = new ControlEnablingHandler(ControlEnabling);
+            Invoke(enablingHandler, TableLayoutPanelCPButtonList, false);
             if (butler.MainAccountValidated)
             {
                 await butler.GetManagableChannelPointList().ConfigureAwait(false);
                 AvailableCPListResetHandler availableCPListResetHandler = new AvailableCPListResetHandler(EditableCPListButtonReset);
                 Invoke(availableCPListResetHandler);
-                Invoke(RHandler, TableLayoutPanelCPButtonList, true);
+                Invoke(enablingHandler, TableLayoutPanelCPButtonList, true);
             }
         }
         #endregion Twitch Channel Point
@@ -388,7 +388,7 @@ namespace TanuEsa3
             SaveTextDialog("Save Chat Log", "chatlog_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt", TextBoxChatLog.Text);
         }
 
-        private void ButtonSaveSystemLog_Click(object sender, EventArgs e)
+        private void ButtonOpenSystemLogFolder_Click(object sender, EventArgs e)
         {
             // This opens the systemlog folder under ExecPath. SystemLogToFile writes relative to
             // the working directory, so the two match only when those are the same place.
@@ -540,7 +540,7 @@ namespace TanuEsa3
             if (currentLanguage != newLanguage)
             {
                 L13n.SetCulture(newLanguage);
-                HonnyakuKonnyaku();
+                ApplyTranslations();
             }
         }
 
@@ -808,7 +808,7 @@ namespace TanuEsa3
             OpenEventEditor(TE3BaseLibraries.Enums.Trigger.Type.ET_Timer);
         }
 
-        private void ToolStripMenuItem_ClickunboundTrigger(object sender, EventArgs e)
+        private void ToolStripMenuItemUnboundTrigger_Click(object sender, EventArgs e)
         {
             OpenEventEditor(TE3BaseLibraries.Enums.Trigger.Type.ET_unboundTrigger);
         }

@@ -8,10 +8,8 @@ using System.Media;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TanuEsa3.NICOLive;
 using TE3BaseLibraries;
 using TE3BaseLibraries.Enums.Root;
-using TE3BaseLibraries.Utils;
 
 namespace TanuEsa3
 {
@@ -24,7 +22,7 @@ namespace TanuEsa3
         /// items share keys such as "Start", "End" or "Copy URL", so one translation serves all of
         /// them; a label needing different wording needs its own key.
         /// </summary>
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.LabelLeftFrameTitle.Text = L13n.Tp("Main Form", "Services Health");
             this.TabPageSystemMessage.Text = L13n.Tp("Main Form", "System Message");
@@ -33,7 +31,7 @@ namespace TanuEsa3
             this.TabPageCPAvailability.Text = L13n.Tp("Main Form", "Managable Rewards");
             this.TabPageTanuNotifier.Text = L13n.Tp("Main Form", "Notice");
             this.ButtonClearSystemLog.Text = L13n.Tp("Main Form", "Clear System Log");
-            this.ButtonSaveSystemLog.Text = L13n.Tp("Main Form", "Open System Log Directory");
+            this.ButtonOpenSystemLogFolder.Text = L13n.Tp("Main Form", "Open System Log Directory");
             this.ButtonClearChatLog.Text = L13n.Tp("Main Form", "Clear Chat Log");
             this.ButtonSaveChatLog.Text = L13n.Tp("Main Form", "Save Chat Log");
             this.ButtonCPCreate.Text = L13n.Tp("Main Form", "Create");

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using TE3BaseLibraries;
 using TE3BaseLibraries.Butler;
 using TE3BaseLibraries.Enums;
-using TE3BaseLibraries.Tena;
 using ZXing;
 using ZXing.QrCode.Internal;
 
@@ -54,7 +53,7 @@ namespace TanuEsa3
         private ToolStripMenuItem ToolStripMenuItemCPSwitchResume = new ToolStripMenuItem() { Text = L13n.Tp("Main Form", "CP Resume") };
         private ToolStripMenuItem ToolStripMenuItemCPEdit = new ToolStripMenuItem() { Text = L13n.Tp("Main Form", "CP Edit") };
         private ToolStripMenuItem ToolStripMenuItemCPDelete = new ToolStripMenuItem() { Text = L13n.Tp("Main Form", "CP Delete") };
-        // The environment variable TANUESA3_NOTIFIER_URL (e.g. stubs/NoticeStandIn) replaces the address.
+        // The environment variable TANUESA3_NOTIFIER_URL replaces the address.
         private string TanuNotifierURL = Environment.GetEnvironmentVariable("TANUESA3_NOTIFIER_URL") ?? "https://notifier.example/test/Notifier.txt";
         /// <summary>
         /// One HttpClient is kept for the life of the form and reused for every request.
@@ -186,7 +185,7 @@ namespace TanuEsa3
             }
 
             // translate
-            HonnyakuKonnyaku();
+            ApplyTranslations();
 
             // Called last, so a slow or failing notice fetch cannot delay anything else in Load.
             TanuNotifierCheck();

@@ -22,11 +22,11 @@ namespace TanuEsa3
         {
             butler = _butler;
             InitializeComponent();
-            HonnyakuKonnyaku();
+            ApplyTranslations();
             foreach (Trigger.Type t in types) ComboBoxTriggerType.Items.Add(TwitchEventSettingForm.TypeName(t));
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Test Operations Form", "Send Test Operations");
             ButtonSend.Text = L13n.Tp("Test Operations Form", "Send");

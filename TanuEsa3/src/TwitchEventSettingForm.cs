@@ -104,10 +104,10 @@ namespace TanuEsa3
             foreach (Control c in new Control[] { LabelKeyList, FlowLayoutPanelKeyList, LabelMatchingPattern, ComboBoxMatchingPattern, LabelKeywords, TextBoxKeywords }) c.Visible = keywords;
             LabelReward.Visible = ComboBoxReward.Visible = type == Trigger.Type.ET_ChannelPoints || type == Trigger.Type.ET_CustomPowerUp;
             for (int i = 0; i < numberLabels.Length; i++) numberLabels[i].Visible = numberUpDowns[i].Visible = i < numberKeys.Length;
-            HonnyakuKonnyaku();
+            ApplyTranslations();
         }
 
-        public void HonnyakuKonnyaku()
+        public void ApplyTranslations()
         {
             this.Text = L13n.Tp("Event Settings Form", "Event Settings") + " - " + TypeName(type);
             GroupBoxTriggerList.Text = L13n.Tp("Event Settings Form", "Trigger List");

@@ -199,14 +199,14 @@ namespace TanuEsa3.EZSettings.UControlls
 
                             TE3BaseLibraries.TE3PosOption pos1 = ope.Prop.Poss[1];
                             // Duration is multiplied by 1000, so 2.5 becomes 2500 ms.
-                            pos1.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.DurationMSec, ((decimal)1000) * file.Duration);
+                            pos1.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.DurationMSec, 1000 * file.Duration);
                         }
 
                         // Exclusions are stored on each operation, not on the trigger, so every
                         // gacha entry gets its own copy.
                         if (CheckBoxExcludeSelf.Checked)
                         {
-                            ((TE3BaseLibraries.TE3TwitchRoleParent)ope.DeniedList.Roles).Broadcaster = true;
+                            ope.DeniedList.Roles.Broadcaster = true;
                         }
 
                         if (CheckBoxExcludeBots.Checked)
@@ -260,12 +260,12 @@ namespace TanuEsa3.EZSettings.UControlls
                     pos0.SetSettings(TE3BaseLibraries.Enums.Pos.Bools.CheckedRandomAvoidOverlap, false);
 
                     TE3BaseLibraries.TE3PosOption pos1 = ope.Prop.Poss[1];
-                    pos1.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.DurationMSec, ((decimal)1000) * gacha.SingleFile.Duration);
+                    pos1.SetSettings(TE3BaseLibraries.Enums.Pos.Decimals.DurationMSec, 1000 * gacha.SingleFile.Duration);
                 }
 
                 if (CheckBoxExcludeSelf.Checked)
                 {
-                    ((TE3BaseLibraries.TE3TwitchRoleParent)ope.DeniedList.Roles).Broadcaster = true;
+                    ope.DeniedList.Roles.Broadcaster = true;
                 }
 
                 if (CheckBoxExcludeBots.Checked)

@@ -9,7 +9,6 @@ using TE3BaseLibraries.Enums;
 using TE3BaseLibraries.Enums.Ope;
 using TE3BaseLibraries.Enums.Pos;
 using TE3BaseLibraries.Enums.Trigger;
-using TE3BaseLibraries.I18n;
 using Type = TE3BaseLibraries.Enums.Trigger.Type;
 using Bools = TE3BaseLibraries.Enums.Pos.Bools;
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using TanuEsa3.Housekeeper;
 using TE3BaseLibraries;
 using TE3BaseLibraries.Butler;
 using TE3BaseLibraries.Enums;

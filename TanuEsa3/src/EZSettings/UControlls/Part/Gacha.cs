@@ -181,7 +181,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
                     gfg.Files.Add(new SingleFileSetting
                     {
                         FileName = string.Empty,
-                        PosInt = 4,
+                        PosInt = (int)Pos.Base.MiddleCenter,
                         IsRandomPos = false,
                         Duration = 5,
                         Size = 100,
@@ -423,9 +423,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part
             {
                 using (Brush br = new SolidBrush(e.ForeColor))
                 {
-                    string aaa = ((ListBox)sender).Items[e.Index].ToString();
-
-                    e.Graphics.DrawString(aaa, e.Font, br, e.Bounds);
+                    e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), e.Font, br, e.Bounds);
                 }
             }
             e.DrawFocusRectangle();

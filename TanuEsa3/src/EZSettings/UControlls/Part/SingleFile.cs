@@ -48,7 +48,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part {
 			this.IsReseting = true;
 			this.FileName = string.Empty;
 			this.CheckBoxRandomPos.Checked = false;
-			this.ComboBoxPosition.SelectedIndex = 4;
+			this.ComboBoxPosition.SelectedIndex = (int)Pos.Base.MiddleCenter;
 			this.NumericUpDownDuration.Value = 5;
 			this.NumericUpDownSize.Value = 100;
 			this.NumericUpDownVolume.Value = 100;
@@ -79,7 +79,7 @@ namespace TanuEsa3.EZSettings.UControlls.Part {
 			foreach (string x in PList.Presets) { this.ComboBoxPosition.Items.Add(x); }
 
 			// 場所上の初期値
-			if (this.ComboBoxPosition.Items.Count > 0) { this.ComboBoxPosition.SelectedIndex = 4; }
+			if (this.ComboBoxPosition.Items.Count > 0) { this.ComboBoxPosition.SelectedIndex = (int)Pos.Base.MiddleCenter; }
 		}
 
 		#region ボタン×１
