@@ -15,7 +15,7 @@ if [ -f "$STANDIN" ]; then
     mono "$STANDIN" --port 18080 > "$LOG/standin.log" 2>&1 &
     STANDIN_PID=$!
     trap 'kill $STANDIN_PID 2>/dev/null' EXIT
-    for _ in $(seq 1 50); do curl -s -o /dev/null http://127.0.0.1:18080/ && break; sleep 0.2; done
+    for _ in $(seq 1 50); do curl -s -o /dev/null "$ZENNOFEN_TWITCH_STANDIN/" && break; sleep 0.2; done
 fi
 
 # -noappdomain: unloading a test AppDomain waits for every socket thread the tests left behind.

@@ -19,7 +19,7 @@ namespace TE3BaseLibraries.Butler
 {
     public partial class Butler
     {
-        private static readonly Random gachaRandom = new Random();
+        private static readonly Random random = new Random();
         private TimeKeeper timeKeeper;
 
         /// <summary>
@@ -28,8 +28,7 @@ namespace TE3BaseLibraries.Butler
         /// </summary>
         public void DispatchTwitchEvent(Enums.Trigger.Type type, TwitchEventValues values)
         {
-            List<TE3SingleTriggerLine> lines = Triggers.GetTriggersByType(type).ToList();
-            foreach (TE3SingleTriggerLine line in lines.OrderBy(x => x.Priority))
+            foreach (TE3SingleTriggerLine line in Triggers.GetTriggersByType(type).ToList().OrderBy(x => x.Priority))
             {
                 // A bad keyword pattern stops only its own trigger.
                 try
@@ -239,7 +238,7 @@ namespace TE3BaseLibraries.Butler
                 int total = tags.Sum(t => t.Sum(o => o.Te3Gacha.GachaWeight));
                 if (total <= 0) continue;
                 int r;
-                lock (gachaRandom) r = gachaRandom.Next(total);
+                lock (random) r = random.Next(total);
                 foreach (IGrouping<object, TE3Operation> tag in tags)
                 {
                     r -= tag.Sum(o => o.Te3Gacha.GachaWeight);
@@ -376,7 +375,7 @@ namespace TE3BaseLibraries.Butler
         private static Clip PickOne(List<Clip> clips)
         {
             if (clips == null || clips.Count == 0) return null;
-            lock (gachaRandom) return clips[gachaRandom.Next(clips.Count)];
+            lock (random) return clips[random.Next(clips.Count)];
         }
 
         private async Task<TwitchChannelInfo> LookUpChannel(string login)
@@ -400,20 +399,20 @@ namespace TE3BaseLibraries.Butler
         private async Task<string> Expand(string text, TE3Operation ope, TwitchEventValues values, bool escape = false)
         {
             if (string.IsNullOrEmpty(text) || text.IndexOf('%') < 0) return text;
-            Func<string, string> v = s => escape && s != null ? Uri.EscapeDataString(s) : s;
+            Func<string, string> escaped = s => escape && s != null ? Uri.EscapeDataString(s) : s;
             string nick = TE3Settings.NickNames.FirstOrDefault(x => string.Equals(x.Key, values.UserLogin, StringComparison.OrdinalIgnoreCase))?.Value;
             text = text
-                .Replace("%nick%", v(string.IsNullOrEmpty(nick) ? values.UserName : nick))
-                .Replace("%name%", v(values.UserName))
-                .Replace("%loginid%", v(values.UserLogin))
-                .Replace("%rawmessage%", v(values.Message))
-                .Replace("%comment%", v(values.Message))
+                .Replace("%nick%", escaped(string.IsNullOrEmpty(nick) ? values.UserName : nick))
+                .Replace("%name%", escaped(values.UserName))
+                .Replace("%loginid%", escaped(values.UserLogin))
+                .Replace("%rawmessage%", escaped(values.Message))
+                .Replace("%comment%", escaped(values.Message))
                 .Replace("%hypelv%", values.Level.ToString());
             if (text.Contains("%number%")) text = text.Replace("%number%", NumberOf(ope, values));
             if (text.Contains("%gametitle%") || text.Contains("%streamtitle%"))
             {
                 TwitchChannelInfo info = await LookUpChannel(values.UserLogin).ConfigureAwait(false);
-                text = text.Replace("%gametitle%", v(info.GameTitle)).Replace("%streamtitle%", v(info.StreamTitle));
+                text = text.Replace("%gametitle%", escaped(info.GameTitle)).Replace("%streamtitle%", escaped(info.StreamTitle));
             }
             return text;
         }

@@ -117,7 +117,7 @@ namespace TE3BaseLibraries.Butler
         /// <summary>
         /// Values of an IRC line: the sender (JOIN and PART carry only the login) and the text.
         /// </summary>
-        private static TwitchEventValues Irc(EventArgData e, string number = null)
+        private static TwitchEventValues IrcValues(EventArgData e, string number = null)
         {
             return new TwitchEventValues
             {
@@ -129,7 +129,7 @@ namespace TE3BaseLibraries.Butler
         /// <summary>
         /// Values of a gifted sub: the recipient, from the msg-param tags.
         /// </summary>
-        private static TwitchEventValues Recipient(EventArgData e)
+        private static TwitchEventValues RecipientValues(EventArgData e)
         {
             return new TwitchEventValues
             {
@@ -138,7 +138,7 @@ namespace TE3BaseLibraries.Butler
             };
         }
 
-        private static TwitchEventValues Es(ESEventArg e, string number = null)
+        private static TwitchEventValues EventSubValues(ESEventArg e, string number = null)
         {
             return new TwitchEventValues
             {
@@ -152,50 +152,50 @@ namespace TE3BaseLibraries.Butler
         /// </summary>
         private void HookIrc(ZennoFen.IRC.Client c)
         {
-            c.OnFirstChatInThisSession += (s, e) => Raise(Type.ChatFirstInThisSession, Irc(e), e.Message, null);
-            c.OnFirstChatOnThisChannel += (s, e) => Raise(Type.ChatFirstOnThisChannel, Irc(e), e.Message, null);
-            c.OnChatRecieve += (s, e) => { RecordChatUser(Irc(e)); Raise(Type.ChatText, Irc(e), e.Message, null); };
-            c.OnChatCommandRecieve += (s, e) => { RecordChatUser(Irc(e)); Raise(Type.ChatCommand, Irc(e), e.Message, e.OptionalMessage); };
-            c.OnHighlightedMessage += (s, e) => { RecordChatUser(Irc(e)); Raise(Type.ET_HighlightedMessage, Irc(e), e.Message, null); };
-            c.OnGigantifiedEmoteMessage += (s, e) => Raise(Type.ET_GigantifiedEmoteMessage, Irc(e), e.Message, null);
-            c.OnAnimatedMessageSimmer += (s, e) => Raise(Type.ET_AnimatedMessageSimmer, Irc(e), e.Message, null);
-            c.OnAnimatedMessageRainbowEclipse += (s, e) => Raise(Type.ET_AnimatedMessageRainbowEclipse, Irc(e), e.Message, null);
-            c.OnAnimatedMessageCosmicAbyss += (s, e) => Raise(Type.ET_CosmicAbyss, Irc(e), e.Message, null);
-            c.OnIRCUserJoin += (s, e) => Raise(Type.ChatJoin, Irc(e), null, null);
-            c.OnIRCUserPart += (s, e) => Raise(Type.ChatPart, Irc(e), null, null);
+            c.OnFirstChatInThisSession += (s, e) => Raise(Type.ChatFirstInThisSession, IrcValues(e), e.Message, null);
+            c.OnFirstChatOnThisChannel += (s, e) => Raise(Type.ChatFirstOnThisChannel, IrcValues(e), e.Message, null);
+            c.OnChatRecieve += (s, e) => { RecordChatUser(IrcValues(e)); Raise(Type.ChatText, IrcValues(e), e.Message, null); };
+            c.OnChatCommandRecieve += (s, e) => { RecordChatUser(IrcValues(e)); Raise(Type.ChatCommand, IrcValues(e), e.Message, e.OptionalMessage); };
+            c.OnHighlightedMessage += (s, e) => { RecordChatUser(IrcValues(e)); Raise(Type.ET_HighlightedMessage, IrcValues(e), e.Message, null); };
+            c.OnGigantifiedEmoteMessage += (s, e) => Raise(Type.ET_GigantifiedEmoteMessage, IrcValues(e), e.Message, null);
+            c.OnAnimatedMessageSimmer += (s, e) => Raise(Type.ET_AnimatedMessageSimmer, IrcValues(e), e.Message, null);
+            c.OnAnimatedMessageRainbowEclipse += (s, e) => Raise(Type.ET_AnimatedMessageRainbowEclipse, IrcValues(e), e.Message, null);
+            c.OnAnimatedMessageCosmicAbyss += (s, e) => Raise(Type.ET_CosmicAbyss, IrcValues(e), e.Message, null);
+            c.OnIRCUserJoin += (s, e) => Raise(Type.ChatJoin, IrcValues(e), null, null);
+            c.OnIRCUserPart += (s, e) => Raise(Type.ChatPart, IrcValues(e), null, null);
             // CLEARCHAT names the target login in its text; a timeout carries its seconds.
             c.OnIRCUserBanned += (s, e) => Raise(Type.ET_Ban, new TwitchEventValues { UserId = e.SearchTags("target-user-id"), UserLogin = e.SearchParams(1), UserName = e.SearchParams(1), Tags = e.Tags }, null, null);
             c.OnIRCUserTimeouted += (s, e) => Raise(Type.ET_Timeout, new TwitchEventValues { UserId = e.SearchTags("target-user-id"), UserLogin = e.SearchParams(1), UserName = e.SearchParams(1), Number = e.SearchTags("ban-duration"), Tags = e.Tags }, null, e.SearchTags("ban-duration"));
             c.OnTwitchRaidRecieve += (s, e) =>
             {
-                TwitchEventValues v = Irc(e, e.SearchTags("msg-param-viewerCount"));
+                TwitchEventValues v = IrcValues(e, e.SearchTags("msg-param-viewerCount"));
                 Record(Raids, v, v.Number + " viewer(s)");
                 Raise(Type.ET_Raid, v, null, v.Number);
             };
             c.OnTwitchCheerRecieve += (s, e) =>
             {
-                TwitchEventValues v = Irc(e, e.SearchTags("bits"));
+                TwitchEventValues v = IrcValues(e, e.SearchTags("bits"));
                 Record(Cheers, v, v.Number + " bit(s)");
                 Raise(Type.ET_Cheer, v, e.Message, v.Number);
             };
-            c.OnTwitchWatchStreak += (s, e) => Raise(Type.ET_WatchStreak, Irc(e, e.SearchTags("msg-param-value")), e.Message, e.SearchTags("msg-param-value"));
-            c.OnTwitchSubRecieve += (s, e) => Sub(Type.ET_Subscribe, Irc(e, e.SearchTags("msg-param-cumulative-months")), e);
-            c.OnTwitchPrimePaidUpgradeRecieve += (s, e) => Sub(Type.ET_Subscribe, Irc(e, e.SearchTags("msg-param-cumulative-months")), e);
-            c.OnTwitchReSubRecieve += (s, e) => Sub(Type.ET_ReSubscribe, Irc(e, e.SearchTags("msg-param-cumulative-months")), e);
-            c.OnTwitchSubGiftRecieve += (s, e) => Sub(Type.ET_SubscriptionGift, Recipient(e), e);
-            c.OnTwitchAnonSubGiftRecieve += (s, e) => Sub(Type.ET_AnonymousSubscriptionGift, Recipient(e), e);
-            c.OnTwitchSubMysteryGiftRecieve += (s, e) => Sub(Type.ET_GiftSend, Irc(e, e.SearchTags("msg-param-mass-gift-count")), e);
-            c.OnTwitchAnonSubMysteryGiftRecieve += (s, e) => Sub(Type.ET_GiftSend, Irc(e, e.SearchTags("msg-param-mass-gift-count")), e);
+            c.OnTwitchWatchStreak += (s, e) => Raise(Type.ET_WatchStreak, IrcValues(e, e.SearchTags("msg-param-value")), e.Message, e.SearchTags("msg-param-value"));
+            c.OnTwitchSubRecieve += (s, e) => Subscription(Type.ET_Subscribe, IrcValues(e, e.SearchTags("msg-param-cumulative-months")), e);
+            c.OnTwitchPrimePaidUpgradeRecieve += (s, e) => Subscription(Type.ET_Subscribe, IrcValues(e, e.SearchTags("msg-param-cumulative-months")), e);
+            c.OnTwitchReSubRecieve += (s, e) => Subscription(Type.ET_ReSubscribe, IrcValues(e, e.SearchTags("msg-param-cumulative-months")), e);
+            c.OnTwitchSubGiftRecieve += (s, e) => Subscription(Type.ET_SubscriptionGift, RecipientValues(e), e);
+            c.OnTwitchAnonSubGiftRecieve += (s, e) => Subscription(Type.ET_AnonymousSubscriptionGift, RecipientValues(e), e);
+            c.OnTwitchSubMysteryGiftRecieve += (s, e) => Subscription(Type.ET_GiftSend, IrcValues(e, e.SearchTags("msg-param-mass-gift-count")), e);
+            c.OnTwitchAnonSubMysteryGiftRecieve += (s, e) => Subscription(Type.ET_GiftSend, IrcValues(e, e.SearchTags("msg-param-mass-gift-count")), e);
             // Continuing a gifted sub: the option names the gifter.
-            c.OnTwitchSubGiftContinueRecieve += (s, e) => Sub(Type.ET_ReSubscriptionGift, Irc(e), e, e.SearchTags("msg-param-sender-name"));
-            c.OnTwitchAnonGiftPaidUpgradeRecieve += (s, e) => Sub(Type.ET_AnonymousReSubscriptionGift, Irc(e), e);
+            c.OnTwitchSubGiftContinueRecieve += (s, e) => Subscription(Type.ET_ReSubscriptionGift, IrcValues(e), e, e.SearchTags("msg-param-sender-name"));
+            c.OnTwitchAnonGiftPaidUpgradeRecieve += (s, e) => Subscription(Type.ET_AnonymousReSubscriptionGift, IrcValues(e), e);
         }
 
         /// <summary>
         /// The chat log shows the tier (msg-param-sub-plan: 1000, 2000, 3000 or Prime) and the
         /// months or gift count.
         /// </summary>
-        private void Sub(Type type, TwitchEventValues v, EventArgData e, string option = null)
+        private void Subscription(Type type, TwitchEventValues v, EventArgData e, string option = null)
         {
             string tier = e.SearchTags("msg-param-sub-plan");
             Record(Subscriptions, v, type.ToString().Substring(3) + " " + tier + " (" + (option ?? v.Number) + ")");
@@ -209,30 +209,30 @@ namespace TE3BaseLibraries.Butler
         /// </summary>
         private void HookEventSub(ZennoFen.EventSub.Client c)
         {
-            c.OnNewFollower += e => { Record(Follows, Es(e), null); Raise(Type.ET_Follow, Es(e), null, null); };
-            c.OnShoutOutReceived += e => Raise(Type.ET_ShoutoutReceived, Es(e), null, e.Number);
-            c.OnAdBreak += e => Raise(Type.ET_AdStart, Es(e), null, e.Number);
-            c.OnChannelPointRedemption += e => { Record(Redemptions, Es(e), e.Title); Raise(Type.ET_ChannelPoints, Es(e), e.Title, e.Input); };
-            c.OnCelebration += e => Raise(Type.ET_Celebration, Es(e), null, null);
-            c.OnSubModeMessage += e => Raise(Type.ET_SubModeMessage, Es(e), e.Message, null);
-            c.OnRandomEmoteUnlock += e => Raise(Type.ET_RandomEmoteUnlock, Es(e), null, null);
-            c.OnChosenEmoteUnlock += e => Raise(Type.ET_ChosenEmoteUnlock, Es(e), null, null);
-            c.OnModifiedEmoteUnlock += e => Raise(Type.ET_ModifiedEmoteUnlock, Es(e), null, null);
-            c.OnPollBegin += e => Raise(Type.ET_PollStart, Es(e), e.Title, null);
-            c.OnPollProgress += e => Raise(Type.ET_PollProgress, Es(e), e.Title, null);
-            c.OnPollEnd += e => Raise(Type.ET_PollEnd, Es(e), e.Title, e.Message);
-            c.OnPredictionBegin += e => Raise(Type.ET_PredictionStart, Es(e), e.Title, null);
-            c.OnPredictionProgress += e => Raise(Type.ET_PredictionProgress, Es(e), e.Title, null);
-            c.OnPredictionLock += e => Raise(Type.ET_PredictionLock, Es(e), e.Title, null);
-            c.OnPredictionEnd += e => Raise(Type.ET_PredictionEnd, Es(e), e.Title, e.Message);
-            c.OnHypeBegin += e => Raise(Type.ET_HypeStart, Es(e, e.Level.ToString()), null, e.Level.ToString());
-            c.OnHypeProgress += e => Raise(Type.ET_HypeProgress, Es(e, e.Level.ToString()), null, e.Level.ToString());
-            c.OnHypeEnd += e => Raise(Type.ET_HypeEnd, Es(e, e.Level.ToString()), null, e.Level.ToString());
-            c.OnGoalBegin += e => Raise(Type.HypeTrainGoalStart, Es(e, e.GoalCurrent.ToString()), e.GoalCurrent + "/" + e.GoalTarget, null);
-            c.OnGoalProgress += e => Raise(Type.HypeTrainGoalProgress, Es(e, e.GoalCurrent.ToString()), e.GoalCurrent + "/" + e.GoalTarget, null);
-            c.OnGoalEnd += e => Raise(Type.HypeTrainGoalEnd, Es(e, e.GoalCurrent.ToString()), e.GoalCurrent + "/" + e.GoalTarget, null);
-            c.OnStreamOnline += e => Raise(Type.StreamOnline, Es(e), null, null);
-            c.OnStreamOffline += e => Raise(Type.StreamOffline, Es(e), null, null);
+            c.OnNewFollower += e => { Record(Follows, EventSubValues(e), null); Raise(Type.ET_Follow, EventSubValues(e), null, null); };
+            c.OnShoutOutReceived += e => Raise(Type.ET_ShoutoutReceived, EventSubValues(e), null, e.Number);
+            c.OnAdBreak += e => Raise(Type.ET_AdStart, EventSubValues(e), null, e.Number);
+            c.OnChannelPointRedemption += e => { Record(Redemptions, EventSubValues(e), e.Title); Raise(Type.ET_ChannelPoints, EventSubValues(e), e.Title, e.Input); };
+            c.OnCelebration += e => Raise(Type.ET_Celebration, EventSubValues(e), null, null);
+            c.OnSubModeMessage += e => Raise(Type.ET_SubModeMessage, EventSubValues(e), e.Message, null);
+            c.OnRandomEmoteUnlock += e => Raise(Type.ET_RandomEmoteUnlock, EventSubValues(e), null, null);
+            c.OnChosenEmoteUnlock += e => Raise(Type.ET_ChosenEmoteUnlock, EventSubValues(e), null, null);
+            c.OnModifiedEmoteUnlock += e => Raise(Type.ET_ModifiedEmoteUnlock, EventSubValues(e), null, null);
+            c.OnPollBegin += e => Raise(Type.ET_PollStart, EventSubValues(e), e.Title, null);
+            c.OnPollProgress += e => Raise(Type.ET_PollProgress, EventSubValues(e), e.Title, null);
+            c.OnPollEnd += e => Raise(Type.ET_PollEnd, EventSubValues(e), e.Title, e.Message);
+            c.OnPredictionBegin += e => Raise(Type.ET_PredictionStart, EventSubValues(e), e.Title, null);
+            c.OnPredictionProgress += e => Raise(Type.ET_PredictionProgress, EventSubValues(e), e.Title, null);
+            c.OnPredictionLock += e => Raise(Type.ET_PredictionLock, EventSubValues(e), e.Title, null);
+            c.OnPredictionEnd += e => Raise(Type.ET_PredictionEnd, EventSubValues(e), e.Title, e.Message);
+            c.OnHypeBegin += e => Raise(Type.ET_HypeStart, EventSubValues(e, e.Level.ToString()), null, e.Level.ToString());
+            c.OnHypeProgress += e => Raise(Type.ET_HypeProgress, EventSubValues(e, e.Level.ToString()), null, e.Level.ToString());
+            c.OnHypeEnd += e => Raise(Type.ET_HypeEnd, EventSubValues(e, e.Level.ToString()), null, e.Level.ToString());
+            c.OnGoalBegin += e => Raise(Type.HypeTrainGoalStart, EventSubValues(e, e.GoalCurrent.ToString()), e.GoalCurrent + "/" + e.GoalTarget, null);
+            c.OnGoalProgress += e => Raise(Type.HypeTrainGoalProgress, EventSubValues(e, e.GoalCurrent.ToString()), e.GoalCurrent + "/" + e.GoalTarget, null);
+            c.OnGoalEnd += e => Raise(Type.HypeTrainGoalEnd, EventSubValues(e, e.GoalCurrent.ToString()), e.GoalCurrent + "/" + e.GoalTarget, null);
+            c.OnStreamOnline += e => Raise(Type.StreamOnline, EventSubValues(e), null, null);
+            c.OnStreamOffline += e => Raise(Type.StreamOffline, EventSubValues(e), null, null);
         }
     }
 }

@@ -40,8 +40,8 @@ namespace OverlayStandIn
                 string line;
                 while ((line = Console.In.ReadLine()) != null)
                 {
-                    WebSocket now = ws;
-                    if (now != null && now.ReadyState == WebSocketState.Open) { now.Send(line); }
+                    WebSocket current = ws;
+                    if (current != null && current.ReadyState == WebSocketState.Open) { current.Send(line); }
                 }
             }) { IsBackground = true }.Start();
             while (true)

@@ -67,7 +67,7 @@ namespace ToolsStandIn
                     {
                         ["currentProgramSceneName"] = Tools.Scenes.Keys.FirstOrDefault(),
                         ["currentPreviewSceneName"] = null,
-                        ["scenes"] = new JsonArray(Tools.Scenes.Keys.Select((name, i) => (JsonNode)new JsonObject
+                        ["scenes"] = new JsonArray(Tools.Scenes.Keys.Select((name, i) => new JsonObject
                         {
                             ["sceneIndex"] = i,
                             ["sceneName"] = name,
@@ -81,7 +81,7 @@ namespace ToolsStandIn
                     else if (!Tools.Scenes.TryGetValue(scene, out var sources)) { code = 600; comment = "No source was found by the name of `" + scene + "`."; }
                     else data = new JsonObject
                     {
-                        ["sceneItems"] = new JsonArray(sources.Select((source, i) => (JsonNode)new JsonObject
+                        ["sceneItems"] = new JsonArray(sources.Select((source, i) => new JsonObject
                         {
                             ["sceneItemId"] = i + 1,
                             ["sceneItemIndex"] = i,

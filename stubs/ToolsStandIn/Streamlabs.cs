@@ -33,7 +33,7 @@ namespace ToolsStandIn
             if (!authorized) { Send(Error(id, -32600, "Unauthorized")); return; }
             if (method == "getScenes" && resource == "ScenesService")
             {
-                Send(Result(id, new JsonArray(Tools.Scenes.Select(s => (JsonNode)Scene(s.Key, s.Value)).ToArray())));
+                Send(Result(id, new JsonArray(Tools.Scenes.Select(s => Scene(s.Key, s.Value)).ToArray())));
                 return;
             }
             Send(Error(id, -32601, "Method not found"));
@@ -45,7 +45,7 @@ namespace ToolsStandIn
             ["resourceId"] = "Scene[\"" + Tools.Id(name) + "\"]",
             ["id"] = Tools.Id(name),
             ["name"] = name,
-            ["nodes"] = new JsonArray(sources.Select(source => (JsonNode)Item(name, source)).ToArray()),
+            ["nodes"] = new JsonArray(sources.Select(source => Item(name, source)).ToArray()),
         };
 
         static JsonObject Item(string scene, string source) => new JsonObject

@@ -56,7 +56,7 @@ namespace ToolsStandIn
                 Reply(id, "AvailableModelsResponse", new JsonObject
                 {
                     ["numberOfModels"] = Tools.Models.Count,
-                    ["availableModels"] = new JsonArray(Tools.Models.Select((name, i) => (JsonNode)new JsonObject
+                    ["availableModels"] = new JsonArray(Tools.Models.Select((name, i) => new JsonObject
                     {
                         ["modelLoaded"] = i == 0,
                         ["modelName"] = name,

@@ -30,7 +30,7 @@ namespace TwitchStandIn
                 case "POST usernotice":
                     return Delivered(Irc.UserNotice(Chan(b["channel"]), EnsureUser(S(b["login"])), S(b["msg_id"]) ?? throw new Fail(400, "msg_id is required"), S(b["text"]), b["tags"] as JsonObject));
                 case "POST clearchat":
-                    return Delivered(Irc.ClearChat(Chan(b["channel"]), b["login"] == null ? null : S(EnsureUser(S(b["login"]))["id"]), b["duration"] == null ? (int?)null : I(b["duration"])));
+                    return Delivered(Irc.ClearChat(Chan(b["channel"]), b["login"] == null ? null : S(EnsureUser(S(b["login"]))["id"]), b["duration"] == null ? null : I(b["duration"])));
                 case "POST redemptions": return Redeem(b);
                 case "POST eventsub":
                     var ev = b["event"] as JsonObject ?? new JsonObject();
@@ -88,7 +88,7 @@ namespace TwitchStandIn
             foreach (var s in Items(b, "streams"))
             {
                 var c = Chan(s["login"]);
-                c.Live = B(s["offline"]) ? (DateTime?)null : s["started_at"] != null ? Date(S(s["started_at"])) : DateTime.UtcNow;
+                c.Live = B(s["offline"]) ? null : s["started_at"] != null ? Date(S(s["started_at"])) : DateTime.UtcNow;
                 c.Viewers = I(s["viewer_count"]);
                 c.StreamId = NewId();
             }
@@ -173,7 +173,7 @@ namespace TwitchStandIn
             {
                 ["user"] = u.DeepClone(), ["channel"] = ChannelJson(c), ["stream"] = c.Live == null ? null : StreamJson(c),
                 ["mods"] = LoginsOf(c.Mods), ["vips"] = LoginsOf(c.Vips),
-                ["bans"] = Arr(c.Bans.Where(x => c.Banned(x.Key)).Select(x => (JsonNode)new JsonObject { ["login"] = Login(x.Key), ["end_time"] = x.Value == null ? null : Time(x.Value.Value) })),
+                ["bans"] = Arr(c.Bans.Where(x => c.Banned(x.Key)).Select(x => new JsonObject { ["login"] = Login(x.Key), ["end_time"] = x.Value == null ? null : Time(x.Value.Value) })),
                 ["chat_settings"] = c.Chat.DeepClone(), ["rewards"] = Arr(c.Rewards), ["redemptions"] = Arr(c.Redemptions), ["markers"] = Arr(c.Markers),
             };
         }

@@ -272,11 +272,11 @@ namespace TwitchStandIn
             var uid = S(d["user_id"]);
             if (User(uid) == null) { throw new Fail(400, "The user specified in the user_id field does not exist."); }
             if (uid == c.Id || uid == r.Me) { throw new Fail(400, "The user specified in the user_id field may not be banned."); }
-            int? duration = d["duration"] == null ? (int?)null : I(d["duration"]);
+            int? duration = d["duration"] == null ? null : I(d["duration"]);
             if (duration != null && (duration < 1 || duration > 1209600)) { throw new Fail(400, "The duration field must be between 1 and 1209600 seconds."); }
             if (c.Banned(uid) && c.Bans[uid] == null) { throw new Fail(400, "The user specified in the user_id field is already banned."); }
             if ((S(d["reason"]) ?? "").Length > 500) { throw new Fail(400, "The reason field may not exceed 500 characters."); }
-            DateTime? end = duration == null ? (DateTime?)null : DateTime.UtcNow.AddSeconds(duration.Value);
+            DateTime? end = duration == null ? null : DateTime.UtcNow.AddSeconds(duration.Value);
             c.Bans[uid] = end;
             Irc.ClearChat(c, uid, duration);
             return Data(new[] { new JsonObject { ["broadcaster_id"] = c.Id, ["moderator_id"] = r.Me, ["user_id"] = uid, ["created_at"] = Now(), ["end_time"] = end == null ? null : Time(end.Value) } });

@@ -116,8 +116,8 @@ namespace TwitchStandIn
 
         static Resp Validate(NameValueCollection h)
         {
-            var a = h["Authorization"] ?? "";
-            var token = a.StartsWith("OAuth ") || a.StartsWith("Bearer ") ? a.Substring(a.IndexOf(' ') + 1) : "";
+            var auth = h["Authorization"] ?? "";
+            var token = auth.StartsWith("OAuth ") || auth.StartsWith("Bearer ") ? auth.Substring(auth.IndexOf(' ') + 1) : "";
             if (!Tokens.TryGetValue(token, out var t) || !t.Alive) { return Helix.Json(new JsonObject { ["status"] = 401, ["message"] = "invalid access token" }, 401); }
             return Helix.Json(new JsonObject
             {
@@ -166,14 +166,14 @@ namespace TwitchStandIn
                         {
                             ["id"] = slug, ["__typename"] = "Clip",
                             ["playbackAccessToken"] = new JsonObject { ["signature"] = string.Concat(mac.ComputeHash(Encoding.UTF8.GetBytes(value)).Select(x => x.ToString("x2"))), ["value"] = value },
-                            ["videoQualities"] = Arr(new[] { "1080", "720", "480" }.Select(p => (JsonNode)new JsonObject
+                            ["videoQualities"] = Arr(new[] { "1080", "720", "480" }.Select(p => new JsonObject
                             {
                                 ["frameRate"] = p == "1080" ? 60 : 30, ["quality"] = p, ["sourceURL"] = Base + "/clip-media/" + slug + "-" + p + ".mp4",
                             })),
                         };
                     }
                 }
-                return (JsonNode)new JsonObject
+                return new JsonObject
                 {
                     ["data"] = new JsonObject { ["clip"] = node },
                     ["extensions"] = new JsonObject { ["operationName"] = S(op["operationName"]), ["requestID"] = Guid.NewGuid().ToString() },

@@ -289,7 +289,7 @@ namespace TwitchStandIn
             return urls;
         }
 
-        public static JsonArray List() => Arr(live.Where(s => s.closeAt == null).Select(s => (JsonNode)new JsonObject
+        public static JsonArray List() => Arr(live.Where(s => s.closeAt == null).Select(s => new JsonObject
         {
             ["id"] = s.id, ["subscriptions"] = Arr(Subs.Where(x => x.SessionId == s.id).Select(x => (JsonNode)x.Type)),
             ["broadcasters"] = Arr(Subs.Where(x => x.SessionId == s.id).Select(x => Login(x.BroadcasterId)).Distinct().Select(l => (JsonNode)l)),

@@ -190,11 +190,10 @@ namespace TwitchStandIn
 
         public static JsonObject StreamJson(Channel c)
         {
-            var ch = ChannelJson(c);
             return new JsonObject
             {
                 ["id"] = c.StreamId, ["user_id"] = c.Id, ["user_login"] = Login(c.Id), ["user_name"] = Name(c.Id),
-                ["game_id"] = c.GameId, ["game_name"] = ch["game_name"].DeepClone(), ["type"] = "live", ["title"] = c.Title,
+                ["game_id"] = c.GameId, ["game_name"] = ChannelJson(c)["game_name"].DeepClone(), ["type"] = "live", ["title"] = c.Title,
                 ["tags"] = c.Tags.DeepClone(), ["viewer_count"] = c.Viewers, ["started_at"] = Time(c.Live.Value),
                 ["language"] = c.Language, ["thumbnail_url"] = Base + "/previews/live_user_" + Login(c.Id) + "-{width}x{height}.jpg",
                 ["is_mature"] = false,

@@ -144,7 +144,7 @@ namespace TanuEsa3.Tests
             string streamer = Streamer("auth").UserName;
             var (form, butler) = Started();
             TE3RootSettings root = butler.root;
-            root.Settings.SetSettings(TE3BaseLibraries.Enums.Root.Decimals.AuthServerPortNumber, 50394);
+            root.Settings.SetSettings(RootDecimals.AuthServerPortNumber, 50394);
             TwitchUserAndToken main = root.mainTwitchAccount;
             using (var auth = new AuthTwitch(butler, true))
             {

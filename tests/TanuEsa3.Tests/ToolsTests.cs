@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using OinaryEngine.OSC;
 using TE3BaseLibraries;
 using TE3BaseLibraries.Butler;
 using TE3BaseLibraries.Enums;
@@ -28,7 +29,7 @@ namespace TanuEsa3.Tests
             Models = new List<string> { "Akari", "Hiyori" },
         };
 
-        public ToolsStandInFixture() => Tools.Start(18455, 18801, 59650);
+        public ToolsStandInFixture() => Tools.Start(18455, 18801, SLOBSClient.Port);
 
         public void Dispose() => Tools.Dispose();
     }
