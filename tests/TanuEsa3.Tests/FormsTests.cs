@@ -285,11 +285,14 @@ namespace TanuEsa3.Tests
         [Theory]
         [InlineData(SettingType.DoorBell, "ButtonInstallDoorBell", TriggerType.FirstChat)]
         [InlineData(SettingType.ChatMessage, "ButtonInstall", TriggerType.private_bit_with_chat_message)]
+        [InlineData(SettingType.CPAssign, "ButtonInstall", TriggerType.TriggerChannelPointReward)]
         public void EasySettingsGacha_EachFileKeepsItsOwnRandomPlaceAndDuration(SettingType type, string install, TriggerType expected)
         {
             string file = Path.Combine(dir, "bell.mp3");
             File.WriteAllText(file, "");
             var (form, butler) = Started();
+            // The Channel Point page installs only for its selected reward.
+            butler.ChannelPoints.Add(new RewardLine { Id = "reward", Title = "Hydrate" });
             using (var ez = new EZMainForm(form, butler, type))
             {
                 ez.Show();

@@ -166,12 +166,12 @@ namespace TanuEsa3.EZSettings.UControlls
                                 pos.PosBase = sfs.PosBase;
                                 pos.SetSettings(Decimals.Width, sfs.Size);
                                 pos.SetSettings(Decimals.Height, sfs.Size);
-                                pos.SetSettings(Bools.RandomX, gacha.SingleFile.IsRandomPos);
-                                pos.SetSettings(Bools.RandomY, gacha.SingleFile.IsRandomPos);
+                                pos.SetSettings(Bools.RandomX, sfs.IsRandomPos);
+                                pos.SetSettings(Bools.RandomY, sfs.IsRandomPos);
                                 pos.SetSettings(Bools.StayFront, false);
                                 // Lifespan is 1000 times Duration, so a Duration of 5 is stored as
                                 // 5000.
-                                o.Prop.Poss[1].SetSettings(Decimals.Lifespan, 1000 * gacha.SingleFile.Duration);
+                                o.Prop.Poss[1].SetSettings(Decimals.Lifespan, 1000 * sfs.Duration);
                             }
                             auto.TOps.Add(o);
                         }
