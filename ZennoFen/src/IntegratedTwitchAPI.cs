@@ -8,8 +8,9 @@ namespace ZennoFen
     public class IntegratedTwitchAPI
     {
         /// <summary>
-        /// This is true between a reconnect request and the forced disconnect of the old EventSub
-        /// connection. Outside that window, EventSubClientSub may be null or stale.
+        /// This is true between a reconnect request and the swap to the new EventSub connection, made
+        /// on the old connection's forced disconnect or, failing that, on the new one's welcome.
+        /// Outside that window, EventSubClientSub may be null or stale.
         /// </summary>
         private bool isThereESSub = false;
         public bool IsThereESSub { get { return isThereESSub; } }
@@ -233,8 +234,8 @@ namespace ZennoFen
             // Only the replacement client gets this handler. Once it connects, the old connection
             // is closed, which keeps two clients from delivering the same events for long.
             EventSubClientSub.OnConnected += EventSubClientSub_OnConnected;
-            // The flag marks a pending replacement. It stays true until a forced disconnect
-            // promotes EventSubClientSub into EventSubClient.
+            // The flag marks a pending replacement. It stays true until the swap promotes
+            // EventSubClientSub into EventSubClient.
             isThereESSub = true;
             EventSubClientSub.WSConnect();
             // Subscribers are told only after the new connection has been started, so they can act
@@ -243,8 +244,8 @@ namespace ZennoFen
         }
 
         /// <summary>
-        /// This handler is shared by both clients. It swaps clients only while a replacement is
-        /// pending. Without a pending replacement, a forced disconnect changes nothing here.
+        /// This handler is shared by both clients, and the replacement's welcome calls it too. It
+        /// swaps clients only while a replacement is pending. Without a pending replacement, a forced disconnect changes nothing here.
         /// </summary>
         private void EventSubClient_OnForceDisconnected()
         {
@@ -259,13 +260,15 @@ namespace ZennoFen
 
         /// <summary>
         /// This fires once per handover, because the handler unsubscribes itself first. At this
-        /// point EventSubClient still refers to the old connection, since the swap happens only on
-        /// its forced disconnect.
+        /// point EventSubClient still refers to the old connection. Closing it swaps the clients;
+        /// an old socket the server has already closed raises no forced disconnect, so the swap is
+        /// made here if it is still pending.
         /// </summary>
         private void EventSubClientSub_OnConnected()
         {
             EventSubClientSub.OnConnected -= EventSubClientSub_OnConnected;
             EventSubClient.WSDisconnect();
+            EventSubClient_OnForceDisconnected();
         }
 
         private void EventSubClient_OnStatusUpdated(object sender, QuadaRiaServicesStatus e)

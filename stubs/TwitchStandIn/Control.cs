@@ -37,7 +37,7 @@ namespace TwitchStandIn
                     int n = EventSub.Notify(S(b["type"]), b["channel"] == null ? null : Chan(b["channel"]).Id, ev);
                     if (n == 0) { throw new Fail(404, "no live EventSub session is subscribed to " + S(b["type"])); }
                     return Delivered(n);
-                case "POST eventsub/reconnect": return Helix.Json(new JsonObject { ["reconnect_urls"] = EventSub.Reconnect(S(b?["session_id"])) });
+                case "POST eventsub/reconnect": return Helix.Json(new JsonObject { ["reconnect_urls"] = EventSub.Reconnect(S(b?["session_id"]), B(b?["close_first"])) });
                 case "POST sockets/restart":
                     Program.RestartSockets(Math.Max(1, I(b?["seconds"])));
                     return Helix.Json(new JsonObject());

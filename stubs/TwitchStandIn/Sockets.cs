@@ -191,6 +191,8 @@ namespace TwitchStandIn
         static readonly List<EventSub> live = new List<EventSub>();
         string id, pendingId;
         DateTime opened, lastSent, reconnectAsked;
+        /// <summary>Set by a reconnect request that closes this connection before the new one is welcomed.</summary>
+        bool closeFirst;
         /// <summary>Set once the session is being closed (its subscriptions moved to a reconnected one).</summary>
         DateTime? closeAt;
         const int keepalive = 10;
@@ -209,6 +211,8 @@ namespace TwitchStandIn
             {
                 foreach (var s in Subs.Where(x => x.SessionId == old.id)) { s.SessionId = id; }
                 old.closeAt = DateTime.UtcNow.AddSeconds(3);
+                // The close handshake ends before the welcome is sent.
+                if (old.closeFirst) { old.closeAt = DateTime.MaxValue; Later(() => old.Context.WebSocket.Close(1000, "Session moved")); }
             }
             opened = DateTime.UtcNow;
             live.Add(this);
@@ -274,14 +278,18 @@ namespace TwitchStandIn
             return n;
         }
 
-        /// <summary>Asks one session (or every one when sessionId is null) to move to a new URL.</summary>
-        public static JsonArray Reconnect(string sessionId)
+        /// <summary>
+        /// Asks one session (or every one when sessionId is null) to move to a new URL; with
+        /// closeFirst its connection is closed before the new one is welcomed.
+        /// </summary>
+        public static JsonArray Reconnect(string sessionId, bool closeFirst)
         {
             var urls = new JsonArray();
             foreach (var s in live.Where(x => x.closeAt == null && (sessionId == null || x.id == sessionId)))
             {
                 s.pendingId = Guid.NewGuid().ToString();
                 s.reconnectAsked = DateTime.UtcNow;
+                s.closeFirst = closeFirst;
                 var url = "wss://127.0.0.1:" + WsPort + "/ws?reconnect=" + s.pendingId;
                 s.Out(Envelope("session_reconnect", null, new JsonObject { ["session"] = s.Session("reconnecting", url) }));
                 urls.Add((JsonNode)url);

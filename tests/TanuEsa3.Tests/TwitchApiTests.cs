@@ -282,8 +282,10 @@ namespace TanuEsa3.Tests
             finally { ita.StopIRCMain(); }
         }
 
-        [Fact]
-        public void EventSub_RegisterAllFollowAndReconnect()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EventSub_RegisterAllFollowAndReconnect(bool oldClosedFirst)
         {
             var a = Broadcaster("es");
             var me = a.UserName;
@@ -303,7 +305,8 @@ namespace TanuEsa3.Tests
                 Control("eventsub", new { type = "channel.follow", channel = me, @event = new { user_id = "7", user_login = "newfan", user_name = "NewFan" } });
                 Until(() => follows.Contains("newfan"), "OnNewFollower");
 
-                Control("eventsub/reconnect", new { session_id = first });
+                // With close_first the old socket is gone before the welcome, so closing it raises no forced disconnect.
+                Control("eventsub/reconnect", new { session_id = first, close_first = oldClosedFirst });
                 Until(() => Mine().Count == 1 && (string)Mine()[0]["id"] != first && Mine()[0]["subscriptions"].AsArray().Count == all, "subscriptions handed over");
                 Until(() => !ita.IsThereESSub && ita.EventSubClient == ita.EventSubClientSub, "client swapped");
                 Control("eventsub", new { type = "channel.follow", channel = me, @event = new { user_id = "8", user_login = "second", user_name = "Second" } });
