@@ -8,8 +8,8 @@ namespace ZennoFen
     public class IntegratedTwitchAPI
     {
         /// <summary>
-        /// This is true between a reconnect request and the swap to the new EventSub connection, made
-        /// on the old connection's forced disconnect or, failing that, on the new one's welcome.
+        /// This is true between a reconnect request and the swap to the new EventSub connection,
+        /// made on the old connection's forced disconnect or, failing that, on the new one's welcome.
         /// Outside that window, EventSubClientSub may be null or stale.
         /// </summary>
         private bool isThereESSub = false;
@@ -245,7 +245,8 @@ namespace ZennoFen
 
         /// <summary>
         /// This handler is shared by both clients, and the replacement's welcome calls it too. It
-        /// swaps clients only while a replacement is pending. Without a pending replacement, a forced disconnect changes nothing here.
+        /// swaps clients only while a replacement is pending. Without a pending replacement, a
+        /// forced disconnect changes nothing here.
         /// </summary>
         private void EventSubClient_OnForceDisconnected()
         {
